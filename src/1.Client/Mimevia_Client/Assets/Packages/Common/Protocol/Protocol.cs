@@ -1,0 +1,106 @@
+namespace SyncC2S
+{
+internal partial class Stub : Nettention.Proud.RmiStub
+{
+public Nettention.Proud.RmiStub.AfterRmiInvocationDelegate AfterRmiInvocation = delegate(Nettention.Proud.AfterRmiSummary summary) {  };
+public Nettention.Proud.RmiStub.BeforeRmiInvocationDelegate BeforeRmiInvocation = delegate(Nettention.Proud.BeforeRmiSummary summary) {  };
+public C2SCharacterJoinDelegate C2SCharacterJoin = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,string id,int characterIdx,string sessionKey,int dbCacheIdx,long roomIdx,string countryCode,long ticketID) { return false; };
+public C2SClientMoveDelegate C2SClientMove = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int userMoveStatus,SyncClient.JVector3 userPos,SyncClient.JVector3 userRadian) { return false; };
+public C2SClientOutDelegate C2SClientOut = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SClientJumpDelegate C2SClientJump = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SClientFlyDelegate C2SClientFly = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,bool isFly) { return false; };
+public C2SClientReviveDelegate C2SClientRevive = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int reviveType,int wayPointIdx) { return false; };
+public C2SChangeStanceDelegate C2SChangeStance = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int changedStance) { return false; };
+public C2SSpellUseDelegate C2SSpellUse = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID,SyncClient.JVector3 userPos,SyncClient.JVector3 userRot,int skillIdx,SyncClient.JVector3 usePos) { return false; };
+public C2SSpellCancelDelegate C2SSpellCancel = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int skillIdx) { return false; };
+public C2SStorageListDelegate C2SStorageList = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int storageType,SyncClient.Uuid userID) { return false; };
+public C2SUserInfoDelegate C2SUserInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SItemSwapDelegate C2SItemSwap = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int nowStorageType,int nextStorageType,int nowSlot,int nextSlot) { return false; };
+public C2SItemUseDelegate C2SItemUse = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int slotIdx) { return false; };
+public C2SItemReleaseDelegate C2SItemRelease = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int slotIdx) { return false; };
+public C2SItemAgingDelegate C2SItemAging = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int slotIdx) { return false; };
+public C2SItemRebirthDelegate C2SItemRebirth = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int slotIdx) { return false; };
+public C2SItemDisassembleDelegate C2SItemDisassemble = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,System.Collections.Generic.List<int> slotIdxArray) { return false; };
+public C2SItemEnhanceDelegate C2SItemEnhance = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int scrollSlotIdx,int storageType,int itemSlotIdx) { return false; };
+public C2SItemEnchantDelegate C2SItemEnchant = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int scrollSlotIdx,int storageType,int itemSlotIdx) { return false; };
+public C2SItemLockedDelegate C2SItemLocked = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int storagePos,bool isLocked) { return false; };
+public C2SIllustratedBookDelegate C2SIllustratedBook = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int illustratedBookType) { return false; };
+public C2SUseIllustratedBookPageDelegate C2SUseIllustratedBookPage = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int illustratedBookType,int useIdx) { return false; };
+public C2SAddStatPointDelegate C2SAddStatPoint = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int addStatType,int addStatCount) { return false; };
+public C2SResetStatPointDelegate C2SResetStatPoint = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SQuestStartDelegate C2SQuestStart = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID,int questIdx) { return false; };
+public C2SQuestEndDelegate C2SQuestEnd = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID,int questIdx) { return false; };
+public C2SQuestCancelDelegate C2SQuestCancel = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID,int questIdx) { return false; };
+public C2SQuestLockDelegate C2SQuestLock = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int questIdx,int isLocked) { return false; };
+public C2SItemMakeDelegate C2SItemMake = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int professionsKind,int makeRecipeIdx,int materialPos1,int materialPos2,int materialPos3,int materialPos4) { return false; };
+public C2SSignUpGameRoomDelegate C2SSignUpGameRoom = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int roomKind,int roomMinorKind,int isAutoMatching) { return false; };
+public C2SAcceptGameRoomDelegate C2SAcceptGameRoom = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,long roomIdx,int isAccept) { return false; };
+public C2SCancelSignUpGameRoomDelegate C2SCancelSignUpGameRoom = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int requestIdx) { return false; };
+public C2SOutGameRoomDelegate C2SOutGameRoom = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SCreatePartyDelegate C2SCreateParty = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID) { return false; };
+public C2SInvitePartyDelegate C2SInviteParty = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID) { return false; };
+public C2SOutPartyDelegate C2SOutParty = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SAcceptPartyDelegate C2SAcceptParty = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid captainID,SyncClient.Uuid inviteID,bool isAccept) { return false; };
+public C2SItemSellDelegate C2SItemSell = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int storagePos,int sellCount) { return false; };
+public C2SItemSellListDelegate C2SItemSellList = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,System.Collections.Generic.List<int> slotIdxArray) { return false; };
+public C2SEmotionDelegate C2SEmotion = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int type) { return false; };
+public C2SChangeWeaponStanceDelegate C2SChangeWeaponStance = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int weaponStance) { return false; };
+public C2SMoveWayPointDelegate C2SMoveWayPoint = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int startWayPoint,int destWayPoint) { return false; };
+public C2SSetReturnPointIdxDelegate C2SSetReturnPointIdx = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int returnPointIdx) { return false; };
+public C2SMusicalityDelegate C2SMusicality = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int instrumentType,int octave,int scale,bool onoff) { return false; };
+public C2SPictureDelegate C2SPicture = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SRebornDelegate C2SReborn = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SEnhanceSpellDelegate C2SEnhanceSpell = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int enhanceSpellIdx,int materialPos1) { return false; };
+public C2SCharacterFallDelegate C2SCharacterFall = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.JInt gravityAcceleration) { return false; };
+public C2SSyncChatDelegate C2SSyncChat = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,int chatKind,SyncClient.Uuid sendUuid,string message,System.Collections.Generic.List<SyncClient.AItem> addItem) { return false; };
+public C2SAudienceModeDelegate C2SAudienceMode = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID) { return false; };
+public C2SBoostUseDelegate C2SBoostUse = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SStoreItemListDelegate C2SStoreItemList = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storeType) { return false; };
+public C2SItemBuyDelegate C2SItemBuy = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storeType,int itemIdx,int itemCount) { return false; };
+public C2STradeStartDelegate C2STradeStart = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid attacker,SyncClient.Uuid defender) { return false; };
+public C2STradeAcceptDelegate C2STradeAccept = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid attacker,SyncClient.Uuid defender,int onoff) { return false; };
+public C2STradeItemDelegate C2STradeItem = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid otherID,int onoff,SyncClient.AItem item) { return false; };
+public C2STradeGoldDelegate C2STradeGold = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid otherID,SyncClient.JInt nowGold) { return false; };
+public C2STradeReadyDelegate C2STradeReady = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid otherID,int onoff) { return false; };
+public C2STradeCompleteDelegate C2STradeComplete = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid otherID,int onoff,System.Collections.Generic.List<SyncClient.AItem> userItemList,SyncClient.JInt userGold,System.Collections.Generic.List<SyncClient.AItem> otherItemList,SyncClient.JInt otherGold) { return false; };
+public C2STradeFailDelegate C2STradeFail = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid otherID) { return false; };
+public C2SFriendMemberInfoDelegate C2SFriendMemberInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SInsertFriendMemberDelegate C2SInsertFriendMember = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,string friendName) { return false; };
+public C2SInsertFriendMemberAcceptDelegate C2SInsertFriendMemberAccept = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid inviteUserID,bool isAccept) { return false; };
+public C2SDeleteFriendMemberDelegate C2SDeleteFriendMember = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid friendUuid) { return false; };
+public C2SBlockMemberInfoDelegate C2SBlockMemberInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SInsertBlockMemberDelegate C2SInsertBlockMember = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,string blockName) { return false; };
+public C2SDeleteBlockMemberDelegate C2SDeleteBlockMember = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid blockUuid) { return false; };
+public C2SCreateGuildDelegate C2SCreateGuild = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,string guildName) { return false; };
+public C2SGuildInfoDelegate C2SGuildInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SGuildMemberInfoDelegate C2SGuildMemberInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SDoGuildAuthorityDelegate C2SDoGuildAuthority = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID,int authorityKind,string context,int guildRank) { return false; };
+public C2SFindGuildNameDelegate C2SFindGuildName = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,string guildName) { return false; };
+public C2SGuildInfoByIdxDelegate C2SGuildInfoByIdx = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,long guildIdx) { return false; };
+public C2SInsertGuildMemberAcceptDelegate C2SInsertGuildMemberAccept = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid inviteUserID,string inviteGuildName,string inviteUserName,bool isAccept) { return false; };
+public C2SCreateFamilyDelegate C2SCreateFamily = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID) { return false; };
+public C2SCreateFamilyAcceptDelegate C2SCreateFamilyAccept = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid inviteUserID,bool isAccept) { return false; };
+public C2SDoFamilyAuthorityDelegate C2SDoFamilyAuthority = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID,int authorityKind,string context,int guildRank) { return false; };
+public C2SFamilyInfoDelegate C2SFamilyInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SFamilyMemberInfoDelegate C2SFamilyMemberInfo = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SNowServerTimeDelegate C2SNowServerTime = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SRecallAcceptDelegate C2SRecallAccept = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid recallUserID,bool isAccept) { return false; };
+public C2SVOTCancelDelegate C2SVOTCancel = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,long votIdx) { return false; };
+public C2SSubjugationStartDelegate C2SSubjugationStart = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int subjugationIdx) { return false; };
+public C2SSubjugationEndDelegate C2SSubjugationEnd = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int subjugationIdx) { return false; };
+public C2SLeaderBoardListDelegate C2SLeaderBoardList = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int leaderBoardType,int boardPage) { return false; };
+public C2SResetSpellPointDelegate C2SResetSpellPoint = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int enhanceSpellIdx) { return false; };
+public C2SGetSubjugationFreePassCountDelegate C2SGetSubjugationFreePassCount = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SReviveAcceptDelegate C2SReviveAccept = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid doReviveID,bool isAccept) { return false; };
+public C2SPublishTicketDelegate C2SPublishTicket = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext) { return false; };
+public C2SClientTargetOnDelegate C2SClientTargetOn = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,SyncClient.Uuid targetID) { return false; };
+public C2SClientTargetOffDelegate C2SClientTargetOff = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID) { return false; };
+public C2SUseCashItemDelegate C2SUseCashItem = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int slotIdx,System.Collections.Generic.List<int> selectionList) { return false; };
+public C2SUseCashItemStringDelegate C2SUseCashItemString = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int storageType,int slotIdx,System.Collections.Generic.List<string> selectionList) { return false; };
+public C2SPurchaseCashDelegate C2SPurchaseCash = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int itemIdx,string storeID,string skuID,string orderToken,string jasonID) { return false; };
+public C2SPurchaseCashItemDelegate C2SPurchaseCashItem = delegate(Nettention.Proud.HostID remote,Nettention.Proud.RmiContext rmiContext,SyncClient.Uuid userID,int cashMajorKind,int cashMinorKind,int itemIdx,int buyCount,System.Collections.Generic.List<int> intList,System.Collections.Generic.List<string> stringList) { return false; };
+public Stub()
+{
+}
+}
+}

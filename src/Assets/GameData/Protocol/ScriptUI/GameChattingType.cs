@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameChattingType : MonoBehaviour
+{
+    public SyncClient.ChatType m_ButtonChatType;
+}

@@ -1,0 +1,5 @@
+public enum CoupleOption : byte
+{
+    On = 0,
+    Off,
+}

@@ -1,0 +1,5 @@
+public struct DB_ItemAging_Quality
+{
+    public int Idx;
+    public long Value;
+}

@@ -1,0 +1,5 @@
+public enum DPSType : int
+{
+    Type_Current = 0,
+    Type_Total,
+}

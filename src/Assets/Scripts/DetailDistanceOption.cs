@@ -1,0 +1,6 @@
+public enum DetailDistanceOption : byte
+{
+    Short = 0,
+    Middle,
+    Long,
+}

@@ -1,0 +1,6 @@
+public enum EffectQuality : byte
+{
+    Low = 0,
+    Middle,
+    High,
+}

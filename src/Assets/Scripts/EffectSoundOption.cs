@@ -1,0 +1,5 @@
+public enum EffectSoundOption : byte
+{
+    On = 0,
+    Off,
+}

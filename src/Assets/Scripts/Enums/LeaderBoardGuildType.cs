@@ -1,0 +1,5 @@
+public enum LeaderBoardGuildType
+{
+	Type_GuildLevel,
+	Type_GuildCount
+}

@@ -1,0 +1,6 @@
+public enum LibraryTopType
+{
+	Type_Chronicle,
+	Type_Power,
+	Type_Hero
+}

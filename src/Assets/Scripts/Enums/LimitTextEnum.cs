@@ -1,0 +1,6 @@
+public enum LimitTextEnum
+{
+	Type_NpcName,
+	Type_SwearWord,
+	Type_Named
+}

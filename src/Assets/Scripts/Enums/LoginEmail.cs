@@ -1,0 +1,6 @@
+public enum LoginEmail
+{
+	None,
+	Google,
+	Facebook
+}

@@ -1,0 +1,5 @@
+public enum LookSubType : byte
+{
+	m_Costume,
+	m_Show
+}

@@ -1,0 +1,6 @@
+public enum MainPartyUITabType
+{
+	Type_Party,
+	Type_Damage,
+	Type_Dps
+}

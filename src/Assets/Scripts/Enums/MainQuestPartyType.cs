@@ -1,0 +1,5 @@
+public enum MainQuestPartyType
+{
+	Type_Quest = 0,
+	Type_Party = 1
+}

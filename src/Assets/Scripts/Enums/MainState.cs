@@ -1,0 +1,8 @@
+public enum MainState : byte
+{
+	Launch,
+	Awake,
+	Start,
+	Initalize,
+	Title
+}

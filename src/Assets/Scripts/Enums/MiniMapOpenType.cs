@@ -1,0 +1,5 @@
+public enum MiniMapOpenType : byte
+{
+	Middle,
+	Full
+}

@@ -1,0 +1,6 @@
+public enum MovingAnimState : byte
+{
+	idle,
+	run,
+	walk
+}

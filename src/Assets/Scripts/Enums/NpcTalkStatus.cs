@@ -1,0 +1,13 @@
+public enum NpcTalkStatus : byte
+{
+	QuestNone,
+	QuestComplete,
+	QuestAccept,
+	QuestDoing,
+	QuestNotAccept,
+	QuestDialog,
+	NpcTrade,
+	WayPoint,
+	ClassTrainer,
+	MainTalk
+}

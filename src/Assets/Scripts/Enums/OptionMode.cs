@@ -1,0 +1,7 @@
+public enum OptionMode : byte
+{
+	Save,
+	Standard,
+	Hyper,
+	None
+}

@@ -1,0 +1,6 @@
+public enum OptionPopupType
+{
+	Type_GameSetup,
+	Type_GraphicSetup,
+	Type_Account
+}

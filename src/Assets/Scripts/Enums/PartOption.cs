@@ -1,0 +1,5 @@
+public enum PartOption : byte
+{
+	On,
+	Off
+}

@@ -1,0 +1,8 @@
+public enum PopButtonType : byte
+{
+	PopTypeNone,
+	PopTypeNoButton,
+	PopTypeButtonOk,
+	PopTypeButtonNo,
+	PopTypeTwoButton
+}

@@ -1,0 +1,5 @@
+public enum PvpOption : byte
+{
+	On,
+	Off
+}

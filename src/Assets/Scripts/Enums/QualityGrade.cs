@@ -1,0 +1,5 @@
+public enum QualityGrade : byte
+{
+	Low,
+	High
+}

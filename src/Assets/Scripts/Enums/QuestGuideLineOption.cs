@@ -1,0 +1,5 @@
+public enum QuestGuideLineOption : byte
+{
+	On,
+	Off
+}

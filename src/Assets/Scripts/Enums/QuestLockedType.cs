@@ -1,0 +1,5 @@
+public enum QuestLockedType : byte
+{
+	Locked_None,
+	Locked_View
+}

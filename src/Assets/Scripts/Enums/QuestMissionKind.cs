@@ -1,0 +1,7 @@
+public enum QuestMissionKind : byte
+{
+	Kind_None,
+	Kind_Npc,
+	Kind_Item,
+	Kind_Unique
+}

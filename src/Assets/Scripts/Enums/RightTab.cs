@@ -1,0 +1,6 @@
+public enum RightTab : byte
+{
+	Button_One,
+	Button_Two,
+	Button_Three
+}

@@ -1,0 +1,5 @@
+public enum ServiceAgreement : byte
+{
+	On,
+	Off
+}

@@ -1,0 +1,6 @@
+public enum ShadowOption : byte
+{
+	Off,
+	Low,
+	High
+}

@@ -1,0 +1,6 @@
+public enum SightOption : byte
+{
+	Low,
+	Medium,
+	High
+}

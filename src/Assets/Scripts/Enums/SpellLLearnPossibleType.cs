@@ -1,0 +1,5 @@
+public enum SpellLLearnPossibleType
+{
+	Type_Learn,
+	Type_NotLearn
+}

@@ -1,0 +1,5 @@
+public enum SpellListType
+{
+	Type_LeftSpell,
+	Type_RightTree
+}

@@ -1,0 +1,9 @@
+public enum StanceType : byte
+{
+	StanceType_None,
+	StanceType_First,
+	StanceType_Second,
+	StanceType_Third,
+	StanceType_Common,
+	StanceType_End
+}

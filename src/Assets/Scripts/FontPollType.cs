@@ -1,0 +1,6 @@
+public enum FontPollType : int
+{
+    Type_TopMove = 0,
+    Type_Critical,
+    Type_DownMove,
+}

@@ -1,0 +1,7 @@
+public enum FrameOption : byte
+{
+    Low = 0,
+    Medium,
+    High,
+
+}

@@ -1,0 +1,7 @@
+public enum GENDER : int
+{
+    None = 0,
+    GENDER_Male,
+    GENDER_Female,
+    End,
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GamePopupType : MonoBehaviour
+{
+    public PopupType m_ThisPopup;
+}

@@ -1,0 +1,5 @@
+public enum GamePush : byte
+{
+    On = 0,
+    Off,
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class popupGuildAuthorityFunc : MonoBehaviour {
+	void Start () {	
+	}
+	
+	void Update () {
+		
+	}
+}

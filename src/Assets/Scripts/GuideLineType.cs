@@ -1,0 +1,5 @@
+public enum GuideLineType : int
+{
+    Type_MiniMap = 0,
+    Type_Waypoint,
+}

@@ -1,0 +1,7 @@
+public enum InventoryChangeItemType : byte
+{
+    Change_None = 0,
+    Change_Base,
+    Change_EquipScore,
+    Change_Total,
+}

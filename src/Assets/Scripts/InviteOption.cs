@@ -1,0 +1,5 @@
+public enum InviteOption : byte
+{
+    On = 0,
+    Off,
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class DB_Quality_Weighted
+{
+	public int Idx;	//스탯 인덱스
+	public long Value; //입력 웨이트 값
+}

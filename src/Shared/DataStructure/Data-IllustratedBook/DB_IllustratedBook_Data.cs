@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DB_IllustratedBook_Data
+{
+	public int Idx;
+	public int ModelIdx;
+	public string Info;
+}
