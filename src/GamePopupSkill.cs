@@ -855,7 +855,7 @@ public class GamePopupSkill : MonoBehaviour
 		int equipSpellLevelValue = GetEquipSpellLevelValue(spellBaseOptionKind.UpgradeNumber - 1);
 		int level = spellUpGradeValue + equipSpellLevelValue;
 		m_SpellCurrentInfoLabel.text = GetSpellText(spellBaseOptionKind.BaseContext, spellBaseOptionKind.BaseValues, spellBaseOptionKind.OptionValues, level);
-		_data.ListClick(_Click: true);
+		_data.ListClick(_isbool: true);
 		if (!m_SpellInfoObject.activeSelf)
 		{
 			m_SpellInfoObject.SetActive(true);

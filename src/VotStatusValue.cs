@@ -7,7 +7,7 @@ public class VotStatusValue
 {
 	public long m_KeyIdex ;
 	public int m_Index ; // rowindex
-	public int m_Stance;
+	public StanceType m_Stance;
 
 	public int m_TraitType1;
 	public JInt m_TraitValue1;

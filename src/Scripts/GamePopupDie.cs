@@ -1,5 +1,4 @@
 using UnityEngine;
-using SyncServer.Enums;
 
 public class GamePopupDie : MonoBehaviour {
 

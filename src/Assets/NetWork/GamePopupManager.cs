@@ -1,5 +1,4 @@
 using UnityEngine;
-using TABLE;
 using System.Collections.Generic;
 
 public partial class GamePopupManager : MonoBehaviour

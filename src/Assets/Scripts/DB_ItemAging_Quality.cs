@@ -1,4 +1,4 @@
-public struct DB_ItemAging_Quality
+public class DB_ItemAging_Quality
 {
     public int Idx;
     public long Value;

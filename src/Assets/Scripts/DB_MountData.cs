@@ -1,4 +1,4 @@
-public struct DB_MountData
+public class DB_MountData
 {
     public int m_Index;
     public int m_ModelIdx;  //CharacterKind

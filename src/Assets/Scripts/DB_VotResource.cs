@@ -1,4 +1,4 @@
-public struct DB_VotResource
+public class DB_VotResource
 {
     public int Idx;
     public int m_AtlasKind;

@@ -4,5 +4,6 @@ public enum FishingState : byte
     FISHING_Fishing = 1,    //Fishing 
     FISHING_Stop = 2,       //Fishing BreackOut
     FISHING_end = 3,
+    NoFishing = FISHING_None,
 
 }

@@ -4,4 +4,6 @@ public enum GENDER : int
     GENDER_Male,
     GENDER_Female,
     End,
+    GENDER_MALE = GENDER_Male,
+    GENDER_FEMALE = GENDER_Female,
 }

@@ -9,4 +9,7 @@ public enum GuildRankAuthorityType : int
     GuildRankAuthorityType_MasterDelegation,    //길드 마스터 권한 위임
     GuildRankAuthorityType_GuildDissolution,     //길드 해산
     GuildRankAuthorityType_End,
+    GuildRankAuthorityType_Exit = GuildRankAuthorityType_ExitGuild,
+    GuildRankAuthorityType_UserInvite = GuildRankAuthorityType_InviteMember,
+    GuildRankAuthorityType_Delete = GuildRankAuthorityType_GuildDissolution,
 }

@@ -7,4 +7,6 @@ public enum GuildRankType : int
     GuildRankType_Artisan,      //장인
     GuildRankType_Master,       //마스터
     GuildRankType_End,
+    RankLevel1 = GuildRankType_Apprentice,
+    RankLevel5 = GuildRankType_Master,
 }

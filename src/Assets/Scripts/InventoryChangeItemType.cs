@@ -4,4 +4,7 @@ public enum InventoryChangeItemType : byte
     Change_Base,
     Change_EquipScore,
     Change_Total,
+    Change_AttackForce,
+    Change_DefenceForce,
+    Change_HealthForce,
 }

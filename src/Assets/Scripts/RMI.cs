@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace SyncC2S
 {
-internal class Stub : RmiStub
+internal partial class Stub : RmiStub
 {
 	public override bool ProcessReceivedMessage(ReceivedMessage pa, object hostTag)
 	{

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace SyncClient
 {
-    public class JVector3
+    public partial class JVector3
     {
         public JInt X = JInt.NEW();
         public JInt Y = JInt.NEW();

@@ -1,7 +1,6 @@
 using UnityEngine.UI;
 using UnityEngine;
 using SyncClient;
-using Proud;
 
 public class GameFishingManager : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BIT.Proudnet.Common;
 
 public class GameSkillIconInfo : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BIT.Proudnet.Common;
 
 public class GameSkillTreeIconInfo : MonoBehaviour
 {

@@ -4,5 +4,6 @@ public enum PopButtonType : byte
 	PopTypeNoButton,
 	PopTypeButtonOk,
 	PopTypeButtonNo,
-	PopTypeTwoButton
+	PopTypeTwoButton,
+	PopType_None = PopTypeNone
 }

@@ -5,5 +5,6 @@ public enum QuestMarkType
 	Type_Orange = 2,
 	Type_yellow = 3,
 	Type_Green = 4,
-	Type_gray = 5
+	Type_gray = 5,
+	None = Type_None
 }

@@ -11,5 +11,6 @@ public enum QuestTask : byte
 	Task_EnchantTrade,
 	Task_CookingMerchant,
 	Task_WaypointTask,
-	Task_ClassTrainer
+	Task_ClassTrainer,
+	Task_WayPoint = Task_WaypointTask
 }

@@ -7,5 +7,7 @@ public enum QuestType : byte
 	QuestType_Repeat = 4,
 	QuestType_Area = 5,
 	QuestType_Auto = 6,
-	QuestType_End = 7
+	QuestType_End = 7,
+	QuestType_Event = 8,
+	Quest_Hunt = 2
 }

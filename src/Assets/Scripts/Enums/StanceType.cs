@@ -5,5 +5,6 @@ public enum StanceType : byte
 	StanceType_Second,
 	StanceType_Third,
 	StanceType_Common,
-	StanceType_End
+	StanceType_End,
+	StanceType_Mounted = StanceType_Third
 }

@@ -463,7 +463,7 @@ public class PopupSocialUserInfoFunc : MonoBehaviour {
 
             if( obj.Value.m_UseItem == null )               continue;
 
-            equipRate += m_PopupManager.m_GamePopupStateFunc.GetEquipScore( obj.Value.m_UseItem );
+            equipRate += (long)m_PopupManager.m_GamePopupStateFunc.GetEquipScore( obj.Value.m_UseItem );
         }
 
         if( equipRate < 0 )                                 return;

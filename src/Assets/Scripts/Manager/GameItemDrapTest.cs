@@ -1,7 +1,4 @@
 using UnityEngine;
-using ProtocolBuffer;
-using ClientCommon;
-using Utill;
 
 public class GameItemDrapTest : MonoBehaviour
 {

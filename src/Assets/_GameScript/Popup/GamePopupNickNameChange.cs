@@ -1,7 +1,6 @@
 using UnityEngine.UI;
 using UnityEngine;
 using SyncClient;
-using Proud;
 
 //닉네임 변경권 구매용
 public class NickNameChangeItemBuyFunc : MonoBehaviour

@@ -1,7 +1,6 @@
 using UnityEngine.UI;
 using UnityEngine;
 using SyncClient;
-using Proud;
 
 // 일반 캐쉬 아이템 구매용(예:인벤토리 확장)
 public class GameNormalItemBuyFunc : MonoBehaviour

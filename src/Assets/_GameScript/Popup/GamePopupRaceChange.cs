@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
 using SyncClient;
-using Proud;
 
 public class RaceChangeItemBuyFunc : MonoBehaviour
 {

@@ -341,10 +341,10 @@ public class GamePopupSubjugation : MonoBehaviour {
 
                 AClient user = new AClient();
                 user.m_UserCon = userCon;
-                user.m_UserCon.ACLASS   = (AClassType)npcData.Aclass;
-                user.m_UserCon.GENDER   = (ASex)npcData.Gender;
-                user.m_UserCon.RACE     = (ARace)npcData.Race;
-                user.m_UserCon.PILOT    = (APilotType)npcData.Pilot;
+                user.m_UserCon.ACLASS   = (int)(AClassType)npcData.Aclass;
+                user.m_UserCon.GENDER   = (int)(ASex)npcData.Gender;
+                user.m_UserCon.RACE     = (int)(ARace)npcData.Race;
+                user.m_UserCon.PILOT    = (int)(APilotType)npcData.Pilot;
 
                 CharacterPart charPart = instance.GetComponent<CharacterPart>();
                 if(charPart.m_AllBones.Count != 0) {

@@ -14,7 +14,7 @@ public class CSVGameData
     /// <summary>
     /// CSV file server IP
     /// </summary>
-	string m_CSVServerIP = "http://203.0.113.10:26921/";
+	public string m_CSVServerIP = "http://203.0.113.10:26921/";
 
     /// <summary>
     /// CSV -> ItemData

@@ -10,6 +10,6 @@ namespace LoginL2C
 		public const Nettention.Proud.RmiID L2CCharacterJoinAddr = (Nettention.Proud.RmiID)5004;
 		public const Nettention.Proud.RmiID L2CClientVersionURL = (Nettention.Proud.RmiID)5005;
 
-	public static Nettention.Proud.RmiID[] RmiIDList;
+	public static Nettention.Proud.RmiID[] RmiIDList = new Nettention.Proud.RmiID[] { L2CLogMessage, L2CServerList, L2CCharacterList, L2CCharacterJoinAddr, L2CClientVersionURL };
 	}
 }

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using SyncClient;
-using SocketClient;
-using DB_Define;
 
 public class GamePopupTargerStats : MonoBehaviour 
 {
@@ -118,7 +116,7 @@ public class GamePopupTargerStats : MonoBehaviour
         m_MyInfoButton.SetActive(false);
     }
 
-    public AClient SetTargerUserData(AClient _client, bool _isUser , bool _isMyClient , AUserConstructor _myConstructor)
+    public AClient SetTargerUserData(AClient _client, bool _isUser = false, bool _isMyClient = false, AUserConstructor _myConstructor = null)
     {
         if (_client == null)
         {

@@ -1,4 +1,3 @@
-using OfflineWebConstants;
 using System;
 using System.Collections;
 using System.Collections.Generic;

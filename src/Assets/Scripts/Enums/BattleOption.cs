@@ -1,0 +1,4 @@
+// 전투 옵션
+public enum BattleOption
+{
+}

@@ -1,0 +1,5 @@
+// 피격 이펙트
+public enum BehitEffectType
+{
+	Behit = 0
+}

@@ -1,0 +1,4 @@
+// 일괄 판매 조건
+public enum BlockTradeTermsType
+{
+}

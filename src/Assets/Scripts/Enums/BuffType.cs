@@ -1,0 +1,4 @@
+// 버프 종류
+public enum BuffType
+{
+}

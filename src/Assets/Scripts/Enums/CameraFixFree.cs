@@ -1,0 +1,7 @@
+// 카메라 시점 (SystemData.CameraFixFreeType)
+public enum CameraFixFree
+{
+	Fix = 0,
+	Free = 1,
+	Free3D = 2
+}

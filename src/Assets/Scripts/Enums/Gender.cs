@@ -1,0 +1,5 @@
+// 성별 번호 1 (GENDER_Male)
+public enum Gender
+{
+	Gender_Birr = 1
+}

@@ -1,0 +1,5 @@
+// 성별 번호 1 (GENDER_Male)
+public enum GenderType
+{
+	GenderType_Male = 1
+}

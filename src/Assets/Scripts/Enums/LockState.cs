@@ -1,0 +1,5 @@
+// AItem.Locked: 0 잠금 없음
+public enum LockState
+{
+	LockType_Open = 0
+}

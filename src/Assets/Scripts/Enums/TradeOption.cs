@@ -1,0 +1,6 @@
+// 거래 요청 옵션
+public enum TradeOption
+{
+	On = 0,
+	Off = 1
+}

@@ -1,0 +1,5 @@
+// 진동 옵션
+public enum VibrationOption
+{
+	On = 0
+}

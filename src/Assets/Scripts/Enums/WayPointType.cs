@@ -1,0 +1,4 @@
+// 웨이포인트 종류
+public enum WayPointType
+{
+}

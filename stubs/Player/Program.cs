@@ -1,0 +1,183 @@
+// The player: does the Unity player's part. Builds the scene (PlayerScene), runs frames, and reads typed lines:
+//   click PATH                      a click on the object (OnClick on its components, its onClick delegates)
+//   call COMPONENT METHOD [ARGS]    a scene button's inspector binding: METHOD of the scene's COMPONENT, with its arguments
+//   type PATH TEXT                  the UIInput at PATH takes TEXT and submits it
+//   key KEYCODE                     the key goes down and up
+//   wait N                          N frames
+//   show [PATH]                     the active objects under PATH with their label texts and sprite names
+//   quit
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using StandIn;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class Player
+{
+	public static void Main(string[] _args)
+	{
+		Console.OutputEncoding = Encoding.UTF8;
+		PlayerScene.Build(PlayerSettings.Load(_args.Length > 0 ? _args[0] : null));
+		BlockingCollection<string> lines = new BlockingCollection<string>();
+		new Thread(() =>
+		{
+			string line;
+			while ((line = Console.ReadLine()) != null)
+				lines.Add(line);
+			lines.CompleteAdding();
+		}) { IsBackground = true }.Start();
+
+		int wait = 0;
+		while (true)
+		{
+			if (wait == 0)
+			{
+				if (lines.TryTake(out string line))
+				{
+					Console.WriteLine("> " + line);
+					if (line.Trim() == "quit")
+						break;
+					wait = Run(line);
+				}
+				else if (lines.IsCompleted)
+					break;
+			}
+			else
+				--wait;
+			Engine.Frame();
+			Thread.Sleep((int)(Engine.DeltaTime * 1000));
+		}
+	}
+
+	// runs one typed line; the frames to wait before the next one
+	public static int Run(string _line)
+	{
+		string[] w = _line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0)
+			return 0;
+		try
+		{
+			switch (w[0])
+			{
+			case "click":
+				UICamera.Click(Need(w[1]));
+				return 0;
+			case "call":
+				Call(w[1], w[2], w.Skip(3).ToArray());
+				return 0;
+			case "type":
+				Need(w[1]).GetComponent<UIInput>().Type(string.Join(" ", w.Skip(2)));
+				return 0;
+			case "key":
+				Engine.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
+				return 0;
+			case "wait":
+				return int.Parse(w[1]);
+			case "show":
+				Console.Write(Show(w.Length > 1 ? w[1] : null));
+				return 0;
+			}
+			Console.WriteLine("unknown command: " + w[0]);
+		}
+		catch (Exception e)
+		{
+			Console.WriteLine("error: " + (e.InnerException ?? e).Message);
+		}
+		return 0;
+	}
+
+	static GameObject Need(string _path)
+	{
+		GameObject go = Engine.Find(_path);
+		if (go == null)
+			throw new ArgumentException("no object " + _path);
+		return go;
+	}
+
+	// the component of that type name in the scene (the root's first), its method called with the converted arguments
+	public static object Call(string _component, string _method, string[] _args)
+	{
+		Component target = null;
+		foreach (GameObject root in Engine.Roots)
+		{
+			target = root.GetComponentsInChildren<Component>(true).FirstOrDefault(c => c != null && c.GetType().Name == _component);
+			if (target != null)
+				break;
+		}
+		if (target == null)
+			throw new ArgumentException("no component " + _component);
+		MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+			.FirstOrDefault(x => x.Name == _method && x.GetParameters().Length == _args.Length);
+		if (m == null)
+			throw new ArgumentException("no method " + _component + "." + _method + " with " + _args.Length + " arguments");
+		ParameterInfo[] ps = m.GetParameters();
+		object[] values = new object[ps.Length];
+		for (int i = 0; i < ps.Length; ++i)
+			values[i] = Convert(_args[i], ps[i].ParameterType);
+		object result = m.Invoke(target, values);
+		if (result is System.Collections.IEnumerator routine && target is MonoBehaviour mb)
+			mb.StartCoroutine(routine);
+		return result;
+	}
+
+	static object Convert(string _value, Type _type)
+	{
+		if (_type == typeof(GameObject))
+			return Need(_value);
+		if (typeof(Component).IsAssignableFrom(_type))
+			return Need(_value).GetComponent(_type);
+		if (_type.IsEnum)
+			return Enum.Parse(_type, _value, true);
+		return System.Convert.ChangeType(_value, _type, System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	// the screen as text: each active object that shows something (or holds one that does), indented by depth
+	public static string Show(string _path)
+	{
+		StringBuilder sb = new StringBuilder();
+		if (_path != null)
+			Show(Need(_path), 0, sb);
+		else
+		{
+			foreach (GameObject root in Engine.Roots)
+				Show(root, 0, sb);
+		}
+		return sb.ToString();
+	}
+
+	static bool Show(GameObject _go, int _depth, StringBuilder _sb)
+	{
+		if (!_go.activeSelf)
+			return false;
+		StringBuilder line = new StringBuilder(new string(' ', _depth * 2) + _go.name);
+		bool shows = false;
+		UILabel label = _go.GetComponents<UILabel>().FirstOrDefault(); // no blank added to a placeholder
+		if (label != null && !string.IsNullOrEmpty(label.text))
+		{
+			line.Append(" \"" + label.text.Replace("\n", "\\n") + "\"");
+			shows = true;
+		}
+		UISprite sprite = _go.GetComponents<UISprite>().FirstOrDefault(); // no blank added to a placeholder
+		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName))
+		{
+			line.Append(" [" + sprite.spriteName + "]");
+			shows = true;
+		}
+		UIInput input = _go.GetComponents<UIInput>().FirstOrDefault(); // no blank added to a placeholder
+		if (input != null && !string.IsNullOrEmpty(input.value))
+		{
+			line.Append(" <" + input.value + ">");
+			shows = true;
+		}
+		StringBuilder children = new StringBuilder();
+		for (int i = 0; i < _go.transform.childCount; ++i)
+			shows |= Show(_go.transform.GetChild(i).gameObject, _depth + 1, children);
+		if (shows || _depth == 0)
+			_sb.AppendLine(line.ToString()).Append(children);
+		return shows;
+	}
+}

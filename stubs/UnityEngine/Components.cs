@@ -1,0 +1,281 @@
+// Stand-in for the Unity engine's built-in components and assets the game touches (Animator, AudioSource, Camera,
+// renderers, colliders, CharacterController, ParticleSystem, Projector, Terrain, Material, Texture2D, Mesh, AudioClip):
+// plain state holders, written from the game's call sites.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class RuntimeAnimatorController : Object { }
+
+	public class Animator : Behaviour
+	{
+		[SerializeField] RuntimeAnimatorController m_Controller;
+		Dictionary<string, float> m_Floats = new Dictionary<string, float>();
+		Dictionary<string, int> m_Integers = new Dictionary<string, int>();
+
+		public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; } }
+
+		public float GetFloat(string _name) { float v; return m_Floats.TryGetValue(_name, out v) ? v : 0f; }
+		public void SetFloat(string _name, float _value) { m_Floats[_name] = _value; }
+		public int GetInteger(string _name) { int v; return m_Integers.TryGetValue(_name, out v) ? v : 0; }
+		public void SetInteger(string _name, int _value) { m_Integers[_name] = _value; }
+
+		// the state last played (no clips to run)
+		string m_PlayingState;
+		public void Play(string _stateName, int _layer, float _normalizedTime) { m_PlayingState = _stateName; }
+	}
+
+	public class AudioClip : Object { }
+
+	public enum AudioRolloffMode
+	{
+		Logarithmic,
+		Linear,
+		Custom,
+	}
+
+	// plays nothing: a clip lasts no time, so it is playing only until the next frame
+	public class AudioSource : Behaviour
+	{
+		public float volume { get; set; } = 1f;
+		public AudioClip clip { get; set; }
+		public AudioRolloffMode rolloffMode { get; set; }
+		public float spatialBlend { get; set; }
+		public float minDistance { get; set; } = 1f;
+		public float maxDistance { get; set; } = 500f;
+		public bool playOnAwake { get; set; } = true;
+		public bool loop { get; set; }
+		public float time { get; set; }
+		internal int m_PlayFrame = -1;
+
+		public bool isPlaying { get { return m_PlayFrame >= 0 && (loop || m_PlayFrame == Time.frameCount); } }
+		public void Play() { m_PlayFrame = Time.frameCount; time = 0f; }
+		public void Stop() { m_PlayFrame = -1; time = 0f; }
+	}
+
+	public class Camera : Behaviour
+	{
+		public float fieldOfView { get; set; } = 60f;
+		public float nearClipPlane { get; set; } = 0.3f;
+		public float farClipPlane { get; set; } = 1000f;
+		public int cullingMask { get; set; } = -1;
+		public float[] layerCullDistances { get; set; } = new float[32];
+
+		// the first enabled camera tagged "MainCamera"
+		public static Camera main
+		{
+			get
+			{
+				foreach (GameObject root in StandIn.Engine.Roots)
+				{
+					foreach (Camera c in root.GetComponentsInChildren<Camera>())
+					{
+						if (c.enabled && c.gameObject.tag == "MainCamera")
+							return c;
+					}
+				}
+				return null;
+			}
+		}
+
+		// perspective projection onto a Screen.width x Screen.height screen, z = distance in front of the camera
+		public Vector3 WorldToScreenPoint(Vector3 _position)
+		{
+			Vector3 p = transform.InverseTransformPoint(_position);
+			float h = Screen.height, w = Screen.width;
+			float f = 1f / Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+			float z = p.z == 0f ? 1E-05f : p.z;
+			return new Vector3(w * 0.5f + p.x * f / z * h * 0.5f, h * 0.5f + p.y * f / z * h * 0.5f, p.z);
+		}
+
+		public Vector3 ScreenToWorldPoint(Vector3 _position)
+		{
+			float h = Screen.height, w = Screen.width;
+			float f = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+			float x = (_position.x - w * 0.5f) / (h * 0.5f) * f * _position.z;
+			float y = (_position.y - h * 0.5f) / (h * 0.5f) * f * _position.z;
+			return transform.TransformPoint(new Vector3(x, y, _position.z));
+		}
+
+		public Ray ScreenPointToRay(Vector3 _position)
+		{
+			Vector3 near = ScreenToWorldPoint(new Vector3(_position.x, _position.y, nearClipPlane));
+			return new Ray(transform.position, near - transform.position);
+		}
+	}
+
+	public class Material : Object
+	{
+		Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
+
+		public Material() { }
+		public Material(Material _source) { m_Name = _source.m_Name; m_Colors = new Dictionary<string, Color>(_source.m_Colors); }
+
+		public void SetColor(string _name, Color _value) { m_Colors[_name] = _value; }
+		public Color GetColor(string _name) { Color c; return m_Colors.TryGetValue(_name, out c) ? c : Color.white; }
+	}
+
+	public class Texture : Object
+	{
+		internal int m_Width;
+		internal int m_Height;
+
+		public virtual int width { get { return m_Width; } set { m_Width = value; } }
+		public virtual int height { get { return m_Height; } set { m_Height = value; } }
+	}
+
+	public class Texture2D : Texture
+	{
+		Color[] m_Pixels = new Color[0];
+
+		public Texture2D() { }
+		public Texture2D(int _width, int _height)
+		{
+			m_Width = _width;
+			m_Height = _height;
+			m_Pixels = new Color[_width * _height];
+		}
+
+		public Color GetPixel(int _x, int _y)
+		{
+			if (m_Width == 0 || m_Height == 0)
+				return Color.clear;
+			_x = Mathf.Clamp(_x, 0, m_Width - 1);
+			_y = Mathf.Clamp(_y, 0, m_Height - 1);
+			return m_Pixels[_y * m_Width + _x];
+		}
+		public void SetPixel(int _x, int _y, Color _color)
+		{
+			if (_x >= 0 && _y >= 0 && _x < m_Width && _y < m_Height)
+				m_Pixels[_y * m_Width + _x] = _color;
+		}
+	}
+
+	public class Mesh : Object { }
+
+	public class MeshFilter : Component
+	{
+		public Mesh sharedMesh { get; set; }
+	}
+
+	public class Renderer : Component
+	{
+		internal Material[] m_Materials = new Material[] { new Material() };
+		public bool enabled { get; set; } = true;
+
+		public Material sharedMaterial
+		{
+			get { return m_Materials.Length > 0 ? m_Materials[0] : null; }
+			set { if (m_Materials.Length > 0) m_Materials[0] = value; else m_Materials = new Material[] { value }; }
+		}
+		public Material[] sharedMaterials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = (Material[])value.Clone(); } }
+		// per-renderer copies, as Unity makes them on first access
+		public Material[] materials
+		{
+			get
+			{
+				if (!m_OwnMaterials)
+				{
+					for (int i = 0; i < m_Materials.Length; ++i)
+						m_Materials[i] = m_Materials[i] == null ? null : new Material(m_Materials[i]);
+					m_OwnMaterials = true;
+				}
+				return (Material[])m_Materials.Clone();
+			}
+			set { m_Materials = (Material[])value.Clone(); }
+		}
+		bool m_OwnMaterials;
+		// nothing is drawn headless
+		public bool isVisible { get { return false; } }
+	}
+
+	public class MeshRenderer : Renderer { }
+
+	public class SkinnedMeshRenderer : Renderer
+	{
+		public Transform rootBone { get; set; }
+		public Transform[] bones { get; set; } = new Transform[0];
+		public Bounds localBounds { get; set; }
+		public Mesh sharedMesh { get; set; }
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled { get; set; } = true;
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 size { get; set; } = Vector3.one;
+		public Vector3 center { get; set; }
+	}
+
+	[Flags]
+	public enum CollisionFlags
+	{
+		None = 0,
+		Sides = 1,
+		Above = 2,
+		Below = 4,
+	}
+
+	public class ControllerColliderHit
+	{
+		internal GameObject m_GameObject;
+		public GameObject gameObject { get { return m_GameObject; } }
+	}
+
+	// the world has no colliders: a move goes all the way and never lands
+	public class CharacterController : Collider
+	{
+		public float stepOffset { get; set; } = 0.3f;
+		public bool isGrounded { get; private set; }
+
+		public CollisionFlags Move(Vector3 _motion)
+		{
+			transform.position = transform.position + _motion;
+			isGrounded = false;
+			return CollisionFlags.None;
+		}
+	}
+
+	public class ParticleSystem : Component
+	{
+		bool m_Playing = true;
+
+		public bool isStopped { get { return !m_Playing; } }
+		public void Play() { m_Playing = true; }
+		public void Stop() { m_Playing = false; }
+	}
+
+	public class Projector : Behaviour
+	{
+		public float farClipPlane { get; set; } = 100f;
+		public float orthographicSize { get; set; } = 10f;
+	}
+
+	public class Terrain : Behaviour
+	{
+		public float heightmapPixelError { get; set; } = 5f;
+		public float detailObjectDistance { get; set; } = 80f;
+
+		// the scene's terrains: those active and enabled
+		public static Terrain[] activeTerrains
+		{
+			get
+			{
+				List<Terrain> list = new List<Terrain>();
+				foreach (GameObject root in StandIn.Engine.Roots)
+				{
+					foreach (Terrain t in root.GetComponentsInChildren<Terrain>())
+					{
+						if (t.enabled)
+							list.Add(t);
+					}
+				}
+				return list.ToArray();
+			}
+		}
+	}
+}

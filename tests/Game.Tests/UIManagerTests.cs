@@ -1,0 +1,110 @@
+using StandIn;
+using SyncClient;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class UIManagerTests
+{
+	// A UIManager beside a NetworkManager (its CSV tables), with the HUD labels it writes to.
+	private static UIManager MakeUIManager(out NetworkManager _net)
+	{
+		Engine.Reset();
+		ExtensionTools.m_languageType = SystemLanguage.English;
+
+		GameObject root = new GameObject("GameController");
+		_net = root.AddComponent<NetworkManager>();
+		UIManager ui = root.AddComponent<UIManager>();
+
+		ui.m_SystemMentLabel = new GameObject("SystemMent").AddComponent<UILabel>();
+		ui.m_LoadingBarSprite = new GameObject("LoadingBar").AddComponent<UISprite>();
+		ui.m_LoadingBarLabel = new GameObject("LoadingLabel").AddComponent<UILabel>();
+		ui.m_MainUI = new GameObject("MainUI");
+		return ui;
+	}
+
+	[Fact]
+	public void SystemMentClientShowsClientLogText()
+	{
+		NetworkManager net;
+		UIManager ui = MakeUIManager(out net);
+		net.m_GameData.m_DataClientLog.Add((int)ClientLogType.Type_NotUse, new DB_DATA_LOG_CLIENT() { Idx = (int)ClientLogType.Type_NotUse, LogIndex = (int)ClientLogType.Type_NotUse, LogMessage = "&1사용할 수 없습니다&&2Cannot be used here&" });
+		Engine.Frame();
+
+		ui.SystemMentClient(ClientLogType.Type_NotUse);
+		Assert.Equal("Cannot be used here", ui.m_SystemMentLabel.text);
+		Assert.True(ui.m_SystemMentLabel.gameObject.activeSelf);
+
+		// the message goes away after m_SystemMentTime
+		Engine.Frames((int)(ui.m_SystemMentTime / Engine.DeltaTime) + 2);
+		Assert.False(ui.m_SystemMentLabel.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void SystemMentFillsServerLogText()
+	{
+		NetworkManager net;
+		UIManager ui = MakeUIManager(out net);
+		net.m_GameData.m_DataLog.Add(1, new DB_DATA_LOG() { Idx = 1, LogType = 21, LogIdx = 3, LogMessage = "&1{0} 님이 파티에 참가했습니다&&2{0} joined the party&" });
+
+		ui.SystemMent(21, 3, "Haru");
+		Assert.Equal("Haru joined the party", ui.m_SystemMentLabel.text);
+
+		// no row: the server's own text
+		ui.SystemMent(99, 1, "&1서버 점검&&2Server check&");
+		Assert.Equal("Server check", ui.m_SystemMentLabel.text);
+	}
+
+	[Fact]
+	public void LoadingBarAndMainUI()
+	{
+		NetworkManager net;
+		UIManager ui = MakeUIManager(out net);
+
+		ui.LoadingBarProgress(0.5f);
+		Assert.True(ui.m_LoadingBarSprite.gameObject.activeSelf);
+		Assert.Equal(0.5f, ui.m_LoadingBarSprite.fillAmount);
+		Assert.Equal("50%", ui.m_LoadingBarLabel.text);
+		ui.LoadingBarDisplay(false);
+		Assert.False(ui.m_LoadingBarSprite.gameObject.activeSelf);
+
+		ui.TurnOffMain();
+		Assert.False(ui.m_MainUIOnOff);
+		Assert.False(ui.m_MainUI.activeSelf);
+		ui.UpdateFuncCheck();
+		Assert.True(ui.m_MainUIOnOff);
+		Assert.True(ui.m_MainUI.activeSelf);
+	}
+
+	// The social window: the block list fills rows under the grid and answers GetBlokcListUser.
+	[Fact]
+	public void SocialBlockList()
+	{
+		Engine.Reset();
+		ExtensionTools.m_languageType = SystemLanguage.English;
+		GamePopupSocial social = new GameObject("Social").AddComponent<GamePopupSocial>();
+		social.m_SocialListGrid = new GameObject("Grid").AddComponent<UIGrid>();
+		social.m_SocialListPrefab = new GameObject("Row").AddComponent<PopupSocialListFunc>();
+		Engine.FillPlaceholders(social.m_SocialListPrefab);
+
+		ASocial blocked = new ASocial() { NAME = "Troll", IsLogIn = 1 };
+		blocked.UUID.Data1 = 42;
+		social.BlockButton();
+		social.MemberListData(SocialPopupType.Type_Block, new System.Collections.Generic.List<ASocial>() { blocked });
+
+		Assert.Equal(1, social.m_SocialListGrid.transform.childCount);
+		PopupSocialListFunc row = social.m_SocialListGrid.transform.GetChild(0).GetComponent<PopupSocialListFunc>();
+		Assert.Equal("Lv.0 Troll", row.m_NickNameLabel.text);
+
+		Uuid same = new Uuid();
+		same.Data1 = 42;
+		Uuid other = new Uuid();
+		other.Data1 = 7;
+		Assert.True(social.GetBlokcListUser(same));
+		Assert.False(social.GetBlokcListUser(other));
+
+		Assert.Same(row, social.GetSocialListObject(SocialPopupType.Type_Block, row.gameObject));
+		Assert.Same(row, social.m_CurrentClickUser);
+		Assert.True(row.m_ListClickIamge.activeSelf);
+	}
+}
