@@ -21,26 +21,33 @@ public class PlayerSettings
 	public string GoogleAccount;
 	public string Password;
 
-	// stubs/settings.json: the one setting that points every address at this machine
-	public static PlayerSettings Load(string _path = null)
+	// the repository's folder: GAME_ROOT, or the one holding stubs/settings.json above the current folder or the program
+	public static string Root
 	{
-		_path = _path ?? Environment.GetEnvironmentVariable("GAME_SETTINGS") ?? Find("stubs/settings.json");
-		PlayerSettings s = JsonSerializer.Deserialize<PlayerSettings>(File.ReadAllText(_path), new JsonSerializerOptions { IncludeFields = true });
-		s.DataPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(_path)), "..", s.DataPath));
-		return s;
+		get
+		{
+			string root = Environment.GetEnvironmentVariable("GAME_ROOT");
+			if (root != null)
+				return root;
+			foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+			{
+				for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
+				{
+					if (File.Exists(Path.Combine(d.FullName, "stubs/settings.json")))
+						return d.FullName;
+				}
+			}
+			throw new FileNotFoundException("stubs/settings.json");
+		}
 	}
 
-	static string Find(string _rel)
+	// stubs/settings.json (or GAME_SETTINGS): the one setting that points every address at this machine
+	public static PlayerSettings Load(string _path = null)
 	{
-		foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
-		{
-			for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
-			{
-				if (File.Exists(Path.Combine(d.FullName, _rel)))
-					return Path.Combine(d.FullName, _rel);
-			}
-		}
-		throw new FileNotFoundException(_rel);
+		_path = _path ?? Environment.GetEnvironmentVariable("GAME_SETTINGS") ?? Path.Combine(Root, "stubs/settings.json");
+		PlayerSettings s = JsonSerializer.Deserialize<PlayerSettings>(File.ReadAllText(_path), new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip });
+		s.DataPath = Path.GetFullPath(Path.Combine(Root, s.DataPath));
+		return s;
 	}
 }
 

@@ -74,19 +74,12 @@ public static class StandInServer
 
 	static ConcurrentQueue<string> s_Input = new ConcurrentQueue<string>();
 
+	public static StandInHost[] s_Hosts;
+
 	public static void Main(string[] _args)
 	{
 		s_Root = FindRoot(_args.Length > 0 ? _args[0] : Directory.GetCurrentDirectory());
-		s_Settings = JsonSerializer.Deserialize<StandInSettings>(File.ReadAllText(Path.Combine(s_Root, "stubs/settings.json")), StandInRmi.s_Json);
-		s_World = JsonSerializer.Deserialize<StandInWorld>(File.ReadAllText(Path.Combine(s_Root, "stubs/Server/server.json")), StandInRmi.s_Json);
-
-		StandInHttp.Start(s_Settings.Host, s_Settings.HttpPort, Path.Combine(s_Root, "src/Data/CSV"));
-		StandInHost[] hosts = new StandInHost[]
-		{
-			StandInLogin.Start(s_Settings.Host, s_Settings.LoginPort),
-			StandInGame.Start(s_Settings.Host, s_Settings.GamePort),
-			StandInChat.Start(s_Settings.Host, s_Settings.ChatPort),
-		};
+		Start(JsonSerializer.Deserialize<StandInSettings>(File.ReadAllText(Environment.GetEnvironmentVariable("GAME_SETTINGS") ?? Path.Combine(s_Root, "stubs/settings.json")), StandInRmi.s_Json));
 
 		Thread reader = new Thread(() =>
 		{
@@ -101,22 +94,49 @@ public static class StandInServer
 
 		while (true)
 		{
-			foreach (StandInHost host in hosts)
-			{
-				host.m_Net.FrameMove();
-			}
-			string typed;
-			while (s_Input.TryDequeue(out typed))
-			{
-				SendTyped(hosts, typed.Trim());
-			}
+			Pump();
 			Thread.Sleep(10);
 		}
 	}
 
+	// The servers of these settings (the tests start them in their own process too).
+	public static void Start(StandInSettings _settings)
+	{
+		s_Root = s_Root ?? FindRoot(Directory.GetCurrentDirectory());
+		s_Settings = _settings;
+		s_World = JsonSerializer.Deserialize<StandInWorld>(File.ReadAllText(Path.Combine(s_Root, "stubs/Server/server.json")), StandInRmi.s_Json);
+
+		StandInHttp.Start(s_Settings.Host, s_Settings.HttpPort, Path.Combine(s_Root, "src/Data/CSV"));
+		s_Hosts = new StandInHost[]
+		{
+			StandInLogin.Start(s_Settings.Host, s_Settings.LoginPort),
+			StandInGame.Start(s_Settings.Host, s_Settings.GamePort),
+			StandInChat.Start(s_Settings.Host, s_Settings.ChatPort),
+		};
+	}
+
+	// One turn: the received messages handled, the typed lines sent.
+	public static void Pump()
+	{
+		foreach (StandInHost host in s_Hosts)
+		{
+			host.m_Net.FrameMove();
+		}
+		string typed;
+		while (s_Input.TryDequeue(out typed))
+		{
+			SendTyped(s_Hosts, typed.Trim());
+		}
+	}
+
+	// A line as if typed on the server's input.
+	public static void Type(string _line) { s_Input.Enqueue(_line); }
+
 	// The folder holding stubs/settings.json: the one given, or one above the current folder.
 	static string FindRoot(string _start)
 	{
+		if (Environment.GetEnvironmentVariable("GAME_ROOT") != null)
+			return Environment.GetEnvironmentVariable("GAME_ROOT");
 		for (DirectoryInfo dir = new DirectoryInfo(_start); dir != null; dir = dir.Parent)
 		{
 			if (File.Exists(Path.Combine(dir.FullName, "stubs/settings.json")))

@@ -8,9 +8,10 @@
 //   Engine.DeltaTime                seconds per frame (Time.deltaTime and Time.fixedDeltaTime), default 1/30.
 //   Engine.Reset()                  forget every object, coroutine, invoke, key, loaded resource; Time back to 0 (tests).
 //   Engine.BeginScene()/EndScene()  build a scene in between: Awake/OnEnable wait until EndScene, as in a scene load.
-//   Engine.FillPlaceholders(c)      for each null serialized reference field of c's game classes (public or [SerializeField],
-//                                   GameObject or a Component type) add a blank child named after the field carrying that
-//                                   type (itself a placeholder); null entries of arrays already sized likewise.
+//   Engine.FillPlaceholders(c)      c's serialized fields (public or [SerializeField]) as a scene would hold them: a null
+//                                   GameObject or Component field gets a blank child named after the field carrying that type
+//                                   (itself a placeholder), null entries of arrays already sized likewise; a null string,
+//                                   array, List or [Serializable] object gets its empty value, as Unity deserialises them.
 //   Engine.MakePlaceholder(name)    a root GameObject that answers GetComponent<T> for a missing T with a blank T.
 //   Engine.PlaceholderDepth         how deep blanks fill the blanks' own fields (default 2).
 //   Engine.Shared                   optional: the scene's one object of a type; a null field of that type, or a placeholder
@@ -335,31 +336,60 @@ namespace StandIn
 
 		static void Fill(Component _component, int _depth)
 		{
-			if (_depth >= PlaceholderDepth)
-				return;
-			// the game's fields only: the stand-ins' own (Unity, NGUI) keep their defaults
-			for (Type t = _component.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+			for (Type t = _component.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 			{
 				foreach (FieldInfo f in t.GetFields(c_Declared))
 				{
 					if (f.IsInitOnly || (f.Attributes & FieldAttributes.NotSerialized) != 0 || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null))
 						continue;
 					Type ft = f.FieldType;
+					object v = f.GetValue(_component);
+					// as deserialised: a serialized string, array, list or [Serializable] object is never null
+					if (v == null && !typeof(Object).IsAssignableFrom(ft))
+					{
+						f.SetValue(_component, NewSerialized(ft, 0));
+						continue;
+					}
+					if (_depth >= PlaceholderDepth)
+						continue;
 					if (ft.IsArray && IsBlankable(ft.GetElementType()))
 					{
-						Array a = (Array)f.GetValue(_component);
-						if (a == null)
-							continue;
+						Array a = (Array)v;
 						for (int i = 0; i < a.Length; ++i)
 						{
-							if (a.GetValue(i) == null)
+							if (Object.IsNull((Object)a.GetValue(i)))
 								a.SetValue(MakeBlank(_component, f.Name + "[" + i + "]", ft.GetElementType(), _depth), i);
 						}
 					}
-					else if (IsBlankable(ft) && Object.IsNull((Object)f.GetValue(_component)))
+					else if (IsBlankable(ft) && Object.IsNull((Object)v))
 						f.SetValue(_component, MakeBlank(_component, f.Name, ft, _depth));
 				}
 			}
+		}
+
+		// the empty value Unity deserialises for a serialized field of _type left null (null for types it does not serialize)
+		static object NewSerialized(Type _type, int _level)
+		{
+			if (_type == typeof(string))
+				return "";
+			if (_type.IsArray)
+				return IsSerializable(_type) ? Array.CreateInstance(_type.GetElementType(), 0) : null;
+			if (_type.IsGenericType && _type.GetGenericTypeDefinition() == typeof(List<>))
+				return IsSerializable(_type) ? Activator.CreateInstance(_type) : null;
+			if (_level > 7 || _type.IsValueType || _type.IsAbstract || _type.IsGenericType || (_type.Attributes & TypeAttributes.Serializable) == 0)
+				return null;
+			object o = _type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+				? Activator.CreateInstance(_type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(_type);
+			for (Type t = _type; t != null && t != typeof(object); t = t.BaseType)
+			{
+				foreach (FieldInfo f in t.GetFields(c_Declared))
+				{
+					if (!f.IsInitOnly && (f.Attributes & FieldAttributes.NotSerialized) == 0 && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null)
+						&& !typeof(Object).IsAssignableFrom(f.FieldType) && f.GetValue(o) == null)
+						f.SetValue(o, NewSerialized(f.FieldType, _level + 1));
+				}
+			}
+			return o;
 		}
 
 		static bool IsBlankable(Type _type)

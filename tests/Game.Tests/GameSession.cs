@@ -1,0 +1,102 @@
+// The jobs' test helper: the stand-in server in this process, the player's scene built by the player's own code,
+// frames run, typed lines run through the player, and what the server received read back from its printout.
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+[CollectionDefinition("Engine", DisableParallelization = true)]
+public class EngineCollection { }
+
+public class GameSession
+{
+	static PlayerSettings s_Settings;
+	static StringWriter s_Out = new StringWriter();
+	static readonly object s_Lock = new object();
+
+	public NetworkManager NM { get { return PlayerScene.Get<NetworkManager>(); } }
+
+	// a new scene, its data folder emptied, the stand-in server started once for the run
+	public static GameSession Start()
+	{
+		lock (s_Lock)
+		{
+			if (s_Settings == null)
+			{
+				s_Settings = PlayerSettings.Load();
+				Console.SetOut(TextWriter.Synchronized(s_Out));
+				StandInServer.Start(new StandInSettings { Host = s_Settings.Host, LoginPort = s_Settings.LoginPort, GamePort = s_Settings.GamePort,
+					ChatPort = s_Settings.ChatPort, HttpPort = s_Settings.HttpPort, GoogleAccount = s_Settings.GoogleAccount, Password = s_Settings.Password });
+			}
+		}
+		PlayerSettings settings = PlayerSettings.Load();
+		settings.DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
+		if (Directory.Exists(settings.DataPath))
+			Directory.Delete(settings.DataPath, true);
+		s_Out.GetStringBuilder().Clear();
+		PlayerScene.Build(settings);
+		return new GameSession();
+	}
+
+	// a session logged in and standing in the world with the first character
+	public static GameSession InGame()
+	{
+		GameSession s = Start();
+		Assert.True(s.Until(() => s.Printed("L2CServerList")), "no server list");
+		s.Run("call GameServerListManager ChoiceServer UI/ServerList/Server0");
+		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Game, 1200), "not in game");
+		return s;
+	}
+
+	public void Frames(int _n)
+	{
+		for (int i = 0; i < _n; ++i)
+			Frame();
+	}
+
+	void Frame()
+	{
+		StandInServer.Pump();
+		Engine.Frame();
+		Thread.Sleep(2);
+		StandInServer.Pump();
+	}
+
+	// frames until the condition holds (false when it never does)
+	public bool Until(Func<bool> _condition, int _maxFrames = 600)
+	{
+		for (int i = 0; i < _maxFrames; ++i)
+		{
+			if (_condition())
+				return true;
+			Frame();
+		}
+		return _condition();
+	}
+
+	// a typed line of the player, then a few frames
+	public void Run(string _line)
+	{
+		Player.Run(_line);
+		Frames(3);
+	}
+
+	public string Show(string _path = null) { return Player.Show(_path); }
+
+	// a line typed on the stand-in server's input (NAME JSON-ARGUMENTS), then frames until it arrived
+	public void Server(string _line)
+	{
+		StandInServer.Type(_line);
+		Frames(10);
+	}
+
+	public string Output { get { return s_Out.ToString(); } }
+
+	public bool Printed(string _text) { return Output.Contains(_text); }
+
+	// waits for the server to print that it received the message
+	public bool Received(string _message, int _maxFrames = 100) { return Until(() => Printed("< " + _message + " "), _maxFrames); }
+}
