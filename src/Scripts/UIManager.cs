@@ -379,6 +379,11 @@ public class UIManager : MonoBehaviour
 
 	public void SetSubjugationSectionEvent(bool _onoff, string _autoSubName)
 	{
+		// the start / end toast of the section events
+		SectionEventManager section = GetComponent<SectionEventManager>();
+		if (section != null)
+			section.SetSubjugationEvent(_onoff, _autoSubName);
+
 		if (m_SubjugationEventLabel != null)
 			m_SubjugationEventLabel.text = _onoff ? _autoSubName : string.Empty;
 
@@ -674,6 +679,19 @@ public class UIManager : MonoBehaviour
 
 		_client.m_TargerType = UserTargerType.Targer_Etc;
 		TargetUserUICreation(_client);
+	}
+
+	// 파티창 (GamePartyManager 의 줄 버튼) : 누른 파티원을 타겟으로
+	public void GetMyPartyUserTarger(GameObject _obj)
+	{
+		GamePartyList list = _obj == null ? null : _obj.GetComponent<GamePartyList>();
+		if (list != null && list.m_MyData != null)
+			m_NetworkManager.SetTarget(list.m_MyData.m_Client);
+	}
+
+	public void GetEnemyPartyuserTarger(GameObject _obj)
+	{
+		GetMyPartyUserTarger(_obj);
 	}
 
 	// 보이는 캐릭터 모두에 이름표

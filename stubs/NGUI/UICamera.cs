@@ -115,6 +115,8 @@ public class UIInput : MonoBehaviour
 	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
+	public UILabel label;		// shows the value
+
 	private string m_Value = "";
 	private bool m_Enter;
 
@@ -126,6 +128,8 @@ public class UIInput : MonoBehaviour
 			if (m_Value == value)
 				return;
 			m_Value = value;
+			if (label != null)
+				label.text = value;
 			current = this;
 			EventDelegate.Execute(onChange);
 			current = null;

@@ -59,7 +59,7 @@ public static class PlayerScene
 		typeof(NetworkManager), typeof(UIManager), typeof(CharacterManager), typeof(GameNpcTalktManager), typeof(GamePopupManager),
 		typeof(GameMapManager), typeof(OptionManager), typeof(ChattingManager), typeof(GameFontManager), typeof(SoundManager),
 		typeof(EffectManager), typeof(IAPManager), typeof(GamePartyManager), typeof(TutorialManager), typeof(SectionEventManager),
-		typeof(GameController),
+		typeof(GameCatalogManager), typeof(GameController),
 	};
 
 	// the popups of GamePopupManager.m_PopupList, with the component each one carries
@@ -81,7 +81,7 @@ public static class PlayerScene
 	static readonly (string, Type)[] s_Screens =
 	{
 		("Title", typeof(TitleBackGround)), ("ServerList", typeof(GameServerListManager)), ("CharacterList", typeof(GameCharacterListManager)),
-		("CharacterCreate", typeof(GameCharacterCreateManager)), ("Catalog", typeof(GameCatalogManager)), ("Loading", typeof(GameLoadingPopup)),
+		("CharacterCreate", typeof(GameCharacterCreateManager)), ("Loading", typeof(GameLoadingPopup)),
 		("Die", typeof(GamePopupDie)), ("Identify", typeof(GameIdentifyPopup)),
 	};
 
@@ -103,11 +103,258 @@ public static class PlayerScene
 
 	public static T Get<T>() where T : Component { return (T)s_Shared[typeof(T)]; }
 
+	// _count rows named _name0.. under _parent: the GameObjects, or the T each one carries
+	internal static List<T> ListRows<T>(Component _parent, string _name, int _count) where T : Object
+	{
+		List<T> list = new List<T>();
+		for (int i = 0; i < _count; ++i)
+		{
+			GameObject go = new GameObject(_name + i);
+			go.transform.SetParent(_parent.transform, false);
+			if (typeof(T) == typeof(GameObject))
+			{
+				list.Add((T)(Object)go);
+				continue;
+			}
+			Component c = go.AddComponent(typeof(T));
+			Engine.FillPlaceholders(c);
+			list.Add((T)(Object)c);
+		}
+		return list;
+	}
+
+	// the quest log's four tabs (button, lit sprite, label), the main camera, the HUD's pinned quest slot (name, four mission
+	// lines), its count and its three type labels, the distance an NPC answers from
+	static void QuestScene()
+	{
+		GamePopupQuest quest = Get<GamePopupQuest>();
+		quest.m_ButtonObject = ListRows<GameObject>(quest, "Tab", 4);
+		quest.m_ButtonSprite = ListRows<GameObject>(quest, "TabSprite", 4);
+		quest.m_ButtonLabel = ListRows<UILabel>(quest, "TabLabel", 4);
+
+		GameNpcTalktManager npcM = Get<GameNpcTalktManager>();
+		// the main camera: the one the character manager drives and the NPC talk closes up
+		GameObject camera = new GameObject("MainCamera");
+		camera.transform.SetParent(npcM.transform, false);
+		npcM.m_MainCamera = camera.AddComponent<Camera>();
+		Get<CharacterManager>().m_Camera = camera.AddComponent<CmeraController>();
+		Engine.FillPlaceholders(Get<CharacterManager>().m_Camera);
+		npcM.m_NpcTalkDistance = 5f;
+		npcM.m_LockedUIMaxCount = 10;
+		npcM.m_MainUIButtonLabelList = ListRows<GameObject>(npcM, "QuestTypeLabel", 3);
+		GameObject locked = new GameObject("LockedQuest");
+		locked.transform.SetParent(npcM.transform, false);
+		locked.AddComponent<UIButton>();
+		GameMainUIQuest slot = locked.AddComponent<GameMainUIQuest>();
+		slot.m_MissionLabels = ListRows<UILabel>(slot, "Mission", 4).ToArray();
+		Engine.FillPlaceholders(slot);
+		locked.SetActive(false);
+		npcM.m_LockedObject = locked;
+	}
+
+	// the inventory's slot prefab and sizes, the item info popups (one object each, seen by the managers and the popups alike),
+	// the inventory's sort list
+	static void InventoryScene(Transform _ui)
+	{
+		GamePopupManager gpm = Get<GamePopupManager>();
+		gpm.m_InventoryCount = 40;
+		gpm.m_InventoryViewMinCount = 24;
+		gpm.m_ShopInventoryCount = 40;
+		gpm.m_ItemRebirthCount = 10;
+		GameObject slot = new GameObject("ItemSlot");
+		slot.transform.SetParent(_ui, false);
+		slot.AddComponent<UIButton>();
+		Engine.FillPlaceholders(slot.AddComponent<GameItemInfo>());
+		slot.SetActive(false);
+		gpm.m_BaseItem = slot;
+
+		GameItemPopup[] popups = new GameItemPopup[4];
+		string[] names = { "ItemInfo", "ItemIdentified", "ItemMagicScroll", "UseItemInfo" };
+		for (int i = 0; i < popups.Length; ++i)
+		{
+			GameObject go = new GameObject(names[i]);
+			go.transform.SetParent(_ui, false);
+			popups[i] = go.AddComponent<GameItemPopup>();
+			popups[i].m_ThisObject = go;
+			popups[i].m_PopupManager = gpm;
+			popups[i].m_KeyboardList = ListRows<GameKeyboardSlot>(popups[i], "Keyboard", 8);
+			Engine.FillPlaceholders(popups[i]);
+			go.SetActive(false);
+		}
+		gpm.m_ItemInfoPopup = popups[0].gameObject;
+		gpm.m_IdentiFiedPopup = popups[1].gameObject;
+		gpm.m_MasicScrollPopup = popups[2].gameObject;
+		gpm.m_UseItemPopupInfo = popups[3].gameObject;
+		gpm.m_IdentifyPopup = Get<GameIdentifyPopup>().gameObject;
+		// the book page window: the object it opens is its own
+		GameObject bookPage = new GameObject("IllustratedBook");
+		bookPage.transform.SetParent(_ui, false);
+		IllustratedBookModelFunc bookFunc = bookPage.AddComponent<IllustratedBookModelFunc>();
+		bookFunc.m_IllustratedBookObject = bookPage;
+		bookFunc.m_KeyboardList = ListRows<GameKeyboardSlot>(bookFunc, "Keyboard", 8);
+		Engine.FillPlaceholders(bookFunc);
+		bookPage.SetActive(false);
+		gpm.m_IllustratedBookAvatarFunc = bookFunc;
+
+		GamePopupInventory inventory = Get<GamePopupInventory>();
+		inventory.m_ItemInfoPopup = popups[0];
+		inventory.m_IdentiFiedPopup = popups[1];
+		inventory.m_MasicScrollPopup = popups[2];
+		inventory.m_IdentifyPopup = gpm.m_IdentifyPopup;
+		inventory.m_SortListClick = ListRows<GameObject>(inventory, "Sort", 4);
+		GamePopupState state = Get<GamePopupState>();
+		state.m_IdentiFiedPopup = popups[1];
+		state.m_MasicScrollPopup = popups[2];
+		state.m_UseItemPopupInfo = popups[3];
+		state.m_IdentifyPopup = gpm.m_IdentifyPopup;
+
+		// the character window's three tabs (equipment, summons, look) and their sub-tabs (sets A/B; mount, pet, transform; costume, show)
+		state.m_TabButtons = ListRows<GameObject>(state, "Tab", 3);
+		state.m_TabSprite = ListRows<GameObject>(state, "TabSprite", 3);
+		state.m_TabLabel = ListRows<UILabel>(state, "TabLabel", 3);
+		state.mTabObjects = ListRows<GameObject>(state, "TabObject", 3);
+		state.m_EquipTabSubTabSprite = ListRows<UISprite>(state, "EquipSet", 2);
+		state.m_EquipTabSubTabTabLabel = ListRows<UILabel>(state, "EquipSetLabel", 2);
+		state.m_MountPetTabSubTabSprite = ListRows<UISprite>(state, "Book", 3);
+		state.m_MountPetTabSubTabLabel = ListRows<UILabel>(state, "BookLabel", 3);
+		state.m_CostumeTabSubTabSprite = ListRows<UISprite>(state, "Look", 2);
+		state.m_CostumeTabSubTabLabel = ListRows<UILabel>(state, "LookLabel", 2);
+		// the status labels as many as the window reads
+		state.m_StateTopLabel = new UILabel[5];
+		state.m_StateLeftLabel = new UILabel[11];
+		state.m_StateRightLabel = new UILabel[12];
+		state.m_StatePvpLabel = new UILabel[10];
+
+		// the target window: its armour slots, each class's four hand slots, its status labels
+		GamePopupTargerStats target = Get<GamePopupTargerStats>();
+		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,
+			EquipSlotType.EquipSlotType_Neck, EquipSlotType.EquipSlotType_Finger, EquipSlotType.EquipSlotType_Back };
+		EquipSlotType[] hands = { EquipSlotType.EquipSlotType_None, EquipSlotType.EquipSlotType_RightHand, EquipSlotType.EquipSlotType_LeftHand,
+			EquipSlotType.EquipSlotType_SecRightHand, EquipSlotType.EquipSlotType_SecLeftHand };
+		GameObject TargetSlot(Transform _parent, string _name, EquipSlotType _type)
+		{
+			GameObject slot = new GameObject(_name);
+			slot.transform.SetParent(_parent, false);
+			if (_type != EquipSlotType.EquipSlotType_None)
+			{
+				GameUseItemInfo info = slot.AddComponent<GameUseItemInfo>();
+				info.m_ItemType = _type;
+				Engine.FillPlaceholders(info);
+			}
+			return slot;
+		}
+		for (int i = 0; i < target.m_UseItemsPos.Length; ++i)
+			target.m_UseItemsPos[i] = TargetSlot(target.transform, "m_UseItemsPos" + i, armour[i]);
+		foreach ((string name, GameObject[] panel) in new[] { ("Warrior", target.m_WarriorInfo), ("Hunter", target.m_HunterInfo), ("Warlock", target.m_WarlockInfo),
+			("Paladin", target.m_PaladinInfo), ("Rouge", target.m_RougeInfo), ("Mage", target.m_MageInfo) })
+		{
+			for (int i = 0; i < panel.Length; ++i)
+				panel[i] = TargetSlot(i == 0 ? target.transform : panel[0].transform, name + "Info" + i, hands[i]);
+			panel[0].SetActive(false);
+		}
+		target.m_StateTopLabel = new UILabel[5];
+		target.m_StateLeftLabel = new UILabel[11];
+		target.m_StateRightLabel = new UILabel[12];
+		target.m_StatePvpLabel = new UILabel[10];
+	}
+
+	// the options popup's three tabs (game, graphics, account) with their labels, and the page each one shows
+	static void OptionTabs(GameObject _popup)
+	{
+		OptionManager om = Get<OptionManager>();
+		om.m_OptionList = new List<GameObject>();
+		om.m_OptionListLabel = new List<UILabel>();
+		foreach (string name in new[] { "GameSetup", "GraphicSetup", "Account" })
+		{
+			GameObject tab = new GameObject(name + "Tab");
+			tab.transform.SetParent(_popup.transform, false);
+			om.m_OptionList.Add(tab);
+			GameObject label = new GameObject("Label");
+			label.transform.SetParent(tab.transform, false);
+			om.m_OptionListLabel.Add(label.AddComponent<UILabel>());
+			GameObject page = new GameObject(name);
+			page.transform.SetParent(_popup.transform, false);
+			if (name == "GameSetup")
+				om.m_GameSetupObjects = page;
+			else if (name == "GraphicSetup")
+				om.m_GraphicSetupObjects = page;
+			else
+				om.m_AccountObjects = page;
+		}
+	}
+
+	// the library's three top buttons (chronicle, power, hero) and its list row template (hidden with the popup); the help popup's seven tabs (HelpType 1..7)
+	static void LibraryAndHelpTabs()
+	{
+		GamePopupLibrary library = Get<GamePopupLibrary>();
+		library.m_TopButtons = ListRows<GameObject>(library, "Top", 3);
+		library.m_TopButtonLabels = ListRows<UILabel>(library, "TopLabel", 3);
+		GameObject row = new GameObject("LibraryRow");
+		row.transform.SetParent(library.transform, false);
+		row.AddComponent<UIButton>();
+		Engine.FillPlaceholders(row.AddComponent<PopupLibraryListFunc>());
+		library.m_LibraryListObject = row;
+
+		GamePopupHelp help = Get<GamePopupHelp>();
+		help.m_HelpList = ListRows<GameObject>(help, "Tab", 7);
+		help.m_HelpListLabel = ListRows<UILabel>(help, "TabLabel", 7);
+	}
+
+	// the tutorial's screen, its start popup and pointing hands (one per HandPointType); the level-up and section event
+	// screens; each hidden until the game shows it, the same objects for TutorialManager and SectionEventManager
+	static void TutorialAndSectionEvents(Transform _ui)
+	{
+		TutorialManager tutorial = Get<TutorialManager>();
+		SectionEventManager section = Get<SectionEventManager>();
+		GameObject Hidden(string _name)
+		{
+			GameObject go = new GameObject(_name);
+			go.transform.SetParent(_ui, false);
+			go.SetActive(false);
+			return go;
+		}
+		tutorial.m_TutorialObject = section.m_TutorealEventObject = Hidden("Tutorial");
+		tutorial.m_TutorialStartPopup = Hidden("TutorialStart");
+		tutorial.m_LevelUpEventObject = section.m_LevelUpEventObject = Hidden("LevelUpEvent");
+		tutorial.m_SectionEventObject = section.m_MyObject = Hidden("SectionEvent");
+		tutorial.m_LoadingEventObject = section.m_LoadingPopupObject = Get<GameLoadingPopup>().gameObject;
+		tutorial.m_HandPoints = ListRows<GameObject>(tutorial, "HandPoint", 4);
+		foreach (GameObject hand in tutorial.m_HandPoints)
+			hand.transform.SetParent(tutorial.m_TutorialObject.transform, false);
+
+		// the section events: a grid of level-up toasts (a row template) in the events screen, the quest and subjugation toasts
+		// beside it
+		Transform events = section.m_MyObject.transform;
+		SectionEventList Toast(string _name, bool _active)
+		{
+			GameObject go = new GameObject(_name);
+			go.transform.SetParent(_ui, false);
+			SectionEventList toast = go.AddComponent<SectionEventList>();
+			toast.m_EventObject = go;
+			Engine.FillPlaceholders(toast);
+			go.SetActive(_active);
+			return toast;
+		}
+		GameObject grid = new GameObject("LevelUpGrid");
+		grid.transform.SetParent(events, false);
+		section.m_Guid = grid.AddComponent<UIGrid>();
+		// the row template stays active (its copies are) inside a hidden holder
+		GameObject templates = new GameObject("Templates");
+		templates.transform.SetParent(events, false);
+		templates.SetActive(false);
+		section.m_LevelUpListObject = Toast("LevelUpRow", true).gameObject;
+		section.m_LevelUpListObject.transform.SetParent(templates.transform, false);
+		section.m_QuestListObject = Toast("QuestToast", false).gameObject;
+		section.m_SubjugationListObject = Toast("SubjugationToast", false).gameObject;
+	}
+
 	public static GameObject Build(PlayerSettings _settings)
 	{
 		Engine.Reset();
 		s_Shared.Clear();
 		Application.persistentDataPath = _settings.DataPath;
+		// GameData keeps the save files beside the player's Data folder
+		Application.dataPath = Path.Combine(_settings.DataPath, "Data");
 		Directory.CreateDirectory(_settings.DataPath);
 		Engine.Shared = t => s_Shared.TryGetValue(t, out Component c) ? c : null;
 		Engine.BeginScene();
@@ -149,8 +396,97 @@ public static class PlayerScene
 		Rows(characters.m_CharacterList, characters.transform, "Character", typeof(GameCharacterList), 4);
 		characters.m_CharacterCountMax = 4;
 
+		// the character window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots
+		GamePopupState state = Get<GamePopupState>();
+		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,
+			EquipSlotType.EquipSlotType_Neck, EquipSlotType.EquipSlotType_Finger, EquipSlotType.EquipSlotType_Back };
+		EquipSlotType[] hands = { EquipSlotType.EquipSlotType_None, EquipSlotType.EquipSlotType_RightHand, EquipSlotType.EquipSlotType_LeftHand,
+			EquipSlotType.EquipSlotType_SecRightHand, EquipSlotType.EquipSlotType_SecLeftHand };
+		GameObject Slot(Transform _parent, string _name, EquipSlotType _type)
+		{
+			GameObject slot = new GameObject(_name);
+			slot.transform.SetParent(_parent, false);
+			if (_type != EquipSlotType.EquipSlotType_None)
+			{
+				slot.AddComponent<GameUseItemInfo>().m_ItemType = _type;
+				Engine.FillPlaceholders(slot.GetComponent<GameUseItemInfo>());
+			}
+			return slot;
+		}
+		for (int i = 0; i < state.m_UseItemsPos.Length; ++i)
+			state.m_UseItemsPos[i] = Slot(state.transform, "m_UseItemsPos" + i, armour[i]);
+		foreach ((string name, GameObject[] panel) in new[] { ("Warrior", state.m_WarriorInfo), ("Hunter", state.m_HunterInfo), ("Warlock", state.m_WarlockInfo),
+			("Paladin", state.m_PaladinInfo), ("Rouge", state.m_RougeInfo), ("Mage", state.m_MageInfo) })
+		{
+			for (int i = 0; i < panel.Length; ++i)
+				panel[i] = Slot(i == 0 ? state.transform : panel[0].transform, name + "Info" + i, hands[i]);
+			panel[0].SetActive(false);
+		}
+
+		// the chat window's tabs, one per chat type, each with its lit button and label
+		ChattingManager chat = Get<ChattingManager>();
+		chat.m_FullModeTabButtonObject = new List<GameObject>();
+		chat.m_FullModeTabButton = new List<GameObject>();
+		chat.m_FullModeTabLabels = new List<UILabel>();
+		for (SyncClient.ChatType type = SyncClient.ChatType.ChatType_Normal; type < SyncClient.ChatType.ChatType_End; ++type)
+		{
+			GameObject tab = new GameObject("ChatTab" + type);
+			tab.transform.SetParent(chat.transform, false);
+			tab.AddComponent<GameChattingType>().m_ButtonChatType = type;
+			chat.m_FullModeTabButtonObject.Add(tab);
+			GameObject lit = new GameObject("On");
+			lit.transform.SetParent(tab.transform, false);
+			chat.m_FullModeTabButton.Add(lit);
+			GameObject label = new GameObject("Label");
+			label.transform.SetParent(tab.transform, false);
+			chat.m_FullModeTabLabels.Add(label.AddComponent<UILabel>());
+		}
+
+		ChatScene.Build(ui);
+		ShopScene.Build(ui.transform);
+		ChatScene.BuildSocial();
+		ChatScene.BuildParty(ui);
+
+		// the skill window's two stance tab labels on each side
+		GamePopupSkill skill = Get<GamePopupSkill>();
+		skill.m_LeftStanceChangeLabels = new List<UILabel>();
+		skill.m_RightStanceChangeLabels = new List<UILabel>();
+		for (int i = 0; i < 2; ++i)
+		{
+			foreach ((string side, List<UILabel> labels) in new[] { ("Left", skill.m_LeftStanceChangeLabels), ("Right", skill.m_RightStanceChangeLabels) })
+			{
+				GameObject label = new GameObject(side + "StanceLabel" + i);
+				label.transform.SetParent(skill.transform, false);
+				labels.Add(label.AddComponent<UILabel>());
+			}
+		}
+
+		// the name plate every character gets a copy of (name, title, hp bar)
+		GameObject plate = new GameObject("UIPanelPrefab");
+		plate.transform.SetParent(ui.transform, false);
+		UIPanelPoll poll = plate.AddComponent<UIPanelPoll>();
+		Engine.FillPlaceholders(poll);
+		Engine.FillPlaceholders(poll.m_StatusUI.AddComponent<GameCharacterHpbar>());
+		Get<UIManager>().m_UIPanelPrefab = poll;
+
+		ProfessionScene.Build();
+		QuestScene();
+		InventoryScene(ui.transform);
+		CombatScene.Build(ui);
+		OptionTabs(Get<GamePopupManager>().GetPopupObject(PopupType.Popup_System));
+		TutorialAndSectionEvents(ui.transform);
+		LibraryAndHelpTabs();
+		// the frame counter on the HUD
+		GameObject fps = new GameObject("FPS");
+		fps.transform.SetParent(ui.transform, false);
+		fps.AddComponent<GameSystemFPS>().m_FPSLabel = fps.AddComponent<UILabel>();
+
+		StartScene.Build(ui);
+
 		foreach (Component c in s_Shared.Values)
 			Engine.FillPlaceholders(c);
+		// no character is chosen before the list comes
+		characters.m_LastClickList = null;
 		Engine.EndScene();
 		return Root;
 	}

@@ -54,6 +54,11 @@ public static class StandInGame
 		user.FeatureKind = chosen.FeatureKind;
 
 		StandInRmi.Send(s_Proxy, "S2CMyClientIn", _remote, user, world.Position, world.Rotation, world.Scale);
+		// the character's skill slots (the client waits for them before it builds the avatar)
+		StandInRmi.Send(s_Proxy, "S2CSkillList", _remote, user.UUID, new JInt(0, false), new List<ASpellSlot>(), new List<ASpellSlot>(), new List<ASpellSlot>(), new List<ASpellSlot>(), (int)user.STANCE);
+		// the character's quests: none completed, none under way
+		StandInRmi.Send(s_Proxy, "S2CQuestListComplete", _remote, user.UUID, new AQuestComplete());
+		StandInRmi.Send(s_Proxy, "S2CQuestListDoing", _remote, user.UUID, new List<AQuestDoing>());
 		StandInSettings settings = StandInServer.s_Settings;
 		StandInRmi.Send(s_Proxy, "S2CSendServerInfo", _remote, settings.Host, settings.ChatPort, world.ChatServerKind);
 	}

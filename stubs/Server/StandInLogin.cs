@@ -53,6 +53,12 @@ public static class StandInLogin
 
 	static void CreateCharacter(HostID _remote, ACharacterCreate _create)
 	{
+		// a name already taken: the create-character log (LogType_CreateCharacter 18, 1)
+		if (Characters.Any(c => string.Equals(c.Nick, _create.Nick, StringComparison.OrdinalIgnoreCase)))
+		{
+			StandInRmi.Send(s_Proxy, "L2CLogMessage", _remote, 18, 1, _create.Nick);
+			return;
+		}
 		ACharacterChoiceInfo info = new ACharacterChoiceInfo();
 		info.CharacterIdx = Characters.Count == 0 ? 1 : Characters.Max(c => c.CharacterIdx) + 1;
 		info.CharCampKind = _create.CharCampKind;

@@ -118,38 +118,16 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		internal int m_Width;
-		internal int m_Height;
-
-		public virtual int width { get { return m_Width; } set { m_Width = value; } }
-		public virtual int height { get { return m_Height; } set { m_Height = value; } }
+		public virtual int width { get { return 0; } }
+		public virtual int height { get { return 0; } }
 	}
 
+	// no image is shipped: a blank texture is clear but for the pixels set on it
 	public class Texture2D : Texture
 	{
-		Color[] m_Pixels = new Color[0];
-
-		public Texture2D() { }
-		public Texture2D(int _width, int _height)
-		{
-			m_Width = _width;
-			m_Height = _height;
-			m_Pixels = new Color[_width * _height];
-		}
-
-		public Color GetPixel(int _x, int _y)
-		{
-			if (m_Width == 0 || m_Height == 0)
-				return Color.clear;
-			_x = Mathf.Clamp(_x, 0, m_Width - 1);
-			_y = Mathf.Clamp(_y, 0, m_Height - 1);
-			return m_Pixels[_y * m_Width + _x];
-		}
-		public void SetPixel(int _x, int _y, Color _color)
-		{
-			if (_x >= 0 && _y >= 0 && _x < m_Width && _y < m_Height)
-				m_Pixels[_y * m_Width + _x] = _color;
-		}
+		Dictionary<(int, int), Color> m_Pixels = new Dictionary<(int, int), Color>();
+		public Color GetPixel(int _x, int _y) { return m_Pixels.TryGetValue((_x, _y), out Color c) ? c : new Color(0f, 0f, 0f, 0f); }
+		public void SetPixel(int _x, int _y, Color _color) { m_Pixels[(_x, _y)] = _color; }
 	}
 
 	public class Mesh : Object { }
@@ -226,17 +204,45 @@ namespace UnityEngine
 		public GameObject gameObject { get { return m_GameObject; } }
 	}
 
-	// the world has no colliders: a move goes all the way and never lands
+	// The world has no terrain: a move goes all the way. The box colliders the scene placed are what it meets: a move that
+	// ends inside one tells the mover's scripts (OnControllerColliderHit), as Unity does; a move down onto a box of the
+	// Ground layer (10) stops on its top and lands.
 	public class CharacterController : Collider
 	{
+		const int c_GroundLayer = 10;
+
 		public float stepOffset { get; set; } = 0.3f;
 		public bool isGrounded { get; private set; }
 
 		public CollisionFlags Move(Vector3 _motion)
 		{
+			CollisionFlags flags = CollisionFlags.None;
 			transform.position = transform.position + _motion;
 			isGrounded = false;
-			return CollisionFlags.None;
+			foreach (GameObject root in StandIn.Engine.Roots)
+			{
+				foreach (BoxCollider box in root.GetComponentsInChildren<BoxCollider>())
+				{
+					if (!box.enabled || box.gameObject == gameObject)
+						continue;
+					Vector3 p = box.transform.InverseTransformPoint(transform.position) - box.center;
+					if (Mathf.Abs(p.x) > box.size.x * 0.5f || Mathf.Abs(p.z) > box.size.z * 0.5f)
+						continue;
+					if (box.gameObject.layer == c_GroundLayer && _motion.y <= 0f && p.y <= box.size.y * 0.5f && p.y - _motion.y >= box.size.y * 0.5f - 0.01f)
+					{
+						// down onto the top
+						transform.position = box.transform.TransformPoint(new Vector3(p.x, box.size.y * 0.5f, p.z) + box.center);
+						isGrounded = true;
+						flags |= CollisionFlags.Below;
+					}
+					else if (Mathf.Abs(p.y) > box.size.y * 0.5f)
+						continue;
+					ControllerColliderHit hit = new ControllerColliderHit() { m_GameObject = box.gameObject };
+					foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
+						StandIn.Engine.Call(mb, "OnControllerColliderHit", hit);
+				}
+			}
+			return flags;
 		}
 	}
 

@@ -10,7 +10,8 @@
 //   Engine.BeginScene()/EndScene()  build a scene in between: Awake/OnEnable wait until EndScene, as in a scene load.
 //   Engine.FillPlaceholders(c)      c's serialized fields (public or [SerializeField]) as a scene would hold them: a null
 //                                   GameObject or Component field gets a blank child named after the field carrying that type
-//                                   (itself a placeholder), null entries of arrays already sized likewise; a null string,
+//                                   (itself a placeholder), an asset field (Texture2D, Material...) a blank asset, null
+//                                   entries of arrays already sized likewise; a null string,
 //                                   array, List or [Serializable] object gets its empty value, as Unity deserialises them.
 //   Engine.MakePlaceholder(name)    a root GameObject that answers GetComponent<T> for a missing T with a blank T.
 //   Engine.PlaceholderDepth         how deep blanks fill the blanks' own fields (default 2).
@@ -394,11 +395,19 @@ namespace StandIn
 
 		static bool IsBlankable(Type _type)
 		{
-			return _type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(_type) && !_type.IsAbstract);
+			return typeof(Object).IsAssignableFrom(_type) && !_type.IsAbstract && _type != typeof(Object)
+				&& _type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
 		}
 
+		// an asset (texture, material, clip...) is a blank of its own; a GameObject or component a placeholder child
 		static Object MakeBlank(Component _owner, string _name, Type _type, int _depth)
 		{
+			if (_type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(_type))
+			{
+				Object asset = (Object)Activator.CreateInstance(_type, true);
+				asset.m_Name = _name;
+				return asset;
+			}
 			Component shared = Shared == null || _type == typeof(GameObject) ? null : Shared(_type);
 			if (!Object.IsNull(shared))
 				return shared;

@@ -192,6 +192,10 @@ namespace UnityEngine
 					return list.ToArray();
 			}
 			CollectInChildren(this, _includeInactive, list);
+			// a placeholder answers for a T it lacks with a blank T, as the prefab would have had it (as GetComponent does)
+			if (list.Count == 0 && m_Placeholder && !m_Destroyed && typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract
+				&& typeof(T) != typeof(Component) && typeof(T) != typeof(Behaviour) && typeof(T) != typeof(MonoBehaviour) && typeof(T) != typeof(Transform))
+				list.Add((T)(object)Engine.AddBlank(this, typeof(T)));
 			return list.ToArray();
 		}
 		// active means active in its hierarchy, a prefab asset's included

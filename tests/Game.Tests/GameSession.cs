@@ -36,7 +36,8 @@ public class GameSession
 		settings.DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
 		if (Directory.Exists(settings.DataPath))
 			Directory.Delete(settings.DataPath, true);
-		s_Out.GetStringBuilder().Clear();
+		lock (Console.Out)
+			s_Out.GetStringBuilder().Clear();
 		PlayerScene.Build(settings);
 		return new GameSession();
 	}
@@ -46,7 +47,10 @@ public class GameSession
 	{
 		GameSession s = Start();
 		Assert.True(s.Until(() => s.Printed("L2CServerList")), "no server list");
+		Assert.True(s.Until(() => PlayerScene.Get<GameServerListManager>().m_ServerList[0].activeSelf), "no server row");
 		s.Run("call GameServerListManager ChoiceServer UI/ServerList/Server0");
+		Assert.True(s.Until(() => PlayerScene.Get<GameCharacterListManager>().m_LastClickList != null), "no character chosen");
+		s.Run("call GameCharacterListManager GameStart");
 		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Game, 1200), "not in game");
 		return s;
 	}
@@ -93,7 +97,7 @@ public class GameSession
 		Frames(10);
 	}
 
-	public string Output { get { return s_Out.ToString(); } }
+	public string Output { get { lock (Console.Out) return s_Out.ToString(); } }
 
 	public bool Printed(string _text) { return Output.Contains(_text); }
 

@@ -3,5 +3,5 @@ public enum CameraFixFree
 {
 	Fix = 0,
 	Free = 1,
-	Free3D = 2
+	Free3D = Free		// CmeraController 의 이름 (OptionManager 의 Free)
 }

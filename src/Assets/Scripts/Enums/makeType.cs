@@ -2,6 +2,6 @@
 public enum makeType
 {
 	Type_Cooking = 0,
-	Type_Alchemy = 1,
+	Type_Alchemy = 3,
 	Type_Blacksmithing = 2
 }

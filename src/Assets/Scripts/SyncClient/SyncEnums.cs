@@ -1,15 +1,16 @@
 namespace SyncClient
 {
+	// the chat kinds the servers send: Data4.bin's keys (1,2,3,4,7), notice 5 (ChattingManager), instance group chat 6
 	public enum ChatType
 	{
 		ChatType_None = 0,
 		ChatType_Normal,
-		ChatType_All,
+		ChatType_Wisper,
 		ChatType_Party,
 		ChatType_Guild,
-		ChatType_Wisper,
-		ChatType_Instance,
 		ChatType_Notice,
+		ChatType_Instance,
+		ChatType_All,
 		ChatType_End,
 	}
 

@@ -63,6 +63,11 @@ public partial class NetworkManager
 
 		m_L2CStub.L2CCharacterJoinAddr = (HostID remote, RmiContext rmiContext, string serverIP, int serverPort, string sessionKey, int dbCacheIdx, long roomIdx) =>
 		{
+			// the wait was cancelled (GameConnectWaittingCancel): back at the character list, no join
+			if (m_OrderType == ClientOrderType.Order_Logout)
+			{
+				return true;
+			}
 			m_GameServerIP = serverIP;
 			m_GameServerPort = serverPort;
 			m_SessionKey = sessionKey;
@@ -168,6 +173,8 @@ public partial class NetworkManager
 			AClient client = GetClient(userID);
 			if (client != null)
 			{
+				if (m_CharManager != null)
+					m_CharManager.SwitchingSpeed(client, (MoveStatus)userMoveStatus);
 				client.m_UserCon.MOVESTATUS = userMoveStatus;
 				client.SetTransform(userMoveStatus, GetVector3(userPos), GetVector3(userRot));
 			}
@@ -470,6 +477,48 @@ public partial class NetworkManager
 		client.m_UserCon = _userCon;
 		client.ForceMove(GetVector3(_userPos), GetVector3(_userRot), true);
 		client.SetStatusUpdate(_userCon);
+
+		// 내 캐릭터가 살아났다 : 부활 팝업을 닫고 조작을 돌려준다
+		if (client == m_MyClient && client.Live != CharacterStatus.CharacterStatus_Dead)
+		{
+			if (m_UIManager != null && m_UIManager.m_RevivePopup != null)
+				m_UIManager.m_RevivePopup.SetRevivePopupClose();
+			if (m_CharManager != null)
+				m_CharManager.CharacterDie(false);
+		}
+	}
+
+	// 내 스킬 사용 : 스킬 버튼의 쿨타임, 공통 대기 시간, 캐스팅 바
+	private void MySkillUse(int _skillIdx, JInt _castingTime)
+	{
+		DB_SpellData spell;
+		if (m_CharManager == null || m_UIManager == null || !m_GameData.m_SpellData.TryGetValue(_skillIdx, out spell))
+			return;
+
+		if (spell.IsAffectedByGlobalCooldown != 0)
+			m_CharManager.SetCoolTimeReSet(true);
+
+		GameSkillButtonEvent button = m_UIManager.GetSpellButton(m_CharManager.m_UseSlotType);
+		if (button != null && spell.CastedCooldown > 0)
+			button.SetData(false, (StanceType)(byte)m_MyClient.m_UserCon.STANCE, spell.CastedCooldown / 1000f, Time.time, 0);
+
+		float castingTime = _castingTime != null ? _castingTime.GetFloat() : 0f;
+		if (castingTime > 0f)
+		{
+			m_CharManager.m_IsCasting = true;
+			if (m_UIManager.m_Casting != null)
+				m_UIManager.m_Casting.CastingPlay(castingTime, ExtensionTools.MyLanguageString(spell.Name));
+		}
+	}
+
+	// 내 캐스팅이 끝나거나 취소됐다
+	private void MyCastingEnd(SkillUseType _type)
+	{
+		if (m_CharManager == null || !m_CharManager.m_IsCasting)
+			return;
+		m_CharManager.m_IsCasting = false;
+		if (m_UIManager != null && m_UIManager.m_Casting != null)
+			m_UIManager.m_Casting.CastingCancelEnd(_type, true);
 	}
 
 	private void SetBattlePacketWorkFunc()
@@ -482,6 +531,11 @@ public partial class NetworkManager
 			AClient target = GetClient(targetID);
 			client.m_CurrentSkillIdx = skillIdx;
 			client.SkillUse(skillIdx);
+			if (client == m_MyClient)
+				MySkillUse(skillIdx, castingTime);
+			// 낚시 시전 시작
+			if (client == m_MyClient && skillIdx == (int)SkillIndex.Fishing && m_PopupManager != null)
+				m_PopupManager.SetFishingState(FishingState.FISHING_Fishing);
 			if (m_Effectmanager != null)
 				m_Effectmanager.SkillUseEffect(skillIdx, client, target, GetVector3(userPos), GetVector3(usePos));
 			return true;
@@ -492,6 +546,14 @@ public partial class NetworkManager
 			AClient client = GetClient(userID);
 			if (client != null)
 				client.SkillCancel();
+			// 채집, 채광, 제작, 낚시 동작을 멈춘다
+			if (client != null && client.m_State.m_Working)
+				client.WorkCancel(skillIdx, true);
+			if (client != null && client == m_MyClient)
+				MyCastingEnd(SkillUseType.SkillUse_Cancel);
+			// 낚싯줄이 끊겼다
+			if (client != null && client == m_MyClient && skillIdx == (int)SkillIndex.Fishing && m_PopupManager != null)
+				m_PopupManager.SetFishingState(FishingState.FISHING_Stop);
 			return true;
 		};
 
@@ -500,6 +562,18 @@ public partial class NetworkManager
 			AClient client = GetClient(userID);
 			if (client != null)
 				client.SkillCastEnd(skillIdx);
+			if (client != null && client.m_State.m_Working)
+				client.WorkCancel(skillIdx);
+			if (client != null && client == m_MyClient)
+				MyCastingEnd(SkillUseType.SkillUse_End);
+			// 낚시 끝, 제작 한 번 끝 (제작 스펠 10000001~3 : GetMakeSkillIndex) : 자동이면 다시
+			if (client != null && client == m_MyClient && m_PopupManager != null)
+			{
+				if (skillIdx == (int)SkillIndex.Fishing)
+					m_PopupManager.SetFishingState(FishingState.FISHING_end);
+				else if (skillIdx >= 10000001 && skillIdx <= 10000003)
+					m_PopupManager.IsAutoMake();
+			}
 			return true;
 		};
 
@@ -562,10 +636,17 @@ public partial class NetworkManager
 
 			if (client == m_MyClient)
 			{
+				if (m_CharManager != null)
+					m_CharManager.CharacterDie(true);
 				if (m_MyClient.m_Target != null)
 					DischargedTarget();
 				if (m_UIManager != null && m_UIManager.m_RevivePopup != null)
 					m_UIManager.m_RevivePopup.SetRevivePopupOpen(30f, dieCon.LEVEL.GetLeftValue());
+			}
+			// 내가 잡은 몬스터 : 그 몬스터의 지역 퀘스트를 자동으로 시작
+			else if (CheckMyClientByUuid(attackerID) && m_QuestManager != null)
+			{
+				m_QuestManager.MonsterDieQuestStart(client);
 			}
 			return true;
 		};
@@ -600,6 +681,8 @@ public partial class NetworkManager
 				m_Effectmanager.LevelUpEffect(client);
 			if (client == m_MyClient && m_PopupManager != null)
 				m_PopupManager.S2CClientLevelUp();
+			if (client == m_MyClient && m_UIManager != null)
+				m_UIManager.UpdateMyStatus(client);
 			if (client == m_MyClient && m_SectionEventManager != null)
 				m_SectionEventManager.SetLevelUpEvent(client);
 			return true;
@@ -744,6 +827,9 @@ public partial class NetworkManager
 
 		m_S2CStub.S2CQuestEnd = (HostID remote, RmiContext rmiContext, Uuid userID, Uuid targetID, int questIdx) =>
 		{
+			// 완료 표시, 진행 목록과 메인 UI 에서 지우고 다음 연계 퀘스트 대화
+			if (CheckMyClientByUuid(userID) && m_QuestManager != null)
+				m_QuestManager.SetMyQuestEnd(questIdx);
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CQuestEnd(questIdx);
 			return true;
@@ -751,6 +837,13 @@ public partial class NetworkManager
 
 		m_S2CStub.S2CQuestCancel = (HostID remote, RmiContext rmiContext, Uuid userID, Uuid targetID, int questIdx) =>
 		{
+			// 진행 목록과 메인 UI 에서 지운다
+			if (CheckMyClientByUuid(userID) && m_QuestManager != null)
+			{
+				m_QuestManager.DoingQuestDelete(questIdx);
+				m_QuestManager.SetMainUISlotDelete(questIdx);
+				m_QuestManager.SetmyQuestCancel();
+			}
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CQuestCancel(questIdx);
 			return true;
@@ -1080,6 +1173,9 @@ public partial class NetworkManager
 		{
 			if (m_PopupManager != null)
 				m_PopupManager.S2CGuildInfo(guildInfo);
+			// 길드 채팅 : 채팅 서버에 내 길드 번호를 알린다
+			if (m_ChatManager != null && guildInfo != null)
+				m_ChatManager.GuildIndexChange(guildInfo.GuildIdx);
 			return true;
 		};
 

@@ -69,6 +69,10 @@ public partial class NetworkManager
 			position = m_MyClient.m_Avatar.transform.position;
 			direction = m_MyClient.m_Avatar.transform.forward;
 		}
+		// 이동 상태에 맞는 속도 (걷기, 달리기, 수영, 비행)
+		if (m_CharManager != null)
+			m_CharManager.SwitchingSpeed(m_MyClient, _moveStatus);
+		m_MyClient.m_UserCon.MOVESTATUS = (int)_moveStatus;
 		m_C2SProxy.C2SClientMove(HostID.HostID_Server, RmiContext.ReliableSend, MyUUID, (int)_moveStatus, GetJVector3(position), GetJVector3(direction));
 	}
 

@@ -178,6 +178,12 @@ public partial class NetworkManager : MonoBehaviour
 		yield return StartCoroutine(m_GameData.CSVNpcStatus());
 		yield return StartCoroutine(m_GameData.CSVOtherSmallFiles());
 		yield return StartCoroutine(m_GameData.CSVIllustratedBook());
+
+		// 패치가 끝나면 진행 바를 내린다
+		if (m_UIManager != null)
+		{
+			m_UIManager.LoadingBarDisplay(false);
+		}
 	}
 
 	//==========================================================
@@ -373,13 +379,27 @@ public partial class NetworkManager : MonoBehaviour
 			break;
 		case ClientOrderType.Order_Game:
 			ScreenChange(null);
+			// 월드는 남극 맵 (지도, 웨이포인트, 퀘스트 위치가 이 값으로 고른다)
+			m_InstanceType = GameRoomMinorType.GameRoomMinorType_Antark;
+			if (m_MapManager != null)
+			{
+				m_MapManager.GetCharacterPosition(_type);
+			}
 			if (m_TutorialManager != null)
 			{
 				StartCoroutine(m_TutorialManager.NewAccountEvent());
 			}
+			if (m_SectionEventManager != null)
+			{
+				m_SectionEventManager.SectionManagerOnoff(true);
+			}
 			break;
 		case ClientOrderType.Order_Instance:
 			ScreenChange(null);
+			if (m_MapManager != null)
+			{
+				m_MapManager.GetCharacterPosition(_type);
+			}
 			break;
 		}
 	}

@@ -2849,6 +2849,7 @@ public class CharacterManager : MonoBehaviour {
         temp.transform.localScale = Vector3.one;
 
         m_InventoryModel.m_Avatar = temp;
+        m_InventoryModel.m_UserCon = m_MyClient.m_UserCon;
         m_InventoryModel.m_Cntl = temp.GetComponent<CharacterController>();
         m_InventoryModel.m_CharPart = temp.GetComponent<CharacterPart>();
 

@@ -1,0 +1,205 @@
+// The player's part of the scene for the chat window (ChattingManager's tabs, input, macro rows, per-tab filters, the
+// chat-line popup, the top notice, the speech bubble), the social window's sub-windows and the party frame's view tabs,
+// with their inspector bindings, as the real scene held them. Built by PlayerScene.Build.
+using System;
+using System.Collections.Generic;
+using StandIn;
+using UnityEngine;
+
+public static class ChatScene
+{
+	static GameObject Child(GameObject _parent, string _name)
+	{
+		GameObject go = new GameObject(_name);
+		go.transform.SetParent(_parent.transform, false);
+		return go;
+	}
+
+	static T Child<T>(GameObject _parent, string _name) where T : Component
+	{
+		return Child(_parent, _name).AddComponent<T>();
+	}
+
+	// a button whose click calls _method of _target, with _param (a GameObject) when given
+	static void Bind(GameObject _button, MonoBehaviour _target, string _method, GameObject _param = null)
+	{
+		EventDelegate del = new EventDelegate(_target, _method);
+		if (_param != null)
+			del.parameters[0] = new EventDelegate.Parameter { obj = _param, expectedType = typeof(GameObject) };
+		EventDelegate.Add((_button.GetComponent<UIButton>() ?? _button.AddComponent<UIButton>()).onClick, del);
+	}
+
+	// the five chat kinds of a filter row, in the order of OptionManager.m_ChatSetup's values
+	static readonly string[] s_Kinds = { "Normal", "Wisper", "Party", "Guild", "All" };
+
+	public static void Build(GameObject _ui)
+	{
+		ChattingManager chat = PlayerScene.Get<ChattingManager>();
+		chat.m_MaxInPutLength = 50;
+		chat.m_FullModeListCount = 30;
+		chat.m_BaseModeListCount = 4;
+		chat.m_WhisperListCount = 5;
+		chat.m_BaseModeListDeleteTime = 10f;
+		chat.m_AllChatLevelLimit = 10;
+
+		GameObject root = Child(_ui, "Chat");
+		chat.m_ChatMainObject = root;
+		chat.m_BaseChatting = Child(root, "Base");
+		chat.m_BaseModeTextUITable = Child<UITable>(chat.m_BaseChatting, "List");
+		chat.m_BaseModeTextListAnchor = chat.m_BaseModeTextUITable.gameObject;
+		chat.m_BaseModeBackGround = Child<UISprite>(chat.m_BaseChatting, "Background");
+
+		GameObject full = chat.m_FullChatting = Child(root, "Full");
+		full.SetActive(false);
+
+		// the tabs (PlayerScene.Build makes them): a click selects the tab
+		foreach (GameObject tab in chat.m_FullModeTabButtonObject)
+			Bind(tab, chat, "SetFullModeTabClick", tab);
+
+		// the list of lines
+		chat.m_FullModeUIScrollView = Child(full, "Lines");
+		chat.m_FullModeUIScrollView.AddComponent<UIScrollView>();
+		chat.m_FullModeTextUITable = Child<UITable>(chat.m_FullModeUIScrollView, "List");
+		chat.m_FullModeTextListAnchor = chat.m_FullModeTextUITable.gameObject;
+
+		// the input zone: whisper name, text, send / last message / my location
+		chat.m_TextInPutZone = Child(full, "InputZone");
+		chat.m_WhisperUIInput = Child<UIInput>(chat.m_TextInPutZone, "Whisper");
+		EventDelegate.Add(chat.m_WhisperUIInput.onChange, new EventDelegate(chat, "WhisperInPutOnChange"));
+		chat.m_WhisperTextLabel = Child<UILabel>(chat.m_WhisperUIInput.gameObject, "Label");
+		chat.m_ChatTextUIInput = Child<UIInput>(chat.m_TextInPutZone, "Input");
+		EventDelegate.Add(chat.m_ChatTextUIInput.onChange, new EventDelegate(chat, "MessageInPutOnChange"));
+		EventDelegate.Add(chat.m_ChatTextUIInput.onSubmit, new EventDelegate(chat, "MessageInputOnEnd"));
+		chat.m_ChatTextLabel = Child<UILabel>(chat.m_ChatTextUIInput.gameObject, "Label");
+		Bind(chat.m_MessageSendButton = Child(chat.m_TextInPutZone, "Send"), chat, "MessengerSend");
+		Bind(chat.m_LastMessageSendButton = Child(chat.m_TextInPutZone, "LastMessage"), chat, "LastSendMessage");
+		Bind(chat.m_MyLocationButton = Child(chat.m_TextInPutZone, "MyLocation"), chat, "MyLocationButton");
+		chat.m_AllChatLimitObject = Child(full, "AllChatLimit");
+		Bind(Child(full, "Close"), chat, "FullChatToBase");
+		Bind(Child(chat.m_BaseChatting, "Open"), chat, "BaseToFullChat");
+		Bind(Child(full, "MacroButton"), chat, "MacroSettingButton");
+		Bind(Child(full, "SetupButton"), chat, "ChatSetupPopupOpen");
+
+		// macro rows (Data3.bin): the row's click uses it, its input's submit saves it
+		GameObject macros = chat.m_MessageMacroScrollView = Child(full, "Macros");
+		macros.AddComponent<UIScrollView>();
+		macros.SetActive(false);
+		chat.m_MessageMacroGrid = Child<UIGrid>(macros, "Grid");
+		chat.m_MessageMacroList = new List<GameChatMacroList>();
+		for (int i = 0; i < 30; ++i)
+		{
+			GameChatMacroList row = Child<GameChatMacroList>(chat.m_MessageMacroGrid.gameObject, "Macro" + i);
+			row.m_ChatManager = chat;
+			row.m_MyObject = row.gameObject;
+			row.m_MyUIInput = Child<UIInput>(row.gameObject, "Input");
+			row.m_MyUILabel = Child<UILabel>(row.m_MyUIInput.gameObject, "Label");
+			row.m_MyUIInput.label = row.m_MyUILabel;
+			EventDelegate.Add(row.m_MyUIInput.onSubmit, new EventDelegate(row, "MacroSubmit"));
+			Bind(row.gameObject, chat, "MessageMacroUse", row.gameObject);
+			chat.m_MessageMacroList.Add(row);
+		}
+
+		// per-tab filters (Data4.bin): rows of the five chat kinds, each row's check mark the list entry
+		GameObject setup = chat.m_ChatSetupObject = Child(full, "Setup");
+		setup.SetActive(false);
+		chat.m_ChatSetupNormalList = SetupRows(setup, chat, "Normal", "ChatSetupNormalButton");
+		chat.m_ChatSetupWisperList = SetupRows(setup, chat, "Wisper", "ChatSetupWisperButton");
+		chat.m_ChatSetupPartyList = SetupRows(setup, chat, "Party", "ChatSetupPartyButton");
+		chat.m_ChatSetupGuildList = SetupRows(setup, chat, "Guild", "ChatSetupGuildButton");
+		chat.m_ChatSetupAllList = SetupRows(setup, chat, "All", "ChatSetupAllButton");
+
+		// the popup of a clicked line: its name, then add friend, block, linked item, location
+		GameObject click = chat.m_FullModeListClickPopup = Child(full, "LineMenu");
+		click.SetActive(false);
+		chat.m_FullModeListNickNameLabel = Child<UILabel>(click, "Name");
+		string[] items = { "Name", "Friend", "Block", "LinkItem", "Location" };
+		string[] methods = { null, "FullModeClickFriendInvite", "FullModeClickBlock", "FullModeClickLinkItem", "FuillModeLocationButton" };
+		chat.m_FullModeListClickLabels = new List<UILabel>();
+		for (int i = 0; i < items.Length; ++i)
+		{
+			GameObject item = Child(click, items[i] + "Button");
+			if (methods[i] != null)
+				Bind(item, chat, methods[i]);
+			chat.m_FullModeListClickLabels.Add(item.AddComponent<UILabel>());
+		}
+		chat.m_FullModeListLinkItemButton = chat.m_FullModeListClickLabels[3].gameObject;
+
+		// the speech bubble every character gets a copy of over its head
+		GameChatBox box = Child<GameChatBox>(root, "TalkBox");
+		box.m_FontLength = 15;
+		box.m_TextLabel = Child<UILabel>(box.gameObject, "Label");
+		chat.m_TalkBoxObject = box.gameObject;
+
+		// the top notice: the background slides in, then the label runs across
+		chat.m_TopNoticeBackground = Child(root, "TopNotice");
+		chat.m_TopNoticeBackground.SetActive(false);
+		chat.m_BackgroundTween = chat.m_TopNoticeBackground.AddComponent<TweenPosition>();
+		EventDelegate.Add(chat.m_BackgroundTween.onFinished, new EventDelegate(chat, "NoticeBackGroundActionEnd"));
+		chat.m_TopNoticeLabel = Child<UILabel>(chat.m_TopNoticeBackground, "Label");
+		chat.m_TopNoticeLabel.gameObject.SetActive(false);
+		chat.m_LabelTween = chat.m_TopNoticeLabel.gameObject.AddComponent<TweenPosition>();
+		EventDelegate.Add(chat.m_LabelTween.onFinished, new EventDelegate(chat, "NoticeLabelActionEnd"));
+	}
+
+	// the social window's sub-windows with their inputs' name checks and their buttons
+	public static void BuildSocial()
+	{
+		GamePopupSocial social = PlayerScene.Get<GamePopupSocial>();
+		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		GameObject go = social.gameObject;
+
+		PopupFriendInviteBlock add = Filled(social.m_FriendInviteBlockInsertFunc = Child<PopupFriendInviteBlock>(go, "FriendBlockAdd"));
+		EventDelegate.Add(add.m_IDInput.onChange, new EventDelegate(add, "NickNameCheck"));
+		Bind(Child(add.gameObject, "AddButton"), gpm, "FriendInviteBlockButton");
+
+		PopupGuildCreateFunc create = Filled(social.m_GuildCreatePopupFunc = Child<PopupGuildCreateFunc>(go, "GuildCreate"));
+		EventDelegate.Add(create.m_IDInput.onChange, new EventDelegate(create, "GuildNameCheck"));
+		Bind(create.m_GuildCreateButton, gpm, "SocialPopupGuildCreate");
+
+		PopupGuildInviteFunc guild = Filled(social.m_GuildUserInvitePopupFunc = Child<PopupGuildInviteFunc>(go, "GuildInfo"));
+		EventDelegate.Add(guild.m_IDInput.onChange, new EventDelegate(guild, "GuildInviteNameCheck"));
+		Bind(guild.m_InviteButton, gpm, "SocialPopupGuildInvite");
+		Bind(guild.m_GuildExitButton, gpm, "SocialPopupGuildExit");
+		Bind(guild.m_GuildDissolutionButton, gpm, "SocialPopupGuildDissolution");
+
+		PopupGuildCreateFunc search = Filled(social.m_GuildSearchPopupFunc = Child<PopupGuildCreateFunc>(go, "GuildSearch"));
+		EventDelegate.Add(search.m_IDInput.onChange, new EventDelegate(search, "GuildNameCheck"));
+		Bind(search.m_GuildCreateButton, gpm, "SocialPopupGuildFind");
+	}
+
+	// the party frame's three views (members, damage, DPS): each tab button passes its selected mark, the list entry
+	public static void BuildParty(GameObject _ui)
+	{
+		GamePartyManager party = PlayerScene.Get<GamePartyManager>();
+		GameObject tabs = Child(_ui, "PartyTabs");
+		party.m_MainUiTabList = new List<GameObject>();
+		foreach (string name in new[] { "Party", "Damage", "Dps" })
+		{
+			GameObject tab = Child(tabs, name);
+			GameObject on = Child(tab, "On");
+			Bind(tab, party, "MainUITabButton", on);
+			party.m_MainUiTabList.Add(on);
+		}
+	}
+
+	static T Filled<T>(T _component) where T : Component
+	{
+		Engine.FillPlaceholders(_component);
+		return _component;
+	}
+
+	static List<GameObject> SetupRows(GameObject _setup, ChattingManager _chat, string _name, string _method)
+	{
+		List<GameObject> list = new List<GameObject>();
+		GameObject rows = Child(_setup, _name);
+		for (int i = 0; i < 5; ++i)
+		{
+			GameObject row = Child(rows, s_Kinds[i]);
+			GameObject check = Child(row, "Check");
+			check.AddComponent<UISprite>().spriteName = "Check";
+			Bind(row, _chat, _method, check);
+			list.Add(check);
+		}
+		return list;
+	}
+}

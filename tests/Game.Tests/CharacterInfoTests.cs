@@ -1,0 +1,153 @@
+// Jobs E1–E8: the character window (status, equipment, stats, look), the illustrated book, inspecting yourself or a target;
+// through the player's scene with the stand-in server, and the character window's equipment score.
+using System.Collections.Generic;
+using SyncClient;
+using Xunit;
+
+[Collection("Engine")]
+public class CharacterInfoTests
+{
+	[Fact]
+	public void OpeningTheCharacterWindowAsksForTheTimeAndBothStoragesAndShowsStatusAndEquipment()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		Assert.Contains("< C2SStorageList [2,", s.Output);
+		string shown = s.Show("UI/Popup_CharState");
+		Assert.Contains("m_CenterStateName \"Tester\"", shown);
+		Assert.Contains("m_StateTopLabel[1] \"100/100\"", shown);
+		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show("UI/Popup_CharState/WarriorInfo0/WarriorInfo1"));
+		Assert.Contains("m_EquipScore \"8\"", shown);
+	}
+
+	[Fact]
+	public void SpendingAStatPointSendsItThenAsksForTheUserAndResetSendsResetStatPoint()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		Assert.Equal("[2,1]", InventoryTests.Sent(s, "C2SAddStatPoint", "call GamePopupManager SetStatButtonClick UI/Popup_CharState/m_StatObject[1]"));
+		Assert.True(s.Received("C2SUserInfo"));
+		Assert.Equal("[]", InventoryTests.Sent(s, "C2SResetStatPoint", "call GamePopupManager SetStatReSet"));
+	}
+
+	[Fact]
+	public void TheLookTabShowsItsOwnPageAndSubTabs()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		GamePopupState state = PlayerScene.Get<GamePopupState>();
+		s.Run("call GamePopupState TopButtons UI/Popup_CharState/Tab2");
+		Assert.Equal(StatsPopupTabType.Tab_Look, state.m_CurrentTabType);
+		Assert.True(StandIn.Engine.Find("UI/Popup_CharState/TabObject2").activeSelf);
+		Assert.False(StandIn.Engine.Find("UI/Popup_CharState/TabObject0").activeSelf);
+		s.Run("call GamePopupManager SetLookCostumeButton");
+		s.Run("call GamePopupState SetLookSubButton UI/Popup_CharState/Look1");
+		Assert.Equal(LookSubType.m_Show, state.m_LookTabSubType);
+	}
+
+	[Fact]
+	public void TheBookAsksForItsPagesShowsTheRegisteredOnesAndSortsAgain()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		s.Run("call GamePopupState TopButtons UI/Popup_CharState/Tab1");
+		Assert.Equal("[1]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager SetIllustratedBookMountButton"));
+		AIllustratedBook book = new AIllustratedBook();
+		book.SetFlag(0, true);
+		s.Server("S2CIllustratedBook " + InventoryTests.Json(InventoryTests.Me(s), 1, book));
+		string shown = s.Show("UI/Popup_CharState");
+		Assert.Contains("m_BookItemImage [icon_1000001]", shown);
+		Assert.Contains("m_ItemCount \"1 / 1\"", shown);
+		string label = PlayerScene.Get<GamePopupState>().m_IllustratedBookSortLabel.text;
+		Assert.Equal("[1]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager IllustratedBookSortButton"));
+		Assert.NotEqual(label, PlayerScene.Get<GamePopupState>().m_IllustratedBookSortLabel.text);
+	}
+
+	[Fact]
+	public void UsingARegisteredBookPageSendsUseIllustratedBookPageAndAsksForTheListAgain()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		s.Run("call GamePopupState TopButtons UI/Popup_CharState/Tab1");
+		s.Run("call GamePopupManager SetIllustratedBookMountButton");
+		AIllustratedBook book = new AIllustratedBook();
+		book.SetFlag(0, true);
+		s.Server("S2CIllustratedBook " + InventoryTests.Json(InventoryTests.Me(s), 1, book));
+		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
+		Assert.Contains("m_NameLabel \"말\"", s.Show("UI/IllustratedBook"));
+		int asked = s.Output.Split("< C2SIllustratedBook ").Length;
+		Assert.Equal("[1,1]", InventoryTests.Sent(s, "C2SUseIllustratedBookPage", "call GamePopupManager IllustratedBookUseButton"));
+		Assert.True(s.Until(() => s.Output.Split("< C2SIllustratedBook ").Length > asked), "the list is not asked again");
+	}
+
+	[Fact]
+	public void UsingTheTransformPageInUseCancelsTheTransform()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		s.Run("call GamePopupState TopButtons UI/Popup_CharState/Tab1");
+		Assert.Equal("[3]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager SetIllustratedBookTransformButton"));
+		// the character is in the wolf's form (model 2001), the page of that form is registered
+		AUserConstructor me = System.Text.Json.JsonSerializer.Deserialize<AUserConstructor>(StandInRmi.ToJson(s.NM.m_MyClient.m_UserCon), StandInRmi.s_Json);
+		me.MODELIDX = 2001;
+		s.Server("S2CUserInfo " + InventoryTests.Json(me, new List<ACostumeItem>()));
+		AIllustratedBook book = new AIllustratedBook();
+		book.SetFlag(0, true);
+		s.Server("S2CIllustratedBook " + InventoryTests.Json(InventoryTests.Me(s), 3, book));
+		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
+		Assert.Contains("m_NameLabel \"늑대 변신\"", s.Show("UI/IllustratedBook"));
+		Assert.Equal("[13000001]", InventoryTests.Sent(s, "C2SVOTCancel", "call GamePopupManager IllustratedBookUseButton"));
+		Assert.DoesNotContain("< C2SUseIllustratedBookPage", s.Output);
+	}
+
+	[Fact]
+	public void InspectingYourselfShowsYourStatusAndEquipment()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		s.Run("call GamePopupManager OpenPopup UI/PopupTargetStatus");
+		s.Run("call GamePopupManager MyClientInfoButton");
+		string shown = s.Show("UI/PopupTargetStatus");
+		Assert.Contains("m_CenterStateName \"Tester\"", shown);
+		Assert.Contains("m_LeftStateName \"1레벨 전사\"", shown);
+		Assert.Contains("m_AgingStepLabel \"+3\"", shown);
+	}
+
+	[Fact]
+	public void InspectingAFriendAsksForTheUserAndTheirEquipmentAndShowsThem()
+	{
+		GameSession s = InventoryTests.InWorld();
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
+		Uuid friend = new Uuid { Data1 = 7 };
+		string member = "{\"UUID\":" + InventoryTests.Json(friend).Trim('[', ']') + ",\"NAME\":\"Friend1\",\"Level\":5,\"IsLogIn\":1,\"GuildRank\":0}";
+		s.Server("S2CFriendMemberInfo [" + InventoryTests.Json(InventoryTests.Me(s)).Trim('[', ']') + ",[" + member + "]]");
+		string storage = "[" + (int)StorageType.StorageType_User + "," + InventoryTests.Json(friend).Trim('[', ']') + "]";
+		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "call GamePopupManager FriendListClick UI/Popup_Social/m_SocialListGrid/Friend1"));
+		Assert.Contains("< C2SUserInfo [" + InventoryTests.Json(friend).Trim('[', ']') + "]", s.Output);
+
+		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1 };
+		user.LEVEL.SetValue(5);
+		s.Server("S2CUserInfo " + InventoryTests.Json(user, new List<ACostumeItem>()));
+		string shown = s.Show("UI/Popup_Social/m_ListUserInfoFunc");
+		Assert.Contains("m_UserName \"Friend1\"", shown);
+		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
+	}
+
+	[Fact]
+	public void EquipScoreAddsTierQualityAndAgingWeighsByQualityAndDoublesAgingForOtherKinds()
+	{
+		GamePopupManager gpm = InventoryTests.Rules(out GameSession s);
+		CSVGameData data = s.NM.m_GameData;
+		data.m_TierLevelWeighted[2] = new DB_TierLevel_Weighted { Idx = 2, Value = 2 * JInt.SCALE };
+		data.m_QualityWeighted[3] = new DB_Quality_Weighted { Idx = 3, Value = 3 * JInt.SCALE };
+		AItem sword = InventoryTests.Equip(2, 3);
+		sword.MinorKind = 9999; // no minor-kind weight: 100 %
+		sword.AgingStep = 3;    // 1 + 2 + 3
+		GamePopupState state = gpm.m_GamePopupStateFunc;
+		Assert.Equal((2f + 3f + 6f) * (7f + 3f) / 10f, state.GetEquipScore(sword), 3);
+		sword.ItemKind = 2;
+		Assert.Equal((2f + 3f + 12f) * (7f + 3f) / 10f, state.GetEquipScore(sword), 3);
+		sword.AgingStep = 0;
+		Assert.Equal((2f + 3f) * (7f + 3f) / 10f, state.GetTierQualityScore(sword), 3);
+		data.m_ItemMinorTypeWeighted[9999] = new DB_ITEM_MINORTYPE_WEIGHTED { Value = 50 };
+		Assert.Equal((2f + 3f) * (7f + 3f) / 10f / 2f, state.GetEquipScore(sword), 3);
+
+		// the character's score sums the worn items and never goes below zero
+		foreach (GameUseItemInfo slot in state.m_EquipItemSlot.Values)
+			slot.m_UseItem = null;
+		Assert.Equal(0f, state.GetEquipScore());
+	}
+}

@@ -1,0 +1,281 @@
+// Jobs K1–K10: dungeon, raid and pvp requests, the tutorial dungeon, field gates, the queue, matched rooms, leaving,
+// results, subjugation contracts and the leaderboard; through the player's scene with the stand-in server.
+using System.Collections.Generic;
+using System.Linq;
+using SyncClient;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class InstanceTests
+{
+	const string c_Me = "{\"Data1\":1}";
+
+	// the last line the game server printed for a message, once it has come
+	static string Sent(GameSession _s, string _message)
+	{
+		_s.Received(_message);
+		return _s.Output.Split('\n').LastOrDefault(l => l.Contains("game < " + _message + " ")) ?? "";
+	}
+
+	static string PathOf(GameObject _go)
+	{
+		string path = _go.name;
+		for (Transform t = _go.transform.parent; t != null; t = t.parent)
+			path = t.name + "/" + path;
+		return path;
+	}
+
+	static int Count(GameSession _s, string _message)
+	{
+		return _s.Output.Split('\n').Count(l => l.Contains("game < " + _message + " "));
+	}
+
+	// the room kind follows the room list's major kind: dungeon and raid are dungeon requests, arena and domination pvp
+	[Fact]
+	public void RoomKindsMapToDungeonOrPvpRequests()
+	{
+		GameSession s = GameSession.InGame();
+		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Dungeon");
+		foreach ((string tab, string args) in new[] { ("ButtonDungeon", ",1,400,1]"), ("ButtonRaid", ",1,401,1]"), ("ButtonAnena", ",2,201,1]"), ("ButtonBattlefield", ",2,220,1]") })
+		{
+			s.Run("call GamePopupInstanceDungeon " + tab);
+			s.Run("call GamePopupManager IndunRequestButton");
+			Assert.True(s.Until(() => Sent(s, "C2SSignUpGameRoom").EndsWith(args)), tab + ": " + Sent(s, "C2SSignUpGameRoom"));
+		}
+
+		// a field gate asks without auto matching
+		gpm.FieldIndunGateIn(GameRoomMinorType.GameRoomMinorType_Arena1);
+		gpm.FieldIndunGateInOk();
+		Assert.True(s.Until(() => Sent(s, "C2SSignUpGameRoom").EndsWith(",2,201,0]")));
+
+		// not from inside an instance
+		int sent = Count(s, "C2SSignUpGameRoom");
+		s.NM.m_OrderType = ClientOrderType.Order_Instance;
+		gpm.IndunRequestButton();
+		gpm.TutorialDungeonRequest();
+		s.Frames(20);
+		Assert.Equal(sent, Count(s, "C2SSignUpGameRoom"));
+		s.NM.m_OrderType = ClientOrderType.Order_Game;
+	}
+
+	// K1: the dungeon window lists the dungeons, the first one chosen; asking confirms first
+	[Fact]
+	public void DungeonRequestAfterConfirm()
+	{
+		GameSession s = GameSession.InGame();
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Dungeon");
+		Assert.Contains("수련의 동굴", s.Show("UI/Popup_Dungeon"));
+		s.Run("call GamePopupManager IndunReQuestCheckPopup");
+		Assert.Equal(0, Count(s, "C2SSignUpGameRoom"));
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.EndsWith(",1,400,1]", Sent(s, "C2SSignUpGameRoom"));
+	}
+
+	// K2: the pvp window opens on the arena tab; the battlefield tab lists flag domination
+	[Fact]
+	public void PvpRequestForArenaAndBattlefield()
+	{
+		GameSession s = GameSession.InGame();
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Pvp");
+		Assert.Contains("투기장 1:1", s.Show("UI/Popup_Pvp"));
+		s.Run("call GamePopupManager PvpRequestButton");
+		Assert.EndsWith(",2,201,1]", Sent(s, "C2SSignUpGameRoom"));
+		s.Run("call GamePopupPvp ButtonBattlefield");
+		s.Run("call GamePopupManager PvpRequestButton");
+		Assert.True(s.Until(() => Sent(s, "C2SSignUpGameRoom").EndsWith(",2,220,1]")));
+	}
+
+	// K3: the tutorial dungeon
+	[Fact]
+	public void TutorialDungeonRequest()
+	{
+		GameSession s = GameSession.InGame();
+		s.Run("call GamePopupManager TutorialDungeonRequest");
+		Assert.EndsWith(",1,400,1]", Sent(s, "C2SSignUpGameRoom"));
+	}
+
+	// K4: walking into a field gate (layer 16, tagged with its room) asks to enter, if the level allows; no sends nothing,
+	// yes asks without auto matching
+	[Fact]
+	public void FieldGateAsksToEnter()
+	{
+		GameSession s = GameSession.InGame();
+		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		AClient me = s.NM.m_MyClient;
+		GameObject mine = Gate(me.m_Avatar.transform.position + new Vector3(0f, 0f, 5f), GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan);
+		GameObject cave = Gate(me.m_Avatar.transform.position + new Vector3(0f, 0f, -5f), (GameRoomMinorType)400);
+
+		// the mine wants level 5
+		me.m_Cntl.Move(new Vector3(0f, 0f, 5f));
+		s.Frames(3);
+		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
+		Assert.Equal("레벨이 부족합니다.", gpm.m_UIManager.m_SystemMentLabel.text);
+		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
+
+		// the gate waits 3 s before it asks again
+		s.Frames(100);
+		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
+		s.Frames(3);
+		Assert.Contains("수련의 동굴", gpm.m_IndunRequestLabel.text);
+		Assert.True(gpm.m_IndunRequestPopup.activeSelf);
+		s.Run("call GamePopupManager FieldIndunGateInNo");
+		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
+		me.m_Cntl.Move(new Vector3(0f, 0f, 5f));
+		s.Frames(100);
+		Assert.Equal(0, Count(s, "C2SSignUpGameRoom"));
+
+		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
+		s.Frames(3);
+		s.Run("call GamePopupManager FieldIndunGateInOk");
+		Assert.EndsWith(",1,400,0]", Sent(s, "C2SSignUpGameRoom"));
+	}
+
+	// a field gate of the world: layer 16, a box to walk into, the room in its tag
+	static GameObject Gate(Vector3 _at, GameRoomMinorType _room)
+	{
+		GameObject gate = new GameObject("Gate" + (int)_room);
+		gate.layer = 16;
+		gate.transform.position = _at;
+		gate.AddComponent<BoxCollider>().size = new Vector3(2f, 4f, 2f);
+		DataTable.ObjectTag tag = gate.AddComponent<DataTable.ObjectTag>();
+		tag.m_ObjectType = 1;
+		tag.m_SubValue[0] = (int)_room;
+		return gate;
+	}
+
+	// K5: the queue the server lists, and one entry cancelled
+	[Fact]
+	public void QueueListAndCancel()
+	{
+		GameSession s = GameSession.InGame();
+		s.Server("S2CStandbyPartyList [" + c_Me + ",[{\"Idx\":7,\"GameRoomMinorKind\":301,\"WaitAddTime\":0}]]");
+		GamePopupEventWait wait = PlayerScene.Get<GamePopupManager>().m_GamePopupEventWaitFunc;
+		Assert.True(wait.GetWaitData(GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan));
+		s.Run("call GamePopupManager SetInstanceEventWaitPopupOpen");
+		Assert.Contains("코발란 광산", s.Show(PathOf(wait.gameObject)));
+		s.Run("click " + PathOf(wait.m_WaittingList.Values.First().m_CancelButton));
+		Assert.EndsWith(",7]", Sent(s, "C2SCancelSignUpGameRoom"));
+	}
+
+	// K6: a matched room asks to accept; yes and no answer 1 and 2
+	[Fact]
+	public void MatchedRoomAcceptOrDecline()
+	{
+		GameSession s = GameSession.InGame();
+		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":9,\"RoomMinorKind\":301}]");
+		Assert.Contains("코발란 광산", s.Show("UI/Identify"));
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.EndsWith(",9,1]", Sent(s, "C2SAcceptGameRoom"));
+		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":10,\"RoomMinorKind\":301}]");
+		s.Run("call GamePopupManager IdentifyPopUpNo");
+		Assert.True(s.Until(() => Sent(s, "C2SAcceptGameRoom").EndsWith(",10,2]")));
+	}
+
+	// K10: the leaderboard asks for page 1 on opening; full pages go forward, never back past page 1
+	[Fact]
+	public void LeaderboardPages()
+	{
+		GameSession s = GameSession.InGame();
+		GamePopupRank rank = PlayerScene.Get<GamePopupRank>();
+		s.Run("call GamePopupManager OpenPopup UI/PopupRank");
+		Assert.EndsWith(",1,1]", Sent(s, "C2SLeaderBoardList"));
+
+		string rows = string.Join(",", Enumerable.Range(1, 15).Select(i => "{\"LeaderBoardRank\":" + i + ",\"Name\":\"P" + i + "\",\"Level\":" + (60 - i) + ",\"Value\":" + (60 - i) + "}"));
+		s.Server("S2CLeaderBoardList [" + c_Me + ",1,1,4,[" + rows + "]]");
+		Assert.Equal("내 등수 : 5", rank.m_MyRankLabel.text);
+		Assert.False(rank.m_RankPrevButton.activeSelf);
+		Assert.True(rank.m_RankNextButton.activeSelf);
+		s.Run("call GamePopupManager RankPrevListButton");
+		s.Run("call GamePopupManager RankNextListButton");
+		Assert.EndsWith(",1,2]", Sent(s, "C2SLeaderBoardList"));
+
+		// a short last page: back, but no further
+		s.Server("S2CLeaderBoardList [" + c_Me + ",1,2,-1,[{\"LeaderBoardRank\":16,\"Name\":\"P16\"}]]");
+		Assert.Equal("내 등수 : ", rank.m_MyRankLabel.text);
+		Assert.True(rank.m_RankPrevButton.activeSelf);
+		Assert.False(rank.m_RankNextButton.activeSelf);
+		Assert.False(rank.m_RankList[1].gameObject.activeSelf);
+		int asked = Count(s, "C2SLeaderBoardList");
+		s.Run("call GamePopupManager RankNextListButton");
+		s.Frames(20);
+		Assert.Equal(asked, Count(s, "C2SLeaderBoardList"));
+		s.Run("call GamePopupManager RankPrevListButton");
+		Assert.True(s.Until(() => Count(s, "C2SLeaderBoardList") == asked + 1));
+		Assert.EndsWith(",1,1]", Sent(s, "C2SLeaderBoardList"));
+	}
+
+	// K7: leaving the party asks first; leaving the room only from inside an instance
+	[Fact]
+	public void LeavePartyAndRoom()
+	{
+		GameSession s = GameSession.InGame();
+		s.Run("call GamePopupManager PartyIndunQuit");
+		Assert.True(PlayerScene.Get<GameIdentifyPopup>().gameObject.activeSelf);
+		Assert.Equal(0, Count(s, "C2SOutParty"));
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SOutParty"));
+
+		s.Run("call GamePartyManager CurrentInstanceOut");
+		s.Frames(20);
+		Assert.Equal(0, Count(s, "C2SOutGameRoom"));
+		s.NM.m_OrderType = ClientOrderType.Order_Instance;
+		s.Run("call GamePartyManager CurrentInstanceOut");
+		Assert.True(s.Received("C2SOutGameRoom"));
+	}
+
+	// K8: the arena result ranks my team (a win) above the others; flag domination scores name my team
+	[Fact]
+	public void ArenaResultAndFlagScores()
+	{
+		GameSession s = GameSession.InGame();
+		GamePartyManager party = PlayerScene.Get<GamePartyManager>();
+		s.Server("S2CMyPartyInfo [" + c_Me + ",{\"Idx\":1,\"CaptainUuid\":" + c_Me + ",\"TeamKind\":1,\"Members\":[{\"MemberUuid\":" + c_Me + ",\"MemberName\":\"Tester\"}]}]");
+		s.Server("S2CArenaResult [" + c_Me + ",{\"EndKind\":1,\"List\":[{\"MemberUuid\":{\"Data1\":2},\"MemberName\":\"Foe\",\"AttackDamageValue\":500},"
+			+ "{\"MemberUuid\":" + c_Me + ",\"MemberName\":\"Tester\",\"AttackDamageValue\":300}]}]");
+		Assert.True(party.m_InstancePvpPopupObject.activeSelf);
+		Assert.Equal(2, party.m_InstanceResultList.Count);
+		Assert.Equal(Color.green, party.m_InstanceResultList[0].GetComponent<GamePartyInstanceResult>().m_NameLabel.color);
+		Assert.Equal(Color.red, party.m_InstanceResultList[1].GetComponent<GamePartyInstanceResult>().m_NameLabel.color);
+		s.Run("call GamePartyManager GameResultEnd");
+		Assert.False(party.m_InstancePvpPopupObject.activeSelf);
+		Assert.Empty(party.m_InstanceResultList);
+
+		s.Server("S2CFlagDominationScore [" + c_Me + ",[{\"TeamKind\":1,\"Score\":1200,\"FlagCount\":2},{\"TeamKind\":2,\"Score\":800,\"FlagCount\":1}]]");
+		Assert.Equal("내 팀 (A) : 1,200", party.m_FlagDominationScoreLabel[0].text);
+		Assert.Equal("상대 팀 (B) : 800", party.m_FlagDominationScoreLabel[1].text);
+	}
+
+	// K9: the contracts the server lists; one started by hand, a finished one ended on its own
+	[Fact]
+	public void SubjugationContracts()
+	{
+		GameSession s = GameSession.InGame();
+		GamePopupSubjugation sub = PlayerScene.Get<GamePopupSubjugation>();
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Subjugation");
+		Assert.True(s.Received("C2SNowServerTime"));
+		s.Server("S2CSubjugationList [" + c_Me + ",[{\"MonsterIdx\":2001,\"MonsterLevel\":5,\"OnOff\":1,\"StartTime\":0,\"WorkTime\":5400},"
+			+ "{\"MonsterIdx\":0,\"OnOff\":0}]]");
+		List<GameSubjugationList> rows = new List<GameSubjugationList>();
+		for (int i = 0; i < sub.m_GridObject.transform.childCount; ++i)
+			rows.Add(sub.m_GridObject.transform.GetChild(i).GetComponent<GameSubjugationList>());
+		Assert.Equal(2, rows.Count);
+		Assert.Equal("Lv.5 회색 늑대", rows[0].m_MainNameLabel.text);
+		Assert.Equal("토벌 소요시간 1시간 30분", rows[0].m_WorkTimeLabel.text);
+		Assert.Equal("잠김", rows[1].m_MainNameLabel.text);
+
+		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[0].m_MainButton);
+		Assert.EndsWith(",0]", Sent(s, "C2SSubjugationStart"));
+		// a locked one does nothing
+		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[1].m_MainButton);
+
+		// started long ago: the reward is waiting, and the window asks for it on its own
+		s.Server("S2CSubjugationList [" + c_Me + ",[{\"MonsterIdx\":2001,\"MonsterLevel\":5,\"OnOff\":1,\"StartTime\":1,\"WorkTime\":5400},"
+			+ "{\"MonsterIdx\":0,\"OnOff\":0}]]");
+		Assert.Equal(SubjugationType.Type_SubjugationEnd, rows[0].m_MySubjugationType);
+		Assert.True(s.Until(() => Count(s, "C2SSubjugationEnd") == 1, 600), "not ended on its own");
+		Assert.EndsWith(",0]", Sent(s, "C2SSubjugationEnd"));
+		Assert.Equal(1, Count(s, "C2SSubjugationStart"));
+	}
+}

@@ -1,0 +1,301 @@
+// Jobs J1–J5: recipes and mastery, crafting, profession levels, fishing, herb gathering and mining; through the player's
+// scene with the stand-in server.
+using System.Collections.Generic;
+using System.Linq;
+using SyncClient;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class ProfessionTests
+{
+	const string c_Me = "{\"Data1\":1}";
+	const string c_Here = "{\"X\":0,\"Y\":0,\"Z\":0}";
+
+	static int Count(GameSession _s, string _message)
+	{
+		return _s.Output.Split('\n').Count(l => l.Contains("game < " + _message + " "));
+	}
+
+	// the last line the game server printed for a message, once it has come
+	static string Sent(GameSession _s, string _message)
+	{
+		_s.Received(_message);
+		return _s.Output.Split('\n').LastOrDefault(l => l.Contains("game < " + _message + " ")) ?? "";
+	}
+
+	// the six professions at level 1, as the server lists them
+	static string MasteryJson()
+	{
+		return "[" + string.Join(",", Enumerable.Range(1, 6).Select(k => "{\"ProfessionsKind\":" + k + ",\"Level\":1,\"ProfessionsExp\":0}")) + "]";
+	}
+
+	// the tables patched and the popups bound
+	static GameSession Ready(out GamePopupManager _gpm)
+	{
+		GameSession s = GameSession.Start();
+		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		Assert.True(s.Until(() => s.NM.m_GameData.m_MakeRecipe.Count > 0 && gpm.m_GamePopupMakeFunc.m_ListItemPos.transform.childCount > 0, 1200), "popups not bound");
+		s.Frames(30);
+		_gpm = gpm;
+		return s;
+	}
+
+	static AProfessionsInfo Mastery(ProfessionsType _type, int _level)
+	{
+		return new AProfessionsInfo() { ProfessionsKind = (int)_type, Level = _level };
+	}
+
+	// the six professions as the server lists them, level 1 but the given one
+	static List<AProfessionsInfo> Masteries(ProfessionsType _type, int _level)
+	{
+		List<AProfessionsInfo> list = new List<AProfessionsInfo>();
+		for (ProfessionsType t = ProfessionsType.ProfessionsType_Cooking; t < ProfessionsType.ProfessionsType_End; ++t)
+			list.Add(Mastery(t, t == _type ? _level : 1));
+		return list;
+	}
+
+	static AItem Item(int _index, int _count)
+	{
+		return new AItem() { Index = _index, Count = _count, MajorKind = 3, State = 1, StoragePos = _index % 100 };
+	}
+
+	// the alchemy tab's slot of a recipe
+	static GamePopupMakeInfo Slot(GamePopupManager _gpm, int _recipe)
+	{
+		_gpm.MakeTopButtonClick(_gpm.m_GamePopupMakeFunc.m_TabButtons[(int)makeType.Type_Alchemy]);
+		Transform slots = _gpm.m_GamePopupMakeFunc.m_ListItemPos.transform;
+		for (int i = 0; i < slots.childCount; ++i)
+		{
+			GamePopupMakeInfo slot = slots.GetChild(i).GetComponent<GamePopupMakeInfo>();
+			if (slot.m_MyRecipe != null && slot.m_MyRecipe.m_Index == _recipe)
+				return slot;
+		}
+		return null;
+	}
+
+	[Fact]
+	public void RecipeStateNeedsMaterialsAndMasteryAndCountsTheScarcestMaterial()
+	{
+		GamePopupManager gpm;
+		GameSession s = Ready(out gpm);
+		GamePopupMake make = gpm.m_GamePopupMakeFunc;
+		make.SetMasterData(Masteries(ProfessionsType.ProfessionsType_Alchemy, 2));
+
+		// recipe 1: 2 herbs, level 1; recipe 3: 1 herb + 3 flour, level 2. Nothing in the bag yet.
+		Assert.Equal(IsCanMakeType.Type_ItemScarcity, Slot(gpm, 1).m_isCanRecipeType);
+		Assert.Equal(0, make.SetMakeCountCheck(1));
+
+		// 3 herbs, 7 flour: one health potion, two energy potions (the flour runs out first)
+		AItem herbs = Item(50001, 3);
+		AItem flour = Item(50002, 7);
+		gpm.m_InventoryFunc.GameInvenItemIn(new List<AItem>() { herbs, flour });
+		Assert.Equal(IsCanMakeType.Type_CanMake, Slot(gpm, 1).m_isCanRecipeType);
+		Assert.Equal(1, make.SetMakeCountCheck(1));
+		Assert.Equal(2, make.SetMakeCountCheck(3));
+		Assert.Equal("2", Slot(gpm, 3).m_ItemCountLabel.text);
+
+		// alchemy level 1: the level-2 recipe lacks mastery, the level-1 one does not
+		make.UpdateMasterData(Mastery(ProfessionsType.ProfessionsType_Alchemy, 1));
+		Assert.Equal(IsCanMakeType.Type_LevelScarcity, Slot(gpm, 3).m_isCanRecipeType);
+		Assert.Equal(IsCanMakeType.Type_CanMake, Slot(gpm, 1).m_isCanRecipeType);
+
+		// one herb and two flour left: too few for recipe 1, and recipe 3 lacks both flour and mastery
+		herbs.Count = 1;
+		flour.Count = 2;
+		Assert.Equal(IsCanMakeType.Type_ItemScarcity, Slot(gpm, 1).m_isCanRecipeType);
+		Assert.Equal(IsCanMakeType.Type_TotalScarcity, Slot(gpm, 3).m_isCanRecipeType);
+		Assert.Equal(0, make.SetMakeCountCheck(1));
+		Assert.Equal("", Slot(gpm, 1).m_ItemCountLabel.text);
+
+		// no alchemy mastery at all
+		make.SetMasterData(new List<AProfessionsInfo>() { Mastery(ProfessionsType.ProfessionsType_Fishing, 5) });
+		herbs.Count = 9;
+		Assert.Equal(IsCanMakeType.Type_LevelScarcity, Slot(gpm, 1).m_isCanRecipeType);
+	}
+
+	[Fact]
+	public void HerbAndMiningNodesNeedTheirProfessionAndLevel()
+	{
+		GamePopupManager gpm;
+		GameSession s = Ready(out gpm);
+		AClient herb = new AClient() { m_NPCIdx = 3001 };
+		AClient ore = new AClient() { m_NPCIdx = 3002 };
+		gpm.m_GamePopupMakeFunc.SetMasterData(new List<AProfessionsInfo>() { Mastery(ProfessionsType.ProfessionsType_Herbalism, 1), Mastery(ProfessionsType.ProfessionsType_Mining, 0) });
+
+		Assert.True(gpm.ProfessionsCheckHerbMining(herb, ProfessionsType.ProfessionsType_Herbalism));
+		// a herb is not mined, and mining level 0 is below the vein's 1
+		Assert.False(gpm.ProfessionsCheckHerbMining(herb, ProfessionsType.ProfessionsType_Mining));
+		Assert.False(gpm.ProfessionsCheckHerbMining(ore, ProfessionsType.ProfessionsType_Mining));
+		// no such npc, no fishing mastery
+		Assert.False(gpm.ProfessionsCheckHerbMining(new AClient() { m_NPCIdx = 9999 }, ProfessionsType.ProfessionsType_Herbalism));
+		Assert.False(gpm.ProfessionsCheckHerbMining(herb, ProfessionsType.ProfessionsType_Fishing));
+
+		gpm.m_GamePopupMakeFunc.UpdateMasterData(Mastery(ProfessionsType.ProfessionsType_Mining, 1));
+		Assert.True(gpm.ProfessionsCheckHerbMining(ore, ProfessionsType.ProfessionsType_Mining));
+	}
+
+	[Fact]
+	public void FishingSpotByMapColourAndMastery()
+	{
+		GamePopupManager gpm;
+		GameSession s = Ready(out gpm);
+		JInt x = new JInt(); x.SetValue(80);
+		JInt z = new JInt(); z.SetValue(160);
+		JVector3 pos = new JVector3(x, new JInt(), z);
+
+		// not in the world yet
+		Assert.Equal(NotFishingType.Type_NotServer, gpm.GetCanFishing(pos));
+		s.NM.m_MyClient = new AClient();
+
+		// the map's fishing colour (DROP_FISHING: blue) at (x/8, z/8)
+		Assert.Equal(NotFishingType.Type_ImpossibleMap, gpm.GetCanFishing(pos));
+		gpm.m_FishingNameTexture.SetPixel(10, 20, new Color(0f, 0f, 1f));
+		Assert.Equal(NotFishingType.Type_ExtType, gpm.GetCanFishing(pos));
+		gpm.m_GamePopupMakeFunc.SetMasterData(new List<AProfessionsInfo>() { Mastery(ProfessionsType.ProfessionsType_Fishing, 0) });
+		Assert.Equal(NotFishingType.Type_ProfessionsLevel, gpm.GetCanFishing(pos));
+		gpm.m_GamePopupMakeFunc.UpdateMasterData(Mastery(ProfessionsType.ProfessionsType_Fishing, 1));
+		Assert.Equal(NotFishingType.Type_Ok, gpm.GetCanFishing(pos));
+	}
+
+	[Fact]
+	public void FishingStatesCastAgainOnlyWhileAuto()
+	{
+		GamePopupManager gpm;
+		GameSession s = Ready(out gpm);
+		GameFishingManager fishing = gpm.m_FishingManage;
+
+		// manual: a catch or a break ends it, no new cast
+		gpm.SetFishingState(FishingState.FISHING_end);
+		gpm.SetFishingFail();
+		Assert.False(gpm.IsInvoking("FishingDeley"));
+
+		// auto asked for: the cast that starts turns auto on
+		fishing.m_IsAutoFishingCheck = true;
+		gpm.SetFishingState(FishingState.FISHING_Fishing);
+		Assert.True(fishing.m_IsAutoFishing);
+		Assert.False(fishing.m_IsAutoFishingCheck);
+		// a fail while the line is still out does not cast again
+		gpm.SetFishingFail();
+		Assert.False(gpm.IsInvoking("FishingDeley"));
+
+		// the line breaks: cast again after a pause
+		gpm.SetFishingState(FishingState.FISHING_Stop);
+		Assert.True(gpm.IsInvoking("FishingDeley"));
+
+		// auto off stops the pending cast
+		gpm.SetAutoFishingCheck(false);
+		Assert.False(fishing.m_IsAutoFishing);
+		Assert.False(gpm.IsInvoking("FishingDeley"));
+	}
+
+	// the stand-in world is water; a patch of ground (a box on the Ground layer) above it, and the character landed on it
+	static void StandOnGround(GameSession _s)
+	{
+		CharacterManager cm = PlayerScene.Get<CharacterManager>();
+		AClient me = _s.NM.m_MyClient;
+		Vector3 at = me.m_Avatar.transform.position;
+		GameObject ground = new GameObject("Ground");
+		ground.layer = 10;
+		ground.transform.position = new Vector3(at.x, cm.m_WaterHeight + 0.5f, at.z);
+		ground.AddComponent<BoxCollider>().size = new Vector3(40f, 1f, 40f);
+		me.m_Avatar.transform.position = new Vector3(at.x, cm.m_WaterHeight + 2f, at.z);
+		Assert.True(_s.Until(() => cm.m_TransState == TransState.Land && me.m_Cntl.isGrounded), "not on the ground");
+	}
+
+	// J1, J2: the alchemy tab lists what the bag can make; one craft, then auto repeat (each craft's end brings the next) and cancel
+	[Fact]
+	public void CraftOnceThenAutoRepeatAndCancel()
+	{
+		GameSession s = GameSession.InGame();
+		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		// not off the ground (swimming at the water line), not while fishing
+		CharacterManager cm = PlayerScene.Get<CharacterManager>();
+		Assert.True(s.Until(() => cm.m_TransState != TransState.Land));
+		s.Run("call GamePopupManager MakeMainButton");
+		Assert.Equal("비행 중에는 제작할 수 없습니다.", gpm.m_UIManager.m_SystemMentLabel.text);
+		StandOnGround(s);
+		s.Run("call GamePopupManager FishingUiOpen");
+		s.Run("call GamePopupManager MakeMainButton");
+		Assert.Equal("낚시 중에는 제작할 수 없습니다.", gpm.m_UIManager.m_SystemMentLabel.text);
+		s.Run("call GamePopupManager SetFishingEnd");
+		s.Server("S2CUserProfessionsInfo [" + c_Me + "," + MasteryJson() + "]");
+		s.Server("S2CItemList [" + c_Me + ",1,[{\"Index\":50001,\"Count\":5,\"MajorKind\":3,\"State\":1,\"StoragePos\":4}]]");
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Making");
+		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab3");
+		GamePopupMakeInfo potion = Slot(gpm, 1);
+		Assert.Equal("2", potion.m_ItemCountLabel.text);
+		Assert.Equal(IsCanMakeType.Type_TotalScarcity, Slot(gpm, 3).m_isCanRecipeType);
+
+		gpm.RecipeButton(potion.gameObject);
+		s.Run("call GamePopupManager MakeMainButton");
+		Assert.EndsWith(",3,1,4,-1,-1,-1]", Sent(s, "C2SItemMake"));
+
+		s.Run("call GamePopupManager AutoMakeButton");
+		Assert.True(s.Until(() => Count(s, "C2SItemMake") == 2));
+		s.Server("S2CSkillEnd [0," + c_Me + ",10000003]");
+		Assert.True(s.Until(() => Count(s, "C2SItemMake") == 3));
+		s.Run("call GamePopupManager AutoMakeCancel");
+		Assert.EndsWith(",10000003]", Sent(s, "C2SSpellCancel"));
+		s.Server("S2CSkillEnd [0," + c_Me + ",10000003]");
+		s.Frames(60);
+		Assert.Equal(3, Count(s, "C2SItemMake"));
+	}
+
+	// J3: the server's mastery list and a level up show in the overview
+	[Fact]
+	public void ProfessionLevelsFromTheServer()
+	{
+		GameSession s = GameSession.InGame();
+		s.Server("S2CUserProfessionsInfo [" + c_Me + "," + MasteryJson() + "]");
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Making");
+		Assert.Contains("현재 숙련 : 레벨 1", s.Show("UI/Popup_Making/MasteryLevel2"));
+		s.Server("S2CProfessionsInfo [" + c_Me + ",3,{\"ProfessionsKind\":3,\"Level\":2,\"ProfessionsExp\":120}]");
+		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab0");
+		Assert.Contains("현재 숙련 : 레벨 2", s.Show("UI/Popup_Making/MasteryLevel2"));
+	}
+
+	// J4: the fishing window casts the fishing spell; auto fishing casts again when the line breaks, until it is turned off
+	[Fact]
+	public void FishingManualAndAuto()
+	{
+		GameSession s = GameSession.InGame();
+		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		s.Run("call GamePopupManager FishingUiOpen");
+		Assert.True(gpm.m_UIManager.m_FishingOnOff);
+		Assert.True(gpm.m_FishingManage.gameObject.activeSelf);
+		s.Run("call GamePopupManager SetFishing");
+		Assert.Contains(",10000006,", Sent(s, "C2SSpellUse"));
+
+		s.Server("S2CSkillUse [0," + c_Me + "," + c_Me + "," + c_Here + "," + c_Here + ",10000006,0," + c_Here + "]");
+		Assert.Equal(FishingState.FISHING_Fishing, gpm.m_FishingManage.m_IsFishing);
+		s.Run("call GamePopupManager SetAutoFishing");
+		Assert.True(gpm.m_FishingManage.m_IsAutoFishing);
+		s.Server("S2CSkillCancel [0," + c_Me + ",10000006]");
+		Assert.Equal(FishingState.FISHING_Stop, gpm.m_FishingManage.m_IsFishing);
+		Assert.True(s.Until(() => Count(s, "C2SSpellUse") == 2, 600), "no second cast");
+
+		s.Run("call GamePopupManager SetAutoFishing");
+		Assert.False(gpm.m_FishingManage.m_IsAutoFishing);
+		s.Run("call GamePopupManager SetFishingEnd");
+		Assert.False(gpm.m_UIManager.m_FishingOnOff);
+		Assert.False(gpm.m_FishingManage.gameObject.activeSelf);
+	}
+
+	// J5: the server's gathering and mining spells put my character to work, their end or cancel stops it
+	// (the player's own start of a gathering has no caller in the first commit)
+	[Fact]
+	public void GatheringAndMiningWork()
+	{
+		GameSession s = GameSession.InGame();
+		AClient me = s.NM.m_MyClient;
+		s.Server("S2CSkillUse [0," + c_Me + "," + c_Me + "," + c_Here + "," + c_Here + ",10000001,3," + c_Here + "]");
+		Assert.True(me.m_State.m_Working);
+		s.Server("S2CSkillEnd [0," + c_Me + ",10000001]");
+		Assert.False(me.m_State.m_Working);
+		s.Server("S2CSkillUse [0," + c_Me + "," + c_Me + "," + c_Here + "," + c_Here + ",10000002,3," + c_Here + "]");
+		Assert.True(me.m_State.m_Working);
+		s.Server("S2CSkillCancel [0," + c_Me + ",10000002]");
+		Assert.False(me.m_State.m_Working);
+	}
+}

@@ -1,0 +1,384 @@
+// Jobs G9–G20: the social window (friends, block list, guild, family), parties and their answers, through the player's
+// scene with the stand-in server playing the other players' side.
+using SyncClient;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class SocialTests
+{
+	const string Social = "UI/Popup_Social/";
+	const string Me = "{\"Data1\":1,\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}";
+
+	static string Id(int _id) { return "{\"Data1\":" + _id + ",\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}"; }
+
+	static string Member(int _id, string _name, int _rank = 0, int _logIn = 0)
+	{
+		return "{\"UUID\":" + Id(_id) + ",\"NAME\":\"" + _name + "\",\"Level\":5,\"IsLogIn\":" + _logIn + ",\"GuildRank\":" + _rank + "}";
+	}
+
+	static GamePopupSocial Popup { get { return PlayerScene.Get<GamePopupSocial>(); } }
+
+	// the confirmation popup's question
+	static PopupEnumList Identify { get { return PlayerScene.Get<GameIdentifyPopup>().m_CurrentPopup; } }
+
+	// the social window opened from the main UI
+	static GameSession Opened()
+	{
+		GameSession s = GameSession.InGame();
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
+		Assert.True(Popup.gameObject.activeSelf);
+		return s;
+	}
+
+	static int Count(GameSession _s, string _text)
+	{
+		string output = _s.Output;
+		int n = 0;
+		for (int i = output.IndexOf(_text); i >= 0; i = output.IndexOf(_text, i + 1))
+			++n;
+		return n;
+	}
+
+	static string SystemLine { get { return PlayerScene.Get<UIManager>().m_SystemMentLabel.text; } }
+
+	static string Ment(ClientLogType _type) { return PlayerScene.Get<UIManager>().GetClientLogMessage(_type); }
+
+	[Fact]
+	public void OpeningTheSocialWindowAsksForTheListsAndShowsThem()
+	{
+		GameSession s = GameSession.InGame();
+		Assert.True(s.Received("C2SFamilyInfo"));
+		int friends = Count(s, "< C2SFriendMemberInfo");
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
+		Assert.True(s.Received("C2SNowServerTime"));
+		foreach (string ask in new[] { "C2SFriendMemberInfo", "C2SBlockMemberInfo", "C2SGuildInfo", "C2SFamilyInfo" })
+			Assert.True(s.Until(() => Count(s, "< " + ask + " ") == friends + 1), ask);
+		Assert.True(Popup.gameObject.activeSelf);
+
+		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "," + Member(8, "Friend2", 0, 1) + "]]");
+		s.Server("S2CBlockMemberInfo [" + Me + ",[" + Member(9, "Pest") + "]]");
+		string shown = s.Show(Social + "m_SocialListGrid");
+		Assert.Contains("Friend1", shown);
+		Assert.Contains("Friend2", shown);
+		Assert.DoesNotContain("Pest", shown);
+		Assert.Equal("2", Popup.m_ListCountLabel.text);
+
+		s.Run("call GamePopupSocial BlockButton");
+		shown = s.Show(Social + "m_SocialListGrid");
+		Assert.Contains("Pest", shown);
+		Assert.DoesNotContain("Friend1", shown);
+		// a blocked user's chat is not shown
+		s.Server("M2CChatMessage [1," + Id(9) + ",\"Pest\",\"spam\",[]]");
+		Assert.Empty(PlayerScene.Get<ChattingManager>().m_ChatNormalList);
+	}
+
+	[Fact]
+	public void AddingAFriendOrABlockByName()
+	{
+		GameSession s = Opened();
+		s.Run("type " + Social + "FriendBlockAdd/m_IDInput Friend#2");
+		Assert.Equal("Friend2", Popup.m_FriendInviteBlockInsertFunc.m_IDInput.value);
+		s.Run("click " + Social + "FriendBlockAdd/AddButton");
+		Assert.True(s.Received("C2SInsertFriendMember"));
+		Assert.Contains("< C2SInsertFriendMember [" + Me + ",\"Friend2\"]", s.Output);
+
+		s.Run("call GamePopupSocial BlockButton");
+		s.Run("type " + Social + "FriendBlockAdd/m_IDInput Pest");
+		s.Run("click " + Social + "FriendBlockAdd/AddButton");
+		Assert.True(s.Received("C2SInsertBlockMember"));
+
+		// no name: asked for one
+		s.Run("click " + Social + "FriendBlockAdd/AddButton");
+		Assert.Equal(Ment(ClientLogType.Type_CheckNiname), SystemLine);
+	}
+
+	[Fact]
+	public void AnsweringAFriendRequest()
+	{
+		GameSession s = GameSession.InGame();
+		s.Server("S2CInsertFriendMemberAccept [" + Me + "," + Id(9) + ",\"Asker\"]");
+		Assert.Equal(PopupEnumList.FriendInvite, Identify);
+		Assert.Contains("Asker", s.Show("UI/Identify"));
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SInsertFriendMemberAccept"));
+		Assert.Contains("< C2SInsertFriendMemberAccept [" + Me + "," + Id(9) + ",true]", s.Output);
+
+		s.Server("S2CInsertFriendMemberAccept [" + Me + "," + Id(10) + ",\"Other\"]");
+		s.Run("call GamePopupManager IdentifyPopUpNo");
+		Assert.True(s.Until(() => s.Printed("< C2SInsertFriendMemberAccept [" + Me + "," + Id(10) + ",false]")));
+	}
+
+	[Fact]
+	public void RemovingAFriendAndUnblocking()
+	{
+		GameSession s = Opened();
+		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "]]");
+		s.Run("call GamePopupManager FriendListClick " + Social + "m_SocialListGrid/Friend1");
+		Assert.Equal(Ment(ClientLogType.Type_UnconnectedUser), SystemLine);
+		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		Assert.True(s.Received("C2SDeleteFriendMember"));
+		Assert.Contains("< C2SDeleteFriendMember [" + Me + "," + Id(7) + "]", s.Output);
+
+		s.Run("call GamePopupSocial BlockButton");
+		s.Server("S2CBlockMemberInfo [" + Me + ",[" + Member(9, "Pest") + "]]");
+		s.Run("call GamePopupManager BlockListClick " + Social + "m_SocialListGrid/Pest");
+		Assert.Equal(PopupEnumList.BlockListDelete, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SDeleteBlockMember"));
+		Assert.Contains("< C2SDeleteBlockMember [" + Me + "," + Id(9) + "]", s.Output);
+	}
+
+	[Fact]
+	public void CreatingAPartyAndAnsweringAnInvitation()
+	{
+		GameSession s = Opened();
+		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1", 0, 1) + "]]");
+		s.Run("call GamePopupManager FriendListClick " + Social + "m_SocialListGrid/Friend1");
+		s.Run("call GamePopupManager SocialUserInfoPopupClickCenter");
+		Assert.True(s.Received("C2SCreateParty"));
+		Assert.Contains("< C2SCreateParty [" + Me + "," + Id(7) + "]", s.Output);
+
+		s.Server("S2CAcceptParty [" + Id(9) + ",\"Captain\"," + Me + "]");
+		Assert.Equal(PopupEnumList.PartyInvitePopup, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SAcceptParty"));
+		Assert.Contains("< C2SAcceptParty [" + Id(9) + "," + Me + ",true]", s.Output);
+	}
+
+	[Fact]
+	public void InvitationsAreDeclinedWhenTheirOptionIsOff()
+	{
+		GameSession s = GameSession.InGame();
+		s.Server("S2CClientIn [{\"UUID\":" + Id(9) + ",\"NAME\":\"Lover\",\"PILOT\":1,\"LEVEL\":3,\"MODELIDX\":11,\"RACE\":1,\"GENDER\":2,"
+			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":100},\"RUNSPEED\":5,\"WALKSPEED\":2},"
+			+ "{\"X\":101,\"Y\":175,\"Z\":100,\"m_Width\":1,\"m_Height\":2,\"m_Depth\":1},{\"X\":0,\"Y\":0,\"Z\":0},{\"X\":1,\"Y\":1,\"Z\":1}]");
+		s.Run("call OptionManager PartModeButton");
+		s.Run("call OptionManager GuildInviteModeButton");
+		s.Run("call OptionManager CoupleModeButton");
+
+		s.Server("S2CAcceptParty [" + Id(9) + ",\"Captain\"," + Me + "]");
+		Assert.True(s.Received("C2SAcceptParty"));
+		Assert.Contains("< C2SAcceptParty [" + Id(9) + "," + Me + ",false]", s.Output);
+		s.Server("S2CInsertGuildMemberAccept [" + Me + "," + Id(9) + ",\"Knights\",\"Boss\"]");
+		Assert.True(s.Received("C2SInsertGuildMemberAccept"));
+		Assert.Contains("< C2SInsertGuildMemberAccept [" + Me + "," + Id(9) + ",\"Knights\",\"Boss\",false]", s.Output);
+		s.Server("S2CCreateFamilyAccept [" + Me + "," + Id(9) + ",\"Lover\",false]");
+		Assert.True(s.Received("C2SCreateFamilyAccept"));
+		Assert.Contains("< C2SCreateFamilyAccept [" + Me + "," + Id(9) + ",false]", s.Output);
+		Assert.Equal(PopupEnumList.None, Identify);
+
+		// the friend request has no option: it always asks
+		s.Server("S2CInsertFriendMemberAccept [" + Me + "," + Id(9) + ",\"Lover\"]");
+		Assert.Equal(PopupEnumList.FriendInvite, Identify);
+
+		// switched back on, the guild invitation asks too
+		s.Run("call GamePopupManager IdentifyPopUpNo");
+		s.Run("call OptionManager GuildInviteModeButton");
+		s.Server("S2CInsertGuildMemberAccept [" + Me + "," + Id(9) + ",\"Knights\",\"Boss\"]");
+		Assert.Equal(PopupEnumList.GuildInvite, Identify);
+		Assert.Equal(1, Count(s, "< C2SInsertGuildMemberAccept"));
+	}
+
+	[Fact]
+	public void PartyHudChatAndLeaving()
+	{
+		GameSession s = GameSession.InGame();
+		Assert.True(s.Received("C2MCharacterJoin"));
+		s.Server("S2CClientIn [{\"UUID\":" + Id(7) + ",\"NAME\":\"Friend1\",\"PILOT\":1,\"LEVEL\":3,\"MODELIDX\":11,\"RACE\":1,\"GENDER\":2,"
+			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":100},\"RUNSPEED\":5,\"WALKSPEED\":2},"
+			+ "{\"X\":101,\"Y\":175,\"Z\":100,\"m_Width\":1,\"m_Height\":2,\"m_Depth\":1},{\"X\":0,\"Y\":0,\"Z\":0},{\"X\":1,\"Y\":1,\"Z\":1}]");
+		s.Server("S2CCreateParty [{\"Idx\":3,\"CaptainUuid\":" + Me + ",\"Members\":[{\"MemberUuid\":" + Me + ",\"MemberName\":\"Tester\"},"
+			+ "{\"MemberUuid\":" + Id(7) + ",\"MemberName\":\"Friend1\"}]}]");
+		GamePartyManager party = PlayerScene.Get<GamePartyManager>();
+		Assert.NotNull(party.m_MyInParty);
+		Assert.True(s.Until(() => s.Printed("< C2MChangeIndex [" + Me + ",1,3]")));
+		Assert.True(party.m_PartyOutButton.activeSelf);
+
+		// the party frame: a row for the member, its click targets them; the damage view hides the leave button
+		Assert.Contains("Friend1", s.Show("GameController/m_PartyListPanel"));
+		GamePartyList row = null;
+		foreach (GamePartyList r in party.m_PartyListPanel.GetComponentsInChildren<GamePartyList>())
+			if (r.m_MyData != null && r.m_MyData.m_Client != null && r.m_MyData.m_Client.m_UserCon.NAME == "Friend1")
+				row = r;
+		UICamera.Click(row.gameObject);
+		Assert.Equal("Friend1", s.NM.m_MyClient.m_Target.m_UserCon.NAME);
+		s.Run("click UI/PartyTabs/Damage");
+		Assert.False(party.m_PartyOutButton.activeSelf);
+		s.Run("click UI/PartyTabs/Party");
+		Assert.True(party.m_PartyOutButton.activeSelf);
+
+		// party chat now goes to the chat server
+		s.Run("key Return");
+		s.Run("click GameController/ChatTabChatType_Party");
+		s.Run("type UI/Chat/Full/InputZone/Input party hi");
+		Assert.True(s.Until(() => s.Printed("C2MMessengerChat [3,")));
+
+		s.Run("call GamePartyManager PartyQuit");
+		Assert.True(s.Received("C2SOutParty"));
+		s.Server("S2CDeleteParty [3]");
+		Assert.Null(party.m_MyInParty);
+		Assert.True(s.Until(() => s.Printed("< C2MChangeIndex [" + Me + ",1,0]")));
+	}
+
+	[Fact]
+	public void CreatingAGuildChecksTheName()
+	{
+		GameSession s = Opened();
+		s.Run("call GamePopupSocial GuildButton");
+		Assert.True(Popup.m_GuildCreatePopupFunc.gameObject.activeSelf);
+		s.Run("type " + Social + "GuildCreate/m_IDInput admin");
+		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
+		Assert.Equal(Ment(ClientLogType.Type_NotCharacterused), SystemLine);
+		s.Run("type " + Social + "GuildCreate/m_IDInput Knights!");
+		Assert.Equal("Knights", Popup.m_GuildCreatePopupFunc.GetIDInputValue());
+		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
+		Assert.True(s.Received("C2SCreateGuild"));
+		Assert.Contains("< C2SCreateGuild [" + Me + ",\"Knights\"]", s.Output);
+		Assert.Equal(1, Count(s, "< C2SCreateGuild"));
+	}
+
+	// in a guild of five with me at _rank, the guild tab shown
+	static GameSession InGuild(int _rank)
+	{
+		GameSession s = Opened();
+		s.Server("S2CMySocial [" + Member(1, "Tester", _rank, 1) + "]");
+		s.Server("S2CGuildMemberInfo [" + Me + ",[" + Member(1, "Tester", _rank, 1) + "," + Member(7, "Boss", 5) + "," + Member(8, "Worker", 2) + ","
+			+ Member(10, "Newbie", 1) + "," + Member(11, "Elder", 4) + "]]");
+		s.Server("S2CGuildInfo [" + Me + ",{\"GuildIdx\":5,\"Name\":\"Knights\",\"Level\":2}]");
+		s.Run("call GamePopupSocial GuildButton");
+		Assert.True(Popup.m_GuildUserInvitePopupFunc.gameObject.activeSelf);
+		return s;
+	}
+
+	[Fact]
+	public void InvitingToAGuildAndAnsweringAnInvitation()
+	{
+		GameSession s = InGuild(3);
+		s.Run("type " + Social + "GuildInfo/m_IDInput New#bie");
+		s.Run("click " + Social + "GuildInfo/m_InviteButton");
+		Assert.True(s.Received("C2SDoGuildAuthority"));
+		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",2,\"Newbie\",0]", s.Output);
+
+		s.Server("S2CInsertGuildMemberAccept [" + Me + "," + Id(9) + ",\"Dragons\",\"Chief\"]");
+		Assert.Equal(PopupEnumList.GuildInvite, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SInsertGuildMemberAccept"));
+		Assert.Contains("< C2SInsertGuildMemberAccept [" + Me + "," + Id(9) + ",\"Dragons\",\"Chief\",true]", s.Output);
+	}
+
+	[Fact]
+	public void GuildAuthorityByRank()
+	{
+		GamePopupSocial social;
+		// apprentice: may leave, nothing else
+		GameSession s = InGuild((int)GuildRankType.GuildRankType_Apprentice);
+		social = Popup;
+		Assert.True(social.GetAuthorityList(GuildRankAuthorityType.GuildRankAuthorityType_ExitGuild));
+		Assert.False(social.GetAuthorityList(GuildRankAuthorityType.GuildRankAuthorityType_InviteMember));
+		Assert.False(social.m_GuildUserInvitePopupFunc.m_InviteButton.activeSelf);
+		Assert.True(social.m_GuildUserInvitePopupFunc.m_GuildExitButton.activeSelf);
+		Assert.False(social.m_GuildUserInvitePopupFunc.m_GuildDissolutionButton.activeSelf);
+		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Worker");
+		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		Assert.Equal(Ment(ClientLogType.Type_NotPermission), SystemLine);
+		s.Run("call GamePopupManager UnConnectUserButton");
+		Assert.Equal(0, Count(s, "< C2SDoGuildAuthority"));
+		s.Run("click " + Social + "GuildInfo/m_GuildExitButton");
+		Assert.True(s.Received("C2SDoGuildAuthority"));
+		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",1,\"Tester\",0]", s.Output);
+
+		// expert: invites, but no banishing or ranks
+		InGuild((int)GuildRankType.GuildRankType_Expert);
+		social = Popup;
+		Assert.True(social.m_GuildUserInvitePopupFunc.m_InviteButton.activeSelf);
+		Assert.False(social.GetAuthorityList(GuildRankAuthorityType.GuildRankAuthorityType_BanishMember));
+		Assert.False(social.GetAuthorityList(GuildRankAuthorityType.GuildRankAuthorityType_ChangeMemberRank));
+
+		// artisan: promotes, demotes and banishes, within the ranks' bounds
+		s = InGuild((int)GuildRankType.GuildRankType_Artisan);
+		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Worker");
+		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		Assert.Equal(PopupEnumList.GuildUserRankUp, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SDoGuildAuthority"));
+		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",5,\"Worker\",3]", s.Output);
+		s.Run("call GamePopupManager SocialPopupUserInfoRankDownButton");
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",5,\"Worker\",1]")));
+		s.Run("call GamePopupManager UnConnectUserButton");
+		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",3,\"Worker\",0]")));
+		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Boss");
+		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		Assert.Equal(Ment(ClientLogType.Type_CanNotUpgradeRank), SystemLine);
+		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Newbie");
+		s.Run("call GamePopupManager SocialPopupUserInfoRankDownButton");
+		Assert.Equal(Ment(ClientLogType.Type_CanNotDownRank), SystemLine);
+		Assert.False(Popup.GetAuthorityList(GuildRankAuthorityType.GuildRankAuthorityType_GuildDissolution));
+
+		// master: the notice and dissolving, but not leaving
+		s = InGuild((int)GuildRankType.GuildRankType_Master);
+		Assert.False(Popup.m_GuildUserInvitePopupFunc.m_GuildExitButton.activeSelf);
+		Assert.True(Popup.m_GuildUserInvitePopupFunc.m_GuildDissolutionButton.activeSelf);
+		s.Run("type " + Social + "m_GuildNoticePopupFunc/m_NoticeInput Raid at nine");
+		s.Run("call GamePopupManager SocialPopupGuildChangeNotice");
+		Assert.True(s.Received("C2SDoGuildAuthority"));
+		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",4,\"Raid at nine\",0]", s.Output);
+		s.Run("click " + Social + "GuildInfo/m_GuildDissolutionButton");
+		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Me + ",7,\"Tester\",0]")));
+	}
+
+	[Fact]
+	public void SearchingGuildsAndViewingOne()
+	{
+		GameSession s = Opened();
+		s.Run("call GamePopupSocial GuildButton");
+		s.Run("type " + Social + "GuildSearch/m_IDInput Kni");
+		s.Run("click " + Social + "GuildSearch/m_GuildCreateButton");
+		Assert.True(s.Received("C2SFindGuildName"));
+		Assert.Contains("< C2SFindGuildName [" + Me + ",\"Kni\"]", s.Output);
+
+		s.Server("S2CFindGuildName [" + Me + ",[{\"Columns\":[\"5\",\"Knights\"]},{\"Columns\":[\"6\",\"Knaves\"]}]]");
+		Assert.Contains("Knights", s.Show(Social + "m_GuildSearchGrid"));
+		s.Run("call GamePopupManager GuildFindListClick " + Social + "m_GuildSearchGrid/Knaves");
+		Assert.True(s.Received("C2SGuildInfoByIdx"));
+		Assert.Contains("< C2SGuildInfoByIdx [" + Me + ",6]", s.Output);
+
+		s.Server("S2CGuildInfoByIdx [" + Me + ",{\"Name\":\"Knaves\",\"Master\":\"Rogue\",\"Level\":3,\"Score\":120,\"MemberCount\":9}]");
+		Assert.True(Popup.m_SearchGuildInfoFunc.gameObject.activeSelf);
+		Assert.Contains("Rogue", s.Show(Social + "m_SearchGuildInfoFunc"));
+	}
+
+	[Fact]
+	public void FamilyProposalRecallAndBreakingUp()
+	{
+		GameSession s = GameSession.InGame();
+		s.Server("S2CClientIn [{\"UUID\":" + Id(9) + ",\"NAME\":\"Lover\",\"PILOT\":1,\"LEVEL\":3,\"MODELIDX\":11,\"RACE\":1,\"GENDER\":2,"
+			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":100},\"RUNSPEED\":5,\"WALKSPEED\":2},"
+			+ "{\"X\":101,\"Y\":175,\"Z\":100,\"m_Width\":1,\"m_Height\":2,\"m_Depth\":1},{\"X\":0,\"Y\":0,\"Z\":0},{\"X\":1,\"Y\":1,\"Z\":1}]");
+		s.Server("S2CCreateFamilyAccept [" + Me + "," + Id(9) + ",\"Lover\",false]");
+		Assert.Equal(PopupEnumList.LoverInvite, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SCreateFamilyAccept"));
+		Assert.Contains("< C2SCreateFamilyAccept [" + Me + "," + Id(9) + ",true]", s.Output);
+
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
+		s.Server("S2CFamilyInfo [" + Me + ",{\"Exp\":10,\"CreateTime\":0}]");
+		s.Server("S2CFamilyMemberInfo [" + Me + ",[" + Member(1, "Tester", 0, 1) + "," + Member(9, "Lover", 0, 1) + "]]");
+		Assert.Equal("Lover", Popup.m_MyFamilySocialData.NAME);
+
+		s.Server("S2CRecallAccept [" + Me + "," + Id(9) + ",\"Lover\",false]");
+		Assert.Equal(PopupEnumList.LoverRecall, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SRecallAccept"));
+		Assert.Contains("< C2SRecallAccept [" + Me + "," + Id(9) + ",true]", s.Output);
+
+		s.Run("call GamePopupManager FamilyAvatarInfo");
+		Assert.True(s.Received("C2SUserInfo"));
+		s.Run("call GamePopupManager FamilyDeleteButton");
+		Assert.Equal(PopupEnumList.LoverDelete, Identify);
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		Assert.True(s.Received("C2SDoFamilyAuthority"));
+		Assert.Contains("< C2SDoFamilyAuthority [" + Me + "," + Id(9) + ",2,\"Lover\",0]", s.Output);
+	}
+}
