@@ -111,6 +111,13 @@ public class StartTests : IDisposable
 		s.Run("call GameServerListManager RecentServerConnect");
 		Assert.True(s.Received("C2LChoiceServer"));
 		Assert.Contains("C2LChoiceServer [7]", s.Output);
+
+		// the review gate: on that login address only the server m_ServerLimit names is listed (the address is compared, never called)
+		PlayerScene.Get<GameServerListManager>().m_ServerLimit = 7;
+		s.NM.m_LoginServerIP = "203.0.113.45";
+		s.Server("L2CServerList [[{\"ServerIdx\":1,\"ServerName\":\"One\",\"ServerStatus\":1,\"ServerTag\":1,\"CharacterCount\":1},"
+			+ "{\"ServerIdx\":7,\"ServerName\":\"Seven\",\"ServerStatus\":2,\"ServerTag\":2,\"CharacterCount\":0}]]");
+		Assert.Contains("\"Seven\"", s.Show("UI/ServerList/Server0"));
 	}
 
 	// A10, A13, A14: the character list's start button brings the chosen character into the world and onto the chat server
