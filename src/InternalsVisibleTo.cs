@@ -1,4 +1,2 @@
 // The protocol classes are internal (as generated); the tests reach them.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Player")]
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Server")]

@@ -107,4 +107,24 @@ public class UIManagerTests
 		Assert.Same(row, social.m_CurrentClickUser);
 		Assert.True(row.m_ListClickIamge.activeSelf);
 	}
+
+	// GamePopupSwap: a tab click lights its own mark only, in each of its two rows, and a second click on it changes nothing
+	[Fact]
+	public void TabSwapLightsOnlyTheClickedMark()
+	{
+		Engine.Reset();
+		GamePopupSwap swap = new GameObject("Tabs").AddComponent<GamePopupSwap>();
+		for (int i = 0; i < 3; ++i)
+		{
+			swap.m_ClickObject[i] = new GameObject("Mark" + i);
+			swap.m_ClickObjectTwo[i] = new GameObject("Second" + i);
+		}
+		swap.SetClick(swap.m_ClickObject[2]);
+		swap.SetClickTwo(swap.m_ClickObjectTwo[0]);
+		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(swap.m_ClickObject, o => o.activeSelf));
+		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(swap.m_ClickObjectTwo, o => o.activeSelf));
+		swap.m_ClickObject[0].SetActive(true);
+		swap.SetClick(swap.m_ClickObject[2]);
+		Assert.True(swap.m_ClickObject[0].activeSelf);
+	}
 }
