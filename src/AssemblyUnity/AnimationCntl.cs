@@ -7,8 +7,8 @@ public class AnimationCntl
 	public Animator m_Animator;
 	public Animator m_WingAnimator;
 
-	public const int INDEX_IDLE = 100;
-	public const int INDEX_ACT = 9;			// 감정표현/매력 동작
+	const int INDEX_IDLE = 100;
+	const int INDEX_ACT = 9;			// 감정표현/매력 동작
 	const int INDEX_ANIMTYPE = 20;
 	const int INDEX_BEHIT = 40;
 	const int INDEX_WORK = 60;

@@ -31,8 +31,6 @@ public class UIManager : MonoBehaviour
 	public GameObject m_MainUI;
 	public bool m_MainUIOnOff = true;
 	public GameObject m_SectionObject;
-	public GameObject m_SubjugationEventObject;
-	public UILabel m_SubjugationEventLabel;
 	public GameObject m_MainQuestInfoObject;
 	public GameObject m_MainPartyInfoObject;
 	public UILabel m_MainQuestCountLabel;
@@ -89,7 +87,6 @@ public class UIManager : MonoBehaviour
 	[Header("Name Plate")]
 	public GameObject m_UserToPanel;				// 이름표 부모
 	public UIPanelPoll m_UIPanelPrefab;
-	public GameUIBuffInfo m_BuffPrefab;
 	List<UIPanelPoll> m_PanelPool = new List<UIPanelPoll>();
 
 	float m_TargetHpPercent = 0f;
@@ -111,12 +108,12 @@ public class UIManager : MonoBehaviour
 		if (m_NetworkManager != null)
 			return;
 
-		m_NetworkManager = TakeComponent<NetworkManager>(null);
-		m_PopupManager = TakeComponent(m_PopupManager);
-		m_CharacterManager = TakeComponent(m_CharacterManager);
-		m_PartyManager = TakeComponent(m_PartyManager);
-		m_ChatManager = TakeComponent(m_ChatManager);
-		m_OptionManager = TakeComponent(m_OptionManager);
+		m_NetworkManager = GetComponent<NetworkManager>();
+		m_PopupManager = GetComponent<GamePopupManager>();
+		m_CharacterManager = GetComponent<CharacterManager>();
+		m_PartyManager = GetComponent<GamePartyManager>();
+		m_ChatManager = GetComponent<ChattingManager>();
+		m_OptionManager = GetComponent<OptionManager>();
 
 		GameSkillButtonEvent[] buttons = GetSpellButtons();
 		SkillSlot[] slots = new SkillSlot[] { SkillSlot.Slot_Main, SkillSlot.Slot_Skill_1, SkillSlot.Slot_Skill_2, SkillSlot.Slot_Skill_3,
@@ -137,18 +134,6 @@ public class UIManager : MonoBehaviour
 			m_RevivePopup.m_NetworkManager = m_NetworkManager;
 			m_RevivePopup.m_CharacterManager = m_CharacterManager;
 		}
-	}
-
-	private T TakeComponent<T>(T _current) where T : Component
-	{
-		T component = GetComponent<T>();
-		if (component != null)
-			return component;
-
-		if (_current != null)
-			return _current;
-
-		return FindObjectOfType<T>();
 	}
 
 	void Update()
@@ -214,12 +199,6 @@ public class UIManager : MonoBehaviour
 			DB_DATA_LOG_CLIENT log;
 			if (gameData.m_DataClientLog.TryGetValue(logIndex, out log))
 				return ExtensionTools.MyLanguageString(log.LogMessage);
-
-			foreach (KeyValuePair<int, DB_DATA_LOG_CLIENT> pair in gameData.m_DataClientLog)
-			{
-				if (pair.Value.LogIndex == logIndex)
-					return ExtensionTools.MyLanguageString(pair.Value.LogMessage);
-			}
 		}
 
 		return _type.ToString();
@@ -379,16 +358,10 @@ public class UIManager : MonoBehaviour
 
 	public void SetSubjugationSectionEvent(bool _onoff, string _autoSubName)
 	{
-		// the start / end toast of the section events
+		// 시작 / 끝 알림은 구역 이벤트가 띄운다
 		SectionEventManager section = GetComponent<SectionEventManager>();
 		if (section != null)
 			section.SetSubjugationEvent(_onoff, _autoSubName);
-
-		if (m_SubjugationEventLabel != null)
-			m_SubjugationEventLabel.text = _onoff ? _autoSubName : string.Empty;
-
-		if (m_SubjugationEventObject != null && m_SubjugationEventObject.activeSelf != _onoff)
-			m_SubjugationEventObject.SetActive(_onoff);
 	}
 
 	public void SetInfoPopupInit(MainQuestPartyType _type)

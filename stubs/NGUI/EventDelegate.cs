@@ -27,8 +27,6 @@ public class EventDelegate
 		m_Parameters = new Parameter[m_Method == null ? 0 : m_Method.GetParameters().Length];
 	}
 
-	public MonoBehaviour target { get { return m_Target; } }
-	public string methodName { get { return m_MethodName; } }
 	public Parameter[] parameters { get { return m_Parameters; } }
 
 	// 대상의 메서드를 이름으로 호출

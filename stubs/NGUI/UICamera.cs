@@ -9,12 +9,9 @@ public class UICamera : MonoBehaviour
 	public class MouseOrTouch
 	{
 		public Vector2 pos;
-		public Vector2 delta;
-		public GameObject pressed;
 	}
 
 	public static MouseOrTouch currentTouch = new MouseOrTouch();
-	public static GameObject hoveredObject;
 
 	// the camera of the scene's UICamera (the main camera without one)
 	public static Camera mainCamera
@@ -43,14 +40,10 @@ public class UICamera : MonoBehaviour
 		}
 	}
 
-	// the player's input: a press, a release, a click (press, release, OnClick) and a drag at the mouse position
+	// the player's input: a press, a release, a click (press, release, OnClick) and a drag, from the screen's origin
 	public static void Press(GameObject _go, bool _isDown)
 	{
-		Vector3 mouse = Input.mousePosition;
-		currentTouch.pos = new Vector2(mouse.x, mouse.y);
-		currentTouch.delta = Vector2.zero;
-		currentTouch.pressed = _isDown ? _go : null;
-		hoveredObject = _go;
+		currentTouch.pos = Vector2.zero;
 		Notify(_go, "OnPress", _isDown);
 	}
 
@@ -64,7 +57,6 @@ public class UICamera : MonoBehaviour
 	public static void Drag(GameObject _go, Vector2 _delta)
 	{
 		Press(_go, true);
-		currentTouch.delta = _delta;
 		currentTouch.pos += _delta;
 		Notify(_go, "OnDrag", _delta);
 		Press(_go, false);
@@ -73,32 +65,23 @@ public class UICamera : MonoBehaviour
 
 public class UIButton : MonoBehaviour
 {
-	public static UIButton current;
 	public List<EventDelegate> onClick = new List<EventDelegate>();
 
 	void OnClick()
 	{
 		if (!enabled)
 			return;
-		current = this;
 		EventDelegate.Execute(onClick);
-		current = null;
 	}
 }
 
 public class UIEventListener : MonoBehaviour
 {
-	public delegate void VoidDelegate(GameObject go);
 	public delegate void BoolDelegate(GameObject go, bool state);
-	public delegate void VectorDelegate(GameObject go, Vector2 delta);
 
-	public VoidDelegate onClick;
 	public BoolDelegate onPress;
-	public VectorDelegate onDrag;
 
-	void OnClick() { if (onClick != null) onClick(gameObject); }
 	void OnPress(bool isDown) { if (onPress != null) onPress(gameObject, isDown); }
-	void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
 
 	public static UIEventListener Get(GameObject go)
 	{
@@ -111,7 +94,6 @@ public class UIEventListener : MonoBehaviour
 
 public class UIInput : MonoBehaviour
 {
-	public static UIInput current;
 	public List<EventDelegate> onSubmit = new List<EventDelegate>();
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -130,9 +112,7 @@ public class UIInput : MonoBehaviour
 			m_Value = value;
 			if (label != null)
 				label.text = value;
-			current = this;
 			EventDelegate.Execute(onChange);
-			current = null;
 		}
 	}
 
@@ -140,18 +120,11 @@ public class UIInput : MonoBehaviour
 	public bool GetEnter() { return m_Enter; }
 	public void SetEnter(bool b) { m_Enter = b; }
 
-	public void Submit()
-	{
-		current = this;
-		EventDelegate.Execute(onSubmit);
-		current = null;
-	}
-
 	// the player's typing: the input is entered, takes the text and submits it
 	public void Type(string _text)
 	{
 		m_Enter = true;
 		value = _text;
-		Submit();
+		EventDelegate.Execute(onSubmit);
 	}
 }

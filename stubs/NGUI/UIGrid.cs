@@ -4,13 +4,8 @@ using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
-
-	public Arrangement arrangement = Arrangement.Horizontal;
-	public int maxPerLine = 0;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
-	public bool hideInactive = true;
 
 	private bool m_Reposition;
 
@@ -31,62 +26,36 @@ public class UIGrid : MonoBehaviour
 		}
 	}
 
-	// places the children in sibling order, maxPerLine to a line (0: one line)
+	// places the active children in sibling order, in one line
 	public virtual void Reposition()
 	{
 		int x = 0;
-		int y = 0;
 		Transform t = transform;
 		for (int i = 0; i < t.childCount; i++)
 		{
 			Transform child = t.GetChild(i);
-			if (hideInactive && !child.gameObject.activeSelf)
+			if (!child.gameObject.activeSelf)
 				continue;
-			float z = child.localPosition.z;
-			child.localPosition = arrangement == Arrangement.Horizontal
-				? new Vector3(cellWidth * x, -cellHeight * y, z)
-				: new Vector3(cellWidth * y, -cellHeight * x, z);
-			if (++x >= maxPerLine && maxPerLine > 0)
-			{
-				x = 0;
-				++y;
-			}
+			child.localPosition = new Vector3(cellWidth * x++, 0f, child.localPosition.z);
 		}
 	}
 }
 
 public class UITable : MonoBehaviour
 {
-	public int columns = 1;
-	public Vector2 padding = Vector2.zero;
-	public bool hideInactive = true;
-
-	// places the children in sibling order, each as large as the widgets under it, columns to a row (0: one row)
+	// places the active children in sibling order, one to a row, each as tall as the widgets under it
 	public virtual void Reposition()
 	{
-		float x = 0f;
 		float y = 0f;
-		float rowHeight = 0f;
-		int col = 0;
 		Transform t = transform;
 		for (int i = 0; i < t.childCount; i++)
 		{
 			Transform child = t.GetChild(i);
-			if (hideInactive && !child.gameObject.activeSelf)
+			if (!child.gameObject.activeSelf)
 				continue;
 			Vector4 b = NGUITools.WidgetBounds(child.gameObject);
-			float w = b.z - b.x;
-			float h = b.w - b.y;
-			child.localPosition = new Vector3(x + padding.x - b.x, y - padding.y - b.w, child.localPosition.z);
-			x += w + padding.x * 2f;
-			rowHeight = Mathf.Max(rowHeight, h + padding.y * 2f);
-			if (columns > 0 && ++col >= columns)
-			{
-				col = 0;
-				x = 0f;
-				y -= rowHeight;
-				rowHeight = 0f;
-			}
+			child.localPosition = new Vector3(-b.x, y - b.w, child.localPosition.z);
+			y -= b.w - b.y;
 		}
 	}
 }
@@ -148,7 +117,7 @@ public static class NGUITools
 	internal static Vector4 WidgetBounds(GameObject go)
 	{
 		bool any = false;
-		Vector4 b = Vector4.zero;
+		Vector4 b = default(Vector4);
 		foreach (UIWidget w in go.GetComponentsInChildren<UIWidget>())
 		{
 			Vector3 p = go.transform.InverseTransformPoint(w.transform.position);

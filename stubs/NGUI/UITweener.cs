@@ -5,51 +5,21 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-	public enum Style { Once, Loop, PingPong }
-
-	public static UITweener current;
-
-	public Style style = Style.Once;
 	public float duration = 1f;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
 	private float m_Factor;
 	private float m_Direction = 1f;
 
-	public float tweenFactor { get { return m_Factor; } }
-
 	void Update()
 	{
-		m_Factor += (duration > 0f ? Time.deltaTime / duration : 1f) * m_Direction;
-
-		if (style == Style.Loop)
-		{
-			if (m_Factor > 1f)
-				m_Factor -= Mathf.Floor(m_Factor);
-		}
-		else if (style == Style.PingPong)
-		{
-			if (m_Factor > 1f)
-			{
-				m_Factor = 1f - (m_Factor - 1f);
-				m_Direction = -1f;
-			}
-			else if (m_Factor < 0f)
-			{
-				m_Factor = -m_Factor;
-				m_Direction = 1f;
-			}
-		}
-
-		m_Factor = Mathf.Clamp01(m_Factor);
+		m_Factor = Mathf.Clamp01(m_Factor + (duration > 0f ? Time.deltaTime / duration : 1f) * m_Direction);
 		OnUpdate(m_Factor);
 
-		if (style == Style.Once && (m_Direction > 0f ? m_Factor >= 1f : m_Factor <= 0f))
+		if (m_Direction > 0f ? m_Factor >= 1f : m_Factor <= 0f)
 		{
 			enabled = false;
-			current = this;
 			EventDelegate.Execute(onFinished);
-			current = null;
 		}
 	}
 
@@ -58,9 +28,6 @@ public abstract class UITweener : MonoBehaviour
 		m_Direction = forward ? 1f : -1f;
 		enabled = true;
 	}
-
-	public void PlayForward() { Play(true); }
-	public void PlayReverse() { Play(false); }
 
 	public void ResetToBeginning()
 	{

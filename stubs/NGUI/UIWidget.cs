@@ -59,16 +59,12 @@ public class UISprite : UIBasicSprite
 {
 	private string m_SpriteName = "";
 	private UIAtlas m_Atlas;
-	private bool m_GrayScale;
 
 	public string spriteName { get { return m_SpriteName; } set { m_SpriteName = value; } }
 	public UIAtlas atlas { get { return m_Atlas; } set { m_Atlas = value; } }
-	public bool isGrayScale { get { return m_GrayScale; } }
-
-	// 흑백 표시 on/off
+	// 흑백 표시 on/off (nothing is drawn headless)
 	public void GrayScale(bool on)
 	{
-		m_GrayScale = on;
 	}
 
 	// the sprite the atlas gives for spriteName (none without atlas or name)

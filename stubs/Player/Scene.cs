@@ -87,8 +87,6 @@ public static class PlayerScene
 
 	static Dictionary<Type, Component> s_Shared = new Dictionary<Type, Component>();
 
-	public static GameObject Root { get; private set; }
-
 	static void Rows(List<GameObject> _list, Transform _parent, string _name, Type _type, int _count)
 	{
 		for (int i = 0; i < _count; ++i)
@@ -102,6 +100,60 @@ public static class PlayerScene
 	}
 
 	public static T Get<T>() where T : Component { return (T)s_Shared[typeof(T)]; }
+
+	// a child named _name under _parent, bare or with a T
+	internal static GameObject Child(GameObject _parent, string _name)
+	{
+		GameObject go = new GameObject(_name);
+		go.transform.SetParent(_parent.transform, false);
+		return go;
+	}
+
+	internal static GameObject Child(Component _parent, string _name) { return Child(_parent.gameObject, _name); }
+
+	internal static T Child<T>(GameObject _parent, string _name) where T : Component { return Child(_parent, _name).AddComponent<T>(); }
+
+	internal static T Child<T>(Component _parent, string _name) where T : Component { return Child(_parent.gameObject, _name).AddComponent<T>(); }
+
+	// a button whose click calls _method of _target, with _param (a GameObject) when given
+	internal static GameObject Bind(GameObject _button, MonoBehaviour _target, string _method, GameObject _param = null)
+	{
+		EventDelegate del = new EventDelegate(_target, _method);
+		if (_param != null)
+			del.parameters[0] = new EventDelegate.Parameter { obj = _param, expectedType = typeof(GameObject) };
+		EventDelegate.Add((_button.GetComponent<UIButton>() ?? _button.AddComponent<UIButton>()).onClick, del);
+		return _button;
+	}
+
+	// a window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots
+	static void EquipSlots(Component _window, GameObject[] _useItemsPos, GameObject[] _warrior, GameObject[] _hunter, GameObject[] _warlock,
+		GameObject[] _paladin, GameObject[] _rouge, GameObject[] _mage)
+	{
+		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,
+			EquipSlotType.EquipSlotType_Neck, EquipSlotType.EquipSlotType_Finger, EquipSlotType.EquipSlotType_Back };
+		EquipSlotType[] hands = { EquipSlotType.EquipSlotType_None, EquipSlotType.EquipSlotType_RightHand, EquipSlotType.EquipSlotType_LeftHand,
+			EquipSlotType.EquipSlotType_SecRightHand, EquipSlotType.EquipSlotType_SecLeftHand };
+		GameObject Slot(Transform _parent, string _name, EquipSlotType _type)
+		{
+			GameObject slot = Child(_parent, _name);
+			if (_type != EquipSlotType.EquipSlotType_None)
+			{
+				GameUseItemInfo info = slot.AddComponent<GameUseItemInfo>();
+				info.m_ItemType = _type;
+				Engine.FillPlaceholders(info);
+			}
+			return slot;
+		}
+		for (int i = 0; i < _useItemsPos.Length; ++i)
+			_useItemsPos[i] = Slot(_window.transform, "m_UseItemsPos" + i, armour[i]);
+		foreach ((string name, GameObject[] panel) in new[] { ("Warrior", _warrior), ("Hunter", _hunter), ("Warlock", _warlock),
+			("Paladin", _paladin), ("Rouge", _rouge), ("Mage", _mage) })
+		{
+			for (int i = 0; i < panel.Length; ++i)
+				panel[i] = Slot(i == 0 ? _window.transform : panel[0].transform, name + "Info" + i, hands[i]);
+			panel[0].SetActive(false);
+		}
+	}
 
 	// _count rows named _name0.. under _parent: the GameObjects, or the T each one carries
 	internal static List<T> ListRows<T>(Component _parent, string _name, int _count) where T : Object
@@ -123,7 +175,7 @@ public static class PlayerScene
 		return list;
 	}
 
-	// the quest log's four tabs (button, lit sprite, label), the main camera, the HUD's pinned quest slot (name, four mission
+	// the quest log's four tabs (button, lit sprite, label), the HUD's pinned quest slot (name, four mission
 	// lines), its count and its three type labels, the distance an NPC answers from
 	static void QuestScene()
 	{
@@ -133,12 +185,6 @@ public static class PlayerScene
 		quest.m_ButtonLabel = ListRows<UILabel>(quest, "TabLabel", 4);
 
 		GameNpcTalktManager npcM = Get<GameNpcTalktManager>();
-		// the main camera: the one the character manager drives and the NPC talk closes up
-		GameObject camera = new GameObject("MainCamera");
-		camera.transform.SetParent(npcM.transform, false);
-		npcM.m_MainCamera = camera.AddComponent<Camera>();
-		Get<CharacterManager>().m_Camera = camera.AddComponent<CmeraController>();
-		Engine.FillPlaceholders(Get<CharacterManager>().m_Camera);
 		npcM.m_NpcTalkDistance = 5f;
 		npcM.m_LockedUIMaxCount = 10;
 		npcM.m_MainUIButtonLabelList = ListRows<GameObject>(npcM, "QuestTypeLabel", 3);
@@ -227,31 +273,8 @@ public static class PlayerScene
 
 		// the target window: its armour slots, each class's four hand slots, its status labels
 		GamePopupTargerStats target = Get<GamePopupTargerStats>();
-		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,
-			EquipSlotType.EquipSlotType_Neck, EquipSlotType.EquipSlotType_Finger, EquipSlotType.EquipSlotType_Back };
-		EquipSlotType[] hands = { EquipSlotType.EquipSlotType_None, EquipSlotType.EquipSlotType_RightHand, EquipSlotType.EquipSlotType_LeftHand,
-			EquipSlotType.EquipSlotType_SecRightHand, EquipSlotType.EquipSlotType_SecLeftHand };
-		GameObject TargetSlot(Transform _parent, string _name, EquipSlotType _type)
-		{
-			GameObject slot = new GameObject(_name);
-			slot.transform.SetParent(_parent, false);
-			if (_type != EquipSlotType.EquipSlotType_None)
-			{
-				GameUseItemInfo info = slot.AddComponent<GameUseItemInfo>();
-				info.m_ItemType = _type;
-				Engine.FillPlaceholders(info);
-			}
-			return slot;
-		}
-		for (int i = 0; i < target.m_UseItemsPos.Length; ++i)
-			target.m_UseItemsPos[i] = TargetSlot(target.transform, "m_UseItemsPos" + i, armour[i]);
-		foreach ((string name, GameObject[] panel) in new[] { ("Warrior", target.m_WarriorInfo), ("Hunter", target.m_HunterInfo), ("Warlock", target.m_WarlockInfo),
-			("Paladin", target.m_PaladinInfo), ("Rouge", target.m_RougeInfo), ("Mage", target.m_MageInfo) })
-		{
-			for (int i = 0; i < panel.Length; ++i)
-				panel[i] = TargetSlot(i == 0 ? target.transform : panel[0].transform, name + "Info" + i, hands[i]);
-			panel[0].SetActive(false);
-		}
+		EquipSlots(target, target.m_UseItemsPos, target.m_WarriorInfo, target.m_HunterInfo, target.m_WarlockInfo, target.m_PaladinInfo,
+			target.m_RougeInfo, target.m_MageInfo);
 		target.m_StateTopLabel = new UILabel[5];
 		target.m_StateLeftLabel = new UILabel[11];
 		target.m_StateRightLabel = new UILabel[12];
@@ -348,7 +371,7 @@ public static class PlayerScene
 		section.m_SubjugationListObject = Toast("SubjugationToast", false).gameObject;
 	}
 
-	public static GameObject Build(PlayerSettings _settings)
+	public static void Build(PlayerSettings _settings)
 	{
 		Engine.Reset();
 		s_Shared.Clear();
@@ -359,9 +382,9 @@ public static class PlayerScene
 		Engine.Shared = t => s_Shared.TryGetValue(t, out Component c) ? c : null;
 		Engine.BeginScene();
 
-		Root = new GameObject("GameController");
+		GameObject root = new GameObject("GameController");
 		foreach (Type t in s_Managers)
-			s_Shared[t] = Root.AddComponent(t);
+			s_Shared[t] = root.AddComponent(t);
 
 		GameObject ui = new GameObject("UI");
 		foreach ((string name, Type t) in s_Screens)
@@ -398,68 +421,13 @@ public static class PlayerScene
 
 		// the character window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots
 		GamePopupState state = Get<GamePopupState>();
-		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,
-			EquipSlotType.EquipSlotType_Neck, EquipSlotType.EquipSlotType_Finger, EquipSlotType.EquipSlotType_Back };
-		EquipSlotType[] hands = { EquipSlotType.EquipSlotType_None, EquipSlotType.EquipSlotType_RightHand, EquipSlotType.EquipSlotType_LeftHand,
-			EquipSlotType.EquipSlotType_SecRightHand, EquipSlotType.EquipSlotType_SecLeftHand };
-		GameObject Slot(Transform _parent, string _name, EquipSlotType _type)
-		{
-			GameObject slot = new GameObject(_name);
-			slot.transform.SetParent(_parent, false);
-			if (_type != EquipSlotType.EquipSlotType_None)
-			{
-				slot.AddComponent<GameUseItemInfo>().m_ItemType = _type;
-				Engine.FillPlaceholders(slot.GetComponent<GameUseItemInfo>());
-			}
-			return slot;
-		}
-		for (int i = 0; i < state.m_UseItemsPos.Length; ++i)
-			state.m_UseItemsPos[i] = Slot(state.transform, "m_UseItemsPos" + i, armour[i]);
-		foreach ((string name, GameObject[] panel) in new[] { ("Warrior", state.m_WarriorInfo), ("Hunter", state.m_HunterInfo), ("Warlock", state.m_WarlockInfo),
-			("Paladin", state.m_PaladinInfo), ("Rouge", state.m_RougeInfo), ("Mage", state.m_MageInfo) })
-		{
-			for (int i = 0; i < panel.Length; ++i)
-				panel[i] = Slot(i == 0 ? state.transform : panel[0].transform, name + "Info" + i, hands[i]);
-			panel[0].SetActive(false);
-		}
-
-		// the chat window's tabs, one per chat type, each with its lit button and label
-		ChattingManager chat = Get<ChattingManager>();
-		chat.m_FullModeTabButtonObject = new List<GameObject>();
-		chat.m_FullModeTabButton = new List<GameObject>();
-		chat.m_FullModeTabLabels = new List<UILabel>();
-		for (SyncClient.ChatType type = SyncClient.ChatType.ChatType_Normal; type < SyncClient.ChatType.ChatType_End; ++type)
-		{
-			GameObject tab = new GameObject("ChatTab" + type);
-			tab.transform.SetParent(chat.transform, false);
-			tab.AddComponent<GameChattingType>().m_ButtonChatType = type;
-			chat.m_FullModeTabButtonObject.Add(tab);
-			GameObject lit = new GameObject("On");
-			lit.transform.SetParent(tab.transform, false);
-			chat.m_FullModeTabButton.Add(lit);
-			GameObject label = new GameObject("Label");
-			label.transform.SetParent(tab.transform, false);
-			chat.m_FullModeTabLabels.Add(label.AddComponent<UILabel>());
-		}
+		EquipSlots(state, state.m_UseItemsPos, state.m_WarriorInfo, state.m_HunterInfo, state.m_WarlockInfo, state.m_PaladinInfo,
+			state.m_RougeInfo, state.m_MageInfo);
 
 		ChatScene.Build(ui);
 		ShopScene.Build(ui.transform);
 		ChatScene.BuildSocial();
 		ChatScene.BuildParty(ui);
-
-		// the skill window's two stance tab labels on each side
-		GamePopupSkill skill = Get<GamePopupSkill>();
-		skill.m_LeftStanceChangeLabels = new List<UILabel>();
-		skill.m_RightStanceChangeLabels = new List<UILabel>();
-		for (int i = 0; i < 2; ++i)
-		{
-			foreach ((string side, List<UILabel> labels) in new[] { ("Left", skill.m_LeftStanceChangeLabels), ("Right", skill.m_RightStanceChangeLabels) })
-			{
-				GameObject label = new GameObject(side + "StanceLabel" + i);
-				label.transform.SetParent(skill.transform, false);
-				labels.Add(label.AddComponent<UILabel>());
-			}
-		}
 
 		// the name plate every character gets a copy of (name, title, hp bar)
 		GameObject plate = new GameObject("UIPanelPrefab");
@@ -488,6 +456,5 @@ public static class PlayerScene
 		// no character is chosen before the list comes
 		characters.m_LastClickList = null;
 		Engine.EndScene();
-		return Root;
 	}
 }

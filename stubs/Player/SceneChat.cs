@@ -5,30 +5,10 @@ using System;
 using System.Collections.Generic;
 using StandIn;
 using UnityEngine;
+using static PlayerScene;
 
 public static class ChatScene
 {
-	static GameObject Child(GameObject _parent, string _name)
-	{
-		GameObject go = new GameObject(_name);
-		go.transform.SetParent(_parent.transform, false);
-		return go;
-	}
-
-	static T Child<T>(GameObject _parent, string _name) where T : Component
-	{
-		return Child(_parent, _name).AddComponent<T>();
-	}
-
-	// a button whose click calls _method of _target, with _param (a GameObject) when given
-	static void Bind(GameObject _button, MonoBehaviour _target, string _method, GameObject _param = null)
-	{
-		EventDelegate del = new EventDelegate(_target, _method);
-		if (_param != null)
-			del.parameters[0] = new EventDelegate.Parameter { obj = _param, expectedType = typeof(GameObject) };
-		EventDelegate.Add((_button.GetComponent<UIButton>() ?? _button.AddComponent<UIButton>()).onClick, del);
-	}
-
 	// the five chat kinds of a filter row, in the order of OptionManager.m_ChatSetup's values
 	static readonly string[] s_Kinds = { "Normal", "Wisper", "Party", "Guild", "All" };
 
@@ -42,6 +22,20 @@ public static class ChatScene
 		chat.m_BaseModeListDeleteTime = 10f;
 		chat.m_AllChatLevelLimit = 10;
 
+		// the tabs, one per chat type, each with its lit button and label: a click selects the tab
+		chat.m_FullModeTabButtonObject = new List<GameObject>();
+		chat.m_FullModeTabButton = new List<GameObject>();
+		chat.m_FullModeTabLabels = new List<UILabel>();
+		for (SyncClient.ChatType type = SyncClient.ChatType.ChatType_Normal; type < SyncClient.ChatType.ChatType_End; ++type)
+		{
+			GameObject tab = Child(chat, "ChatTab" + type);
+			tab.AddComponent<GameChattingType>().m_ButtonChatType = type;
+			Bind(tab, chat, "SetFullModeTabClick", tab);
+			chat.m_FullModeTabButtonObject.Add(tab);
+			chat.m_FullModeTabButton.Add(Child(tab, "On"));
+			chat.m_FullModeTabLabels.Add(Child<UILabel>(tab, "Label"));
+		}
+
 		GameObject root = Child(_ui, "Chat");
 		chat.m_ChatMainObject = root;
 		chat.m_BaseChatting = Child(root, "Base");
@@ -51,10 +45,6 @@ public static class ChatScene
 
 		GameObject full = chat.m_FullChatting = Child(root, "Full");
 		full.SetActive(false);
-
-		// the tabs (PlayerScene.Build makes them): a click selects the tab
-		foreach (GameObject tab in chat.m_FullModeTabButtonObject)
-			Bind(tab, chat, "SetFullModeTabClick", tab);
 
 		// the list of lines
 		chat.m_FullModeUIScrollView = Child(full, "Lines");
@@ -66,7 +56,6 @@ public static class ChatScene
 		chat.m_TextInPutZone = Child(full, "InputZone");
 		chat.m_WhisperUIInput = Child<UIInput>(chat.m_TextInPutZone, "Whisper");
 		EventDelegate.Add(chat.m_WhisperUIInput.onChange, new EventDelegate(chat, "WhisperInPutOnChange"));
-		chat.m_WhisperTextLabel = Child<UILabel>(chat.m_WhisperUIInput.gameObject, "Label");
 		chat.m_ChatTextUIInput = Child<UIInput>(chat.m_TextInPutZone, "Input");
 		EventDelegate.Add(chat.m_ChatTextUIInput.onChange, new EventDelegate(chat, "MessageInPutOnChange"));
 		EventDelegate.Add(chat.m_ChatTextUIInput.onSubmit, new EventDelegate(chat, "MessageInputOnEnd"));
@@ -76,7 +65,6 @@ public static class ChatScene
 		Bind(chat.m_MyLocationButton = Child(chat.m_TextInPutZone, "MyLocation"), chat, "MyLocationButton");
 		chat.m_AllChatLimitObject = Child(full, "AllChatLimit");
 		Bind(Child(full, "Close"), chat, "FullChatToBase");
-		Bind(Child(chat.m_BaseChatting, "Open"), chat, "BaseToFullChat");
 		Bind(Child(full, "MacroButton"), chat, "MacroSettingButton");
 		Bind(Child(full, "SetupButton"), chat, "ChatSetupPopupOpen");
 

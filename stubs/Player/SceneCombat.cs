@@ -1,20 +1,14 @@
 // The player's part of the scene for moving and combat: the one main camera (CmeraController) the character manager, the
-// options, the touch background and the combat text share, the joystick and the touch background, the floating combat text
+// options, the NPC talk, the touch background and the combat text share, the joystick and the touch background, the floating combat text
 // pools of GameFontManager (their prefabs, sizes and the critical text positions) and the revive window with its two buttons,
 // as the real scene held them. Built by PlayerScene.Build.
 using System.Collections.Generic;
 using StandIn;
 using UnityEngine;
+using static PlayerScene;
 
 public static class CombatScene
 {
-	static GameObject Child(GameObject _parent, string _name)
-	{
-		GameObject go = new GameObject(_name);
-		go.transform.SetParent(_parent.transform, false);
-		return go;
-	}
-
 	// a floating text prefab: the label on the object itself, which GameFontAction shows and hides
 	static GameObject FontPrefab(GameObject _parent, string _name)
 	{
@@ -29,15 +23,10 @@ public static class CombatScene
 		return go;
 	}
 
-	static void Bind(GameObject _button, MonoBehaviour _target, string _method)
-	{
-		EventDelegate.Add(_button.AddComponent<UIButton>().onClick, new EventDelegate(_target, _method));
-	}
-
 	public static void Build(GameObject _ui)
 	{
 		// the main camera following the character
-		CharacterManager cm = PlayerScene.Get<CharacterManager>();
+		CharacterManager cm = Get<CharacterManager>();
 		GameObject cameraObject = new GameObject("MainCamera");
 		Camera camera = cameraObject.AddComponent<Camera>();
 		CmeraController cameraController = cameraObject.AddComponent<CmeraController>();
@@ -45,22 +34,23 @@ public static class CombatScene
 		cameraController.m_VerticalAngle = 30f;
 		Engine.FillPlaceholders(cameraController);
 		cm.m_Camera = cameraController;
-		PlayerScene.Get<OptionManager>().m_Camera = camera;
+		Get<OptionManager>().m_Camera = camera;
+		Get<GameNpcTalktManager>().m_MainCamera = camera;
 
 		// the touch background (camera drag and zoom, target clicks, HUD on and off) under the joystick
 		GameObject userToPanel = Child(_ui, "UserToPanel");
-		PlayerScene.Get<UIManager>().m_UserToPanel = userToPanel;
+		Get<UIManager>().m_UserToPanel = userToPanel;
 		UIBackground background = Child(_ui, "Background").AddComponent<UIBackground>();
 		background.m_camera = cameraController;
 		background.m_UserToPanel = userToPanel;
-		background.m_PopupManager = PlayerScene.Get<GamePopupManager>();
+		background.m_PopupManager = Get<GamePopupManager>();
 		Engine.FillPlaceholders(background);
 		NGUI_Joystick joystick = Child(_ui, "Joystick").AddComponent<NGUI_Joystick>();
 		joystick.m_UIBackground = background;
 		cm.m_Joystick = joystick;
-		PlayerScene.Get<TutorialManager>().m_Joystick = joystick;
+		Get<TutorialManager>().m_Joystick = joystick;
 
-		GameFontManager font = PlayerScene.Get<GameFontManager>();
+		GameFontManager font = Get<GameFontManager>();
 		font.m_MainCamera = camera;
 		GameObject prefabs = Child(_ui, "FontPrefabs");
 		font.m_ObejctPanel = Child(_ui, "CombatText");
@@ -104,14 +94,16 @@ public static class CombatScene
 		}
 		tree.m_SpellLevelLabel = Child(row, "TreeLevel").AddComponent<UILabel>();
 		row.SetActive(false);
-		GamePopupSkill skill = PlayerScene.Get<GamePopupSkill>();
+		GamePopupSkill skill = Get<GamePopupSkill>();
 		skill.m_SkillTreeObject = row;
-		// the lit marks of the two stance tabs on each side
+		// the labels and lit marks of the two stance tabs on each side
+		skill.m_LeftStanceChangeLabels = new List<UILabel> { Child<UILabel>(skill, "LeftStanceLabel0"), Child<UILabel>(skill, "LeftStanceLabel1") };
+		skill.m_RightStanceChangeLabels = new List<UILabel> { Child<UILabel>(skill, "RightStanceLabel0"), Child<UILabel>(skill, "RightStanceLabel1") };
 		skill.m_LeftStanceChangeClickIamge = new List<GameObject> { Child(skill.gameObject, "LeftStanceOn0"), Child(skill.gameObject, "LeftStanceOn1") };
 		skill.m_RightStanceChangeClickIamge = new List<GameObject> { Child(skill.gameObject, "RightStanceOn0"), Child(skill.gameObject, "RightStanceOn1") };
 
 		// the revive window: GamePopupDie shows m_MyObject, its buttons call the character manager
-		GamePopupDie die = PlayerScene.Get<GamePopupDie>();
+		GamePopupDie die = Get<GamePopupDie>();
 		GameObject window = Child(die.gameObject, "Window");
 		die.m_MyObject = window;
 		die.m_AutoReviveLabel = Child(window, "AutoRevive").AddComponent<UILabel>();
@@ -121,7 +113,6 @@ public static class CombatScene
 		die.m_RightReviveButton = Child(window, "RightButton");
 		die.m_RightButtonLabel = Child(die.m_RightReviveButton, "Label").AddComponent<UILabel>();
 		Bind(die.m_RightReviveButton, cm, "RevivePopupRightButton");
-		die.m_ReviveMoney = Child(window, "ReviveMoney").AddComponent<UILabel>();
 		die.m_AutoButtonOpenTime = 5f;
 		window.SetActive(false);
 	}

@@ -2,37 +2,22 @@
 // the creation screen's camp, race, class and gender buttons, and the popups that start closed. Built by PlayerScene.Build.
 using System.Collections.Generic;
 using UnityEngine;
+using static PlayerScene;
 
 public static class StartScene
 {
-	static GameObject Child(GameObject _parent, string _name)
-	{
-		GameObject go = new GameObject(_name);
-		go.transform.SetParent(_parent.transform, false);
-		return go;
-	}
-
-	static List<GameObject> Buttons(GameObject _parent, string _name, int _count)
-	{
-		List<GameObject> list = new List<GameObject>();
-		for (int i = 0; i < _count; ++i)
-			list.Add(Child(_parent, _name + i));
-		return list;
-	}
-
 	public static void Build(GameObject _ui)
 	{
 		// the creation screen: camps (Birr, Phemina), races (Human, Haroo, Turk), the six classes with their icons, genders
-		GameCharacterCreateManager create = PlayerScene.Get<GameCharacterCreateManager>();
+		GameCharacterCreateManager create = Get<GameCharacterCreateManager>();
 		GameObject screen = create.gameObject;
-		create.m_blocButtons = Buttons(screen, "Camp", 2);
-		create.m_TribeButtons = Buttons(screen, "Race", 3);
-		create.m_JobButtons = Buttons(screen, "Class", 6);
+		create.m_blocButtons = ListRows<GameObject>(create, "Camp", 2);
+		create.m_TribeButtons = ListRows<GameObject>(create, "Race", 3);
+		create.m_JobButtons = ListRows<GameObject>(create, "Class", 6);
 		create.m_JobButtonSprite = new List<UISprite>();
 		foreach (GameObject job in create.m_JobButtons)
 			create.m_JobButtonSprite.Add(Child(job, "Icon").AddComponent<UISprite>());
-		create.m_GenderButtons = Buttons(screen, "Gender", 2);
-		create.m_GenderNotButtons = Buttons(screen, "GenderNot", 2);
+		create.m_GenderButtons = ListRows<GameObject>(create, "Gender", 2);
 		create.m_NickNameInput = Child(screen, "NickName").AddComponent<UIInput>();
 		EventDelegate.Add(create.m_NickNameInput.onChange, new EventDelegate(create, "NickNameUIInput"));
 		create.m_CharacterCreatePopup = Child(screen, "CreatePopup");
@@ -42,7 +27,7 @@ public static class StartScene
 		screen.SetActive(false);
 
 		// the new character's intro (GameCatalogManager on the root): its screen, five text lines whose tweens end a line, the skip button
-		GameCatalogManager catalog = PlayerScene.Get<GameCatalogManager>();
+		GameCatalogManager catalog = Get<GameCatalogManager>();
 		GameObject intro = catalog.m_ThisObject = Child(_ui, "Catalog");
 		catalog.m_BackGroundIamge0 = Child(intro, "Image0").AddComponent<UISprite>();
 		catalog.m_BackGroundIamge1 = Child(intro, "Image1").AddComponent<UISprite>();
@@ -63,7 +48,7 @@ public static class StartScene
 		intro.SetActive(false);
 
 		// the character list: the create slot and the delete confirmation start closed
-		GameCharacterListManager list = PlayerScene.Get<GameCharacterListManager>();
+		GameCharacterListManager list = Get<GameCharacterListManager>();
 		list.m_CreateCharacter = Child(list.gameObject, "CreateCharacter");
 		list.m_CreateCharacter.SetActive(false);
 		list.m_CharacterDeleteCheckPopup = Child(list.gameObject, "DeletePopup");

@@ -31,23 +31,15 @@ namespace Nettention.Proud
 		ErrorType_Ok = 0,
 		ErrorType_TCPConnectFailure,
 		ErrorType_DisconnectFromRemote,
-		ErrorType_DisconnectFromLocal,
 	}
 
 	public class ErrorInfo
 	{
 		public ErrorType errorType;
-		public string comment = "";
 
-		public ErrorInfo(ErrorType _type, string _comment)
+		public ErrorInfo(ErrorType _type)
 		{
 			errorType = _type;
-			comment = _comment;
-		}
-
-		public override string ToString()
-		{
-			return errorType + " " + comment;
 		}
 	}
 
@@ -56,14 +48,11 @@ namespace Nettention.Proud
 	{
 	}
 
-	// Protocol version id, kept as given.
+	// Protocol version id (the stand-in does not check it).
 	public class Guid
 	{
-		public string m_Text;
-
 		public Guid(string _text)
 		{
-			m_Text = _text;
 		}
 	}
 

@@ -121,17 +121,17 @@ namespace Nettention.Proud
 				_tcp.NoDelay = true;
 				stream = _tcp.GetStream();
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
 				if (!m_Closed)
 				{
-					ErrorInfo fail = new ErrorInfo(ErrorType.ErrorType_TCPConnectFailure, e.Message);
+					ErrorInfo fail = new ErrorInfo(ErrorType.ErrorType_TCPConnectFailure);
 					m_Events.Enqueue(() => JoinServerCompleteHandler?.Invoke(fail, new ByteArray()));
 				}
 				return;
 			}
 			m_Stream = stream;
-			m_Events.Enqueue(() => JoinServerCompleteHandler?.Invoke(new ErrorInfo(ErrorType.ErrorType_Ok, ""), new ByteArray()));
+			m_Events.Enqueue(() => JoinServerCompleteHandler?.Invoke(new ErrorInfo(ErrorType.ErrorType_Ok), new ByteArray()));
 			while (true)
 			{
 				byte[] data = NetFrame.Read(stream);
@@ -143,7 +143,7 @@ namespace Nettention.Proud
 			}
 			if (!m_Closed)
 			{
-				m_Events.Enqueue(() => LeaveServerHandler?.Invoke(new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote, "")));
+				m_Events.Enqueue(() => LeaveServerHandler?.Invoke(new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote)));
 			}
 		}
 
@@ -179,9 +179,9 @@ namespace Nettention.Proud
 			{
 				NetFrame.Write(stream, msg.ToArray());
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				ErrorInfo error = new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote, e.Message);
+				ErrorInfo error = new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote);
 				m_Events.Enqueue(() => ErrorHandler?.Invoke(error));
 				return false;
 			}

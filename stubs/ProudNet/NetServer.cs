@@ -96,7 +96,7 @@ namespace Nettention.Proud
 			if (m_Clients.TryRemove(_info.hostID, out removed))
 			{
 				_tcp.Close();
-				m_Events.Enqueue(() => ClientLeaveHandler?.Invoke(_info, new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote, ""), new ByteArray()));
+				m_Events.Enqueue(() => ClientLeaveHandler?.Invoke(_info, new ErrorInfo(ErrorType.ErrorType_DisconnectFromRemote), new ByteArray()));
 			}
 		}
 

@@ -29,7 +29,7 @@ public static class StandInGame
 	static void CharacterJoin(HostID _remote, int _characterIdx)
 	{
 		StandInWorld world = StandInServer.s_World;
-		ACharacterChoiceInfo chosen = world.Characters.FirstOrDefault(c => c.CharacterIdx == _characterIdx) ?? StandInLogin.s_Chosen ?? world.Characters.FirstOrDefault();
+		ACharacterChoiceInfo chosen = world.Characters.FirstOrDefault(c => c.CharacterIdx == _characterIdx);
 		if (chosen == null)
 		{
 			Console.WriteLine("game: no character to bring in");

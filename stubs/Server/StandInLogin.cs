@@ -21,7 +21,6 @@ public static class StandInLogin
 		StandInRmi.BindStub(stub, "login", new Dictionary<string, Action<HostID, object[]>>
 		{
 			{ "C2LLogIn", (_remote, _args) => SendServerList(_remote) },
-			{ "C2LCreateAccount", (_remote, _args) => SendServerList(_remote) },
 			{ "C2LChoiceServer", (_remote, _args) => SendCharacterList(_remote) },
 			{ "C2LCreateCharacter", (_remote, _args) => CreateCharacter(_remote, (ACharacterCreate)_args[0]) },
 			{ "C2LRemoveCharacter", (_remote, _args) => RemoveCharacter(_remote, (int)_args[0]) },
@@ -87,7 +86,7 @@ public static class StandInLogin
 
 	static void ChoiceCharacter(HostID _remote, int _characterIdx)
 	{
-		s_Chosen = Characters.FirstOrDefault(c => c.CharacterIdx == _characterIdx) ?? s_Chosen;
+		s_Chosen = Characters.FirstOrDefault(c => c.CharacterIdx == _characterIdx);
 		StandInSettings settings = StandInServer.s_Settings;
 		StandInRmi.Send(s_Proxy, "L2CCharacterJoinAddr", _remote, settings.Host, settings.GamePort, "stand-in", 0, 0L);
 	}

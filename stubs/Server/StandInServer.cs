@@ -17,9 +17,6 @@ public class StandInSettings
 	public int GamePort;
 	public int ChatPort;
 	public int HttpPort;
-	public string DataPath = "PlayerData";
-	public string GoogleAccount = "";
-	public string Password = "";
 }
 
 // What the login flow answers (stubs/Server/server.json).

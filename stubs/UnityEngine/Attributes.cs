@@ -3,20 +3,16 @@ using System;
 
 namespace UnityEngine
 {
-	public class PropertyAttribute : Attribute { }
-
 	[AttributeUsage(AttributeTargets.Field)]
-	public class TooltipAttribute : PropertyAttribute
+	public class TooltipAttribute : Attribute
 	{
-		public readonly string tooltip;
-		public TooltipAttribute(string _tooltip) { tooltip = _tooltip; }
+		public TooltipAttribute(string _tooltip) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-	public class HeaderAttribute : PropertyAttribute
+	public class HeaderAttribute : Attribute
 	{
-		public readonly string header;
-		public HeaderAttribute(string _header) { header = _header; }
+		public HeaderAttribute(string _header) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]
@@ -28,8 +24,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
 	public sealed class ContextMenu : Attribute
 	{
-		public readonly string menuItem;
-		public ContextMenu(string _itemName) { menuItem = _itemName; }
+		public ContextMenu(string _itemName) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

@@ -30,9 +30,7 @@ namespace UnityEngine
 
 	public enum AudioRolloffMode
 	{
-		Logarithmic,
-		Linear,
-		Custom,
+		Linear = 1,
 	}
 
 	// plays nothing: a clip lasts no time, so it is playing only until the next frame
@@ -49,8 +47,8 @@ namespace UnityEngine
 		public float time { get; set; }
 		internal int m_PlayFrame = -1;
 
-		public bool isPlaying { get { return m_PlayFrame >= 0 && (loop || m_PlayFrame == Time.frameCount); } }
-		public void Play() { m_PlayFrame = Time.frameCount; time = 0f; }
+		public bool isPlaying { get { return m_PlayFrame >= 0 && (loop || m_PlayFrame == Time.s_FrameCount); } }
+		public void Play() { m_PlayFrame = Time.s_FrameCount; time = 0f; }
 		public void Stop() { m_PlayFrame = -1; time = 0f; }
 	}
 
@@ -132,11 +130,6 @@ namespace UnityEngine
 
 	public class Mesh : Object { }
 
-	public class MeshFilter : Component
-	{
-		public Mesh sharedMesh { get; set; }
-	}
-
 	public class Renderer : Component
 	{
 		internal Material[] m_Materials = new Material[] { new Material() };
@@ -189,15 +182,6 @@ namespace UnityEngine
 		public Vector3 center { get; set; }
 	}
 
-	[Flags]
-	public enum CollisionFlags
-	{
-		None = 0,
-		Sides = 1,
-		Above = 2,
-		Below = 4,
-	}
-
 	public class ControllerColliderHit
 	{
 		internal GameObject m_GameObject;
@@ -214,9 +198,8 @@ namespace UnityEngine
 		public float stepOffset { get; set; } = 0.3f;
 		public bool isGrounded { get; private set; }
 
-		public CollisionFlags Move(Vector3 _motion)
+		public void Move(Vector3 _motion)
 		{
-			CollisionFlags flags = CollisionFlags.None;
 			transform.position = transform.position + _motion;
 			isGrounded = false;
 			foreach (GameObject root in StandIn.Engine.Roots)
@@ -233,7 +216,6 @@ namespace UnityEngine
 						// down onto the top
 						transform.position = box.transform.TransformPoint(new Vector3(p.x, box.size.y * 0.5f, p.z) + box.center);
 						isGrounded = true;
-						flags |= CollisionFlags.Below;
 					}
 					else if (Mathf.Abs(p.y) > box.size.y * 0.5f)
 						continue;
@@ -242,7 +224,6 @@ namespace UnityEngine
 						StandIn.Engine.Call(mb, "OnControllerColliderHit", hit);
 				}
 			}
-			return flags;
 		}
 	}
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's coroutine yield types (Coroutine, YieldInstruction, WaitForSeconds,
+// Stand-in for the Unity engine's coroutine yield types (Coroutine, WaitForSeconds,
 // WaitForFixedUpdate, CustomYieldInstruction) and WWW (real HTTP, or file:// reads), written from the game's call sites.
 using System;
 using System.Collections;
@@ -7,18 +7,16 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class YieldInstruction { }
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float m_Seconds;
 		public WaitForSeconds(float _seconds) { m_Seconds = _seconds; }
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
+	public sealed class WaitForFixedUpdate { }
 
 	// a running coroutine; yielding it waits for its end
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour m_Owner;
 		internal IEnumerator m_Routine;
@@ -37,7 +35,7 @@ namespace UnityEngine
 		public void Reset() { }
 	}
 
-	public class WWW : CustomYieldInstruction, IDisposable
+	public class WWW : CustomYieldInstruction
 	{
 		static readonly HttpClient s_Client = new HttpClient();
 
@@ -75,7 +73,6 @@ namespace UnityEngine
 
 		public bool isDone { get { return m_Done; } }
 		public string error { get { return m_Done ? m_Error : null; } }
-		public byte[] bytes { get { return m_Done ? m_Bytes : new byte[0]; } }
 		public string text
 		{
 			get
@@ -87,7 +84,6 @@ namespace UnityEngine
 			}
 		}
 		public override bool keepWaiting { get { return !m_Done; } }
-		public void Dispose() { }
 
 		public static string EscapeURL(string _s) { return System.Net.WebUtility.UrlEncode(_s); }
 	}

@@ -13,16 +13,13 @@
 //                                   (itself a placeholder), an asset field (Texture2D, Material...) a blank asset, null
 //                                   entries of arrays already sized likewise; a null string,
 //                                   array, List or [Serializable] object gets its empty value, as Unity deserialises them.
-//   Engine.MakePlaceholder(name)    a root GameObject that answers GetComponent<T> for a missing T with a blank T.
-//   Engine.PlaceholderDepth         how deep blanks fill the blanks' own fields (default 2).
 //   Engine.Shared                   optional: the scene's one object of a type; a null field of that type, or a placeholder
 //                                   asked for that type, gets it instead of a blank.
 //   Engine.Roots                    the scene's root GameObjects, in creation order.
 //   Engine.Find(path)               a GameObject by path "root/child/grandchild", inactive ones included; null if none.
-//   Engine.PressKey(key[, frames])  the key goes down in the next frame (GetKeyDown), is held (GetKey) for frames frames
-//                                   (default 1), and goes up in the frame after (GetKeyUp).
+//   Engine.PressKey(key)            the key goes down in the next frame (GetKeyDown), is held (GetKey) for that frame,
+//                                   and goes up in the frame after (GetKeyUp).
 //   Engine.QuitRequested            set once the game calls Application.Quit.
-//   Engine.Exceptions               every exception a message, coroutine or invoke threw (printed too, as Unity's console does).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -54,16 +51,15 @@ namespace StandIn
 		static List<Coroutine> s_Coroutines = new List<Coroutine>();
 		static List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
 		static List<DestroyEntry> s_Destroys = new List<DestroyEntry>();
-		static List<KeyValuePair<KeyCode, int>> s_PressedKeys = new List<KeyValuePair<KeyCode, int>>();
-		static Dictionary<KeyCode, int> s_HeldFrames = new Dictionary<KeyCode, int>();
+		static List<KeyCode> s_PressedKeys = new List<KeyCode>();
+		static List<KeyCode> s_HeldKeys = new List<KeyCode>();
 		static Dictionary<Type, Dictionary<string, MethodInfo>> s_Methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		static bool s_Loading;
 
 		public static float DeltaTime { get { return Time.s_DeltaTime; } set { Time.s_DeltaTime = value; } }
-		public static int PlaceholderDepth = 2;
+		const int c_PlaceholderDepth = 2;	// how deep blanks fill the blanks' own fields
 		public static Func<Type, Component> Shared;
 		public static bool QuitRequested;
-		public static List<Exception> Exceptions = new List<Exception>();
 		public static IList<GameObject> Roots { get { return s_Roots.ToArray(); } }
 
 		public static void Reset()
@@ -74,8 +70,7 @@ namespace StandIn
 			s_Invokes.Clear();
 			s_Destroys.Clear();
 			s_PressedKeys.Clear();
-			s_HeldFrames.Clear();
-			Exceptions.Clear();
+			s_HeldKeys.Clear();
 			s_Loading = false;
 			Shared = null;
 			QuitRequested = false;
@@ -97,8 +92,7 @@ namespace StandIn
 				Refresh(root);
 		}
 
-		public static void PressKey(KeyCode _key) { PressKey(_key, 1); }
-		public static void PressKey(KeyCode _key, int _frames) { s_PressedKeys.Add(new KeyValuePair<KeyCode, int>(_key, Math.Max(1, _frames))); }
+		public static void PressKey(KeyCode _key) { s_PressedKeys.Add(_key); }
 
 		public static GameObject Find(string _path)
 		{
@@ -132,20 +126,17 @@ namespace StandIn
 		{
 			Input.s_Up.Clear();
 			Input.s_Down.Clear();
-			foreach (KeyCode k in new List<KeyCode>(s_HeldFrames.Keys))
+			foreach (KeyCode k in s_HeldKeys)
 			{
-				if (--s_HeldFrames[k] <= 0)
-				{
-					s_HeldFrames.Remove(k);
-					Input.s_Held.Remove(k);
-					Input.s_Up.Add(k);
-				}
+				Input.s_Held.Remove(k);
+				Input.s_Up.Add(k);
 			}
-			foreach (KeyValuePair<KeyCode, int> p in s_PressedKeys)
+			s_HeldKeys.Clear();
+			foreach (KeyCode k in s_PressedKeys)
 			{
-				Input.s_Down.Add(p.Key);
-				Input.s_Held.Add(p.Key);
-				s_HeldFrames[p.Key] = p.Value;
+				Input.s_Down.Add(k);
+				Input.s_Held.Add(k);
+				s_HeldKeys.Add(k);
 			}
 			s_PressedKeys.Clear();
 
@@ -227,11 +218,7 @@ namespace StandIn
 			}
 		}
 
-		internal static void Report(Exception _e)
-		{
-			Exceptions.Add(_e);
-			Debug.LogException(_e);
-		}
+		internal static void Report(Exception _e) { Console.WriteLine("Exception: " + _e); }
 
 		// ---- activation: Awake, OnEnable, OnDisable ----
 
@@ -309,13 +296,6 @@ namespace StandIn
 
 		// ---- placeholders ----
 
-		public static GameObject MakePlaceholder(string _name)
-		{
-			GameObject go = new GameObject(_name);
-			go.m_Placeholder = true;
-			return go;
-		}
-
 		// what a placeholder answers for a missing _type: the scene's shared one, or a blank _type added to it
 		internal static Component Answer(GameObject _go, Type _type)
 		{
@@ -351,7 +331,7 @@ namespace StandIn
 						f.SetValue(_component, NewSerialized(ft, 0));
 						continue;
 					}
-					if (_depth >= PlaceholderDepth)
+					if (_depth >= c_PlaceholderDepth)
 						continue;
 					if (ft.IsArray && IsBlankable(ft.GetElementType()))
 					{

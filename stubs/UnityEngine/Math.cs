@@ -46,7 +46,6 @@ namespace UnityEngine
 		public static Vector2 operator -(Vector2 _a, Vector2 _b) { return new Vector2(_a.x - _b.x, _a.y - _b.y); }
 		public static Vector2 operator -(Vector2 _a) { return new Vector2(-_a.x, -_a.y); }
 		public static Vector2 operator *(Vector2 _a, float _d) { return new Vector2(_a.x * _d, _a.y * _d); }
-		public static Vector2 operator *(float _d, Vector2 _a) { return new Vector2(_a.x * _d, _a.y * _d); }
 		public static Vector2 operator /(Vector2 _a, float _d) { return new Vector2(_a.x / _d, _a.y / _d); }
 		public static bool operator ==(Vector2 _a, Vector2 _b) { return (_a - _b).sqrMagnitude < 9.99999944E-11f; }
 		public static bool operator !=(Vector2 _a, Vector2 _b) { return !(_a == _b); }
@@ -142,9 +141,7 @@ namespace UnityEngine
 
 		public static Vector3 operator +(Vector3 _a, Vector3 _b) { return new Vector3(_a.x + _b.x, _a.y + _b.y, _a.z + _b.z); }
 		public static Vector3 operator -(Vector3 _a, Vector3 _b) { return new Vector3(_a.x - _b.x, _a.y - _b.y, _a.z - _b.z); }
-		public static Vector3 operator -(Vector3 _a) { return new Vector3(-_a.x, -_a.y, -_a.z); }
 		public static Vector3 operator *(Vector3 _a, float _d) { return new Vector3(_a.x * _d, _a.y * _d, _a.z * _d); }
-		public static Vector3 operator *(float _d, Vector3 _a) { return new Vector3(_a.x * _d, _a.y * _d, _a.z * _d); }
 		public static Vector3 operator /(Vector3 _a, float _d) { return new Vector3(_a.x / _d, _a.y / _d, _a.z / _d); }
 		public static bool operator ==(Vector3 _a, Vector3 _b) { return (_a - _b).sqrMagnitude < 9.99999944E-11f; }
 		public static bool operator !=(Vector3 _a, Vector3 _b) { return !(_a == _b); }
@@ -162,14 +159,6 @@ namespace UnityEngine
 		public float w;
 
 		public Vector4(float _x, float _y, float _z, float _w) { x = _x; y = _y; z = _z; w = _w; }
-
-		public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
-
-		public static bool operator ==(Vector4 _a, Vector4 _b) { return _a.x == _b.x && _a.y == _b.y && _a.z == _b.z && _a.w == _b.w; }
-		public static bool operator !=(Vector4 _a, Vector4 _b) { return !(_a == _b); }
-		public override bool Equals(object _other) { return _other is Vector4 v && this == v; }
-		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
-		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
 	}
 
 	public struct Quaternion
@@ -296,8 +285,6 @@ namespace UnityEngine
 			return _v + t * _q.w + Vector3.Cross(u, t);
 		}
 
-		public static bool operator ==(Quaternion _a, Quaternion _b) { return Math.Abs(_a.x * _b.x + _a.y * _b.y + _a.z * _b.z + _a.w * _b.w) > 0.999999f; }
-		public static bool operator !=(Quaternion _a, Quaternion _b) { return !(_a == _b); }
 		public override bool Equals(object _other) { return _other is Quaternion q && x == q.x && y == q.y && z == q.z && w == q.w; }
 		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
@@ -334,9 +321,6 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center;
-		public Vector3 extents;
-
 	}
 
 	public struct Ray
@@ -349,13 +333,9 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		internal Vector3 m_Point;
-		internal Vector3 m_Normal;
-		internal Transform m_Transform;
-
-		public Vector3 point { get { return m_Point; } }
-		public Vector3 normal { get { return m_Normal; } }
-		public Transform transform { get { return m_Transform; } }
+		public Vector3 point { get; }
+		public Vector3 normal { get; }
+		public Transform transform { get; }
 	}
 
 	public static class Mathf
@@ -364,25 +344,13 @@ namespace UnityEngine
 		public const float Rad2Deg = 57.29578f;
 
 		public static float Abs(float _f) { return Math.Abs(_f); }
-		public static int Abs(int _value) { return Math.Abs(_value); }
 		public static float Sin(float _f) { return (float)Math.Sin(_f); }
 		public static float Cos(float _f) { return (float)Math.Cos(_f); }
 		public static float Tan(float _f) { return (float)Math.Tan(_f); }
-		public static float Floor(float _f) { return (float)Math.Floor(_f); }
 		public static float Round(float _f) { return (float)Math.Round(_f, MidpointRounding.ToEven); }
 		public static float Min(float _a, float _b) { return _a < _b ? _a : _b; }
 		public static float Max(float _a, float _b) { return _a > _b ? _a : _b; }
-		public static int Min(int _a, int _b) { return _a < _b ? _a : _b; }
-		public static int Max(int _a, int _b) { return _a > _b ? _a : _b; }
 		public static float Clamp(float _value, float _min, float _max)
-		{
-			if (_value < _min)
-				return _min;
-			if (_value > _max)
-				return _max;
-			return _value;
-		}
-		public static int Clamp(int _value, int _min, int _max)
 		{
 			if (_value < _min)
 				return _min;

@@ -46,7 +46,6 @@ namespace UnityEngine
 		public static void DestroyImmediate(Object _obj) { Engine.DestroyNow(_obj); }
 
 		public static T Instantiate<T>(T _original) where T : Object { return (T)Engine.Instantiate(_original); }
-		public static Object Instantiate(Object _original) { return Engine.Instantiate(_original); }
 
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 		public static Object FindObjectOfType(Type _type) { return Engine.FindObjectOfType(_type); }
@@ -63,7 +62,6 @@ namespace UnityEngine
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
-		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
 	}
 
 	public class Behaviour : Component
@@ -228,8 +226,6 @@ namespace UnityEngine
 		public static GameObject CreatePrimitive(PrimitiveType _type)
 		{
 			GameObject go = new GameObject(_type.ToString());
-			go.AddComponent<MeshFilter>();
-			go.AddComponent<MeshRenderer>();
 			go.AddComponent<BoxCollider>();
 			return go;
 		}

@@ -19,14 +19,12 @@ namespace UnityEngine
 		public static float deltaTime { get { return s_DeltaTime; } }
 		// one FixedUpdate per frame
 		public static float fixedDeltaTime { get { return s_DeltaTime; } }
-		public static int frameCount { get { return s_FrameCount; } }
 	}
 
 	public static class Debug
 	{
 		public static void Log(object _message) { Console.WriteLine(_message); }
 		public static void LogError(object _message) { Console.WriteLine("Error: " + _message); }
-		public static void LogException(Exception _exception) { Console.WriteLine("Exception: " + _exception); }
 	}
 
 	public enum KeyCode
@@ -61,11 +59,7 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began,
-		Moved,
-		Stationary,
-		Ended,
-		Canceled,
+		Moved = 1,
 	}
 
 	public struct Touch
@@ -86,8 +80,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode _key) { return s_Down.Contains(_key); }
 		public static bool GetKeyUp(KeyCode _key) { return s_Up.Contains(_key); }
 		public static float GetAxisRaw(string _axisName) { return 0f; }
-		// the pointer, in screen pixels; the host moves it
-		public static Vector3 mousePosition { get; set; }
 		public static int touchCount { get { return s_Touches.Count; } }
 		public static Touch[] touches { get { return s_Touches.ToArray(); } }
 		public static Touch GetTouch(int _index) { return s_Touches[_index]; }
@@ -101,10 +93,6 @@ namespace UnityEngine
 
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0,
-		OSXPlayer = 1,
-		WindowsPlayer = 2,
-		WindowsEditor = 7,
 		IPhonePlayer = 8,
 		Android = 11,
 		LinuxPlayer = 13,
@@ -114,7 +102,6 @@ namespace UnityEngine
 	{
 		English = 10,
 		Korean = 23,
-		Unknown = 42,
 	}
 
 	public static class Application
@@ -198,79 +185,34 @@ namespace UnityEngine
 		public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
 	}
 
-	// JSON into the public and [SerializeField] fields of T (objects, strings, numbers, bools, arrays, lists)
+	// JSON into the string fields (public or [SerializeField]) of T; a number or bool goes in as its text
 	public static class JsonUtility
 	{
-		public static T FromJson<T>(string _json) { return (T)FromJson(_json, typeof(T)); }
-
-		public static object FromJson(string _json, Type _type)
+		public static T FromJson<T>(string _json)
 		{
 			if (string.IsNullOrEmpty(_json))
 				throw new ArgumentException("JSON parse error: The document is empty.");
+			T o = (T)Activator.CreateInstance(typeof(T), true);
 			using (System.Text.Json.JsonDocument doc = System.Text.Json.JsonDocument.Parse(_json))
-				return Convert(doc.RootElement, _type, true);
-		}
-
-		static object Convert(System.Text.Json.JsonElement _e, Type _type, bool _root)
-		{
-			switch (_e.ValueKind)
 			{
-				case System.Text.Json.JsonValueKind.Null:
-				case System.Text.Json.JsonValueKind.Undefined:
-					return _type.IsValueType ? Activator.CreateInstance(_type) : null;
-				case System.Text.Json.JsonValueKind.String:
-					if (_type == typeof(string))
-						return _e.GetString();
-					if (_type.IsEnum)
-						return Enum.Parse(_type, _e.GetString());
-					return _type.IsValueType ? Activator.CreateInstance(_type) : null;
-				case System.Text.Json.JsonValueKind.True:
-				case System.Text.Json.JsonValueKind.False:
-					return _type == typeof(bool) ? (object)_e.GetBoolean() : (_type.IsValueType ? Activator.CreateInstance(_type) : null);
-				case System.Text.Json.JsonValueKind.Number:
-					if (_type.IsEnum)
-						return Enum.ToObject(_type, _e.GetInt64());
-					if (_type.IsPrimitive || _type == typeof(decimal))
-						return System.Convert.ChangeType(_e.GetDouble(), _type, CultureInfo.InvariantCulture);
-					return _type == typeof(string) ? _e.GetRawText() : (_type.IsValueType ? Activator.CreateInstance(_type) : null);
-				case System.Text.Json.JsonValueKind.Array:
-					if (_type.IsArray)
-					{
-						Type et = _type.GetElementType();
-						Array a = Array.CreateInstance(et, _e.GetArrayLength());
-						int i = 0;
-						foreach (System.Text.Json.JsonElement item in _e.EnumerateArray())
-							a.SetValue(Convert(item, et, false), i++);
-						return a;
-					}
-					if (_type.IsGenericType && _type.GetGenericTypeDefinition() == typeof(List<>))
-					{
-						System.Collections.IList l = (System.Collections.IList)Activator.CreateInstance(_type);
-						foreach (System.Text.Json.JsonElement item in _e.EnumerateArray())
-							l.Add(Convert(item, _type.GetGenericArguments()[0], false));
-						return l;
-					}
-					return _type.IsValueType ? Activator.CreateInstance(_type) : null;
-				default:
-					if (_type == typeof(string) || _type.IsPrimitive)
-						return _type == typeof(string) ? null : Activator.CreateInstance(_type);
-					object o = Activator.CreateInstance(_type, true);
-					foreach (FieldInfo f in _type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-					{
-						if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)
-							continue;
-						System.Text.Json.JsonElement v;
-						if (_e.TryGetProperty(f.Name, out v))
-							f.SetValue(o, Convert(v, f.FieldType, false));
-					}
-					return o;
+				foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+				{
+					System.Text.Json.JsonElement v;
+					if (f.FieldType != typeof(string) || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || !doc.RootElement.TryGetProperty(f.Name, out v))
+						continue;
+					if (v.ValueKind == System.Text.Json.JsonValueKind.String)
+						f.SetValue(o, v.GetString());
+					else if (v.ValueKind != System.Text.Json.JsonValueKind.Null)
+						f.SetValue(o, v.GetRawText());
+				}
 			}
+			return o;
 		}
 	}
 
 	public static class ColorUtility
 	{
-		// "#RGB", "#RRGGBB", "#RRGGBBAA" or a colour name
+		// "#RGB", "#RRGGBB" or "#RRGGBBAA"
 		public static bool TryParseHtmlString(string _htmlString, out Color _color)
 		{
 			_color = new Color(0f, 0f, 0f, 1f);
@@ -278,20 +220,7 @@ namespace UnityEngine
 				return false;
 			string s = _htmlString.Trim();
 			if (!s.StartsWith("#"))
-			{
-				switch (s.ToLowerInvariant())
-				{
-					case "white": _color = Color.white; return true;
-					case "black": _color = new Color(0f, 0f, 0f, 1f); return true;
-					case "red": _color = Color.red; return true;
-					case "green": _color = Color.green; return true;
-					case "blue": _color = Color.blue; return true;
-					case "yellow": _color = Color.yellow; return true;
-					case "gray":
-					case "grey": _color = Color.gray; return true;
-				}
 				return false;
-			}
 			s = s.Substring(1);
 			if (s.Length == 3 || s.Length == 4)
 			{

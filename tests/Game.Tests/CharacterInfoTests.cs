@@ -50,7 +50,7 @@ public class CharacterInfoTests
 		Assert.Equal("[1]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager SetIllustratedBookMountButton"));
 		AIllustratedBook book = new AIllustratedBook();
 		book.SetFlag(0, true);
-		s.Server("S2CIllustratedBook " + InventoryTests.Json(InventoryTests.Me(s), 1, book));
+		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 1, book));
 		string shown = s.Show("UI/Popup_CharState");
 		Assert.Contains("m_BookItemImage [icon_1000001]", shown);
 		Assert.Contains("m_ItemCount \"1 / 1\"", shown);
@@ -67,12 +67,12 @@ public class CharacterInfoTests
 		s.Run("call GamePopupManager SetIllustratedBookMountButton");
 		AIllustratedBook book = new AIllustratedBook();
 		book.SetFlag(0, true);
-		s.Server("S2CIllustratedBook " + InventoryTests.Json(InventoryTests.Me(s), 1, book));
+		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 1, book));
 		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
 		Assert.Contains("m_NameLabel \"말\"", s.Show("UI/IllustratedBook"));
-		int asked = s.Output.Split("< C2SIllustratedBook ").Length;
+		int asked = s.Count("C2SIllustratedBook");
 		Assert.Equal("[1,1]", InventoryTests.Sent(s, "C2SUseIllustratedBookPage", "call GamePopupManager IllustratedBookUseButton"));
-		Assert.True(s.Until(() => s.Output.Split("< C2SIllustratedBook ").Length > asked), "the list is not asked again");
+		Assert.True(s.Until(() => s.Count("C2SIllustratedBook") > asked), "the list is not asked again");
 	}
 
 	[Fact]
@@ -84,10 +84,10 @@ public class CharacterInfoTests
 		// the character is in the wolf's form (model 2001), the page of that form is registered
 		AUserConstructor me = System.Text.Json.JsonSerializer.Deserialize<AUserConstructor>(StandInRmi.ToJson(s.NM.m_MyClient.m_UserCon), StandInRmi.s_Json);
 		me.MODELIDX = 2001;
-		s.Server("S2CUserInfo " + InventoryTests.Json(me, new List<ACostumeItem>()));
+		s.Server("S2CUserInfo " + GameSession.Json(me, new List<ACostumeItem>()));
 		AIllustratedBook book = new AIllustratedBook();
 		book.SetFlag(0, true);
-		s.Server("S2CIllustratedBook " + InventoryTests.Json(InventoryTests.Me(s), 3, book));
+		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 3, book));
 		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
 		Assert.Contains("m_NameLabel \"늑대 변신\"", s.Show("UI/IllustratedBook"));
 		Assert.Equal("[13000001]", InventoryTests.Sent(s, "C2SVOTCancel", "call GamePopupManager IllustratedBookUseButton"));
@@ -112,15 +112,15 @@ public class CharacterInfoTests
 		GameSession s = InventoryTests.InWorld();
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
 		Uuid friend = new Uuid { Data1 = 7 };
-		string member = "{\"UUID\":" + InventoryTests.Json(friend).Trim('[', ']') + ",\"NAME\":\"Friend1\",\"Level\":5,\"IsLogIn\":1,\"GuildRank\":0}";
-		s.Server("S2CFriendMemberInfo [" + InventoryTests.Json(InventoryTests.Me(s)).Trim('[', ']') + ",[" + member + "]]");
-		string storage = "[" + (int)StorageType.StorageType_User + "," + InventoryTests.Json(friend).Trim('[', ']') + "]";
+		string member = "{\"UUID\":" + GameSession.Json(friend).Trim('[', ']') + ",\"NAME\":\"Friend1\",\"Level\":5,\"IsLogIn\":1,\"GuildRank\":0}";
+		s.Server("S2CFriendMemberInfo [" + GameSession.Json(InventoryTests.Me(s)).Trim('[', ']') + ",[" + member + "]]");
+		string storage = "[" + (int)StorageType.StorageType_User + "," + GameSession.Json(friend).Trim('[', ']') + "]";
 		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "call GamePopupManager FriendListClick UI/Popup_Social/m_SocialListGrid/Friend1"));
-		Assert.Contains("< C2SUserInfo [" + InventoryTests.Json(friend).Trim('[', ']') + "]", s.Output);
+		Assert.Contains("< C2SUserInfo [" + GameSession.Json(friend).Trim('[', ']') + "]", s.Output);
 
 		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1 };
 		user.LEVEL.SetValue(5);
-		s.Server("S2CUserInfo " + InventoryTests.Json(user, new List<ACostumeItem>()));
+		s.Server("S2CUserInfo " + GameSession.Json(user, new List<ACostumeItem>()));
 		string shown = s.Show("UI/Popup_Social/m_ListUserInfoFunc");
 		Assert.Contains("m_UserName \"Friend1\"", shown);
 		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);

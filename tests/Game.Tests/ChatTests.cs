@@ -7,6 +7,7 @@ using System.Text;
 using SyncClient;
 using UnityEngine;
 using Xunit;
+using static GameSession;
 
 [Collection("Engine")]
 public class ChatTests
@@ -27,19 +28,6 @@ public class ChatTests
 	}
 
 	static ChattingManager Chat { get { return PlayerScene.Get<ChattingManager>(); } }
-
-	static int Count(GameSession _s, string _text)
-	{
-		string output = _s.Output;
-		int n = 0;
-		for (int i = output.IndexOf(_text); i >= 0; i = output.IndexOf(_text, i + 1))
-			++n;
-		return n;
-	}
-
-	static string Ment(ClientLogType _type) { return PlayerScene.Get<UIManager>().GetClientLogMessage(_type); }
-
-	static string SystemLine { get { return PlayerScene.Get<UIManager>().m_SystemMentLabel.text; } }
 
 	[Fact]
 	public void ChatGoesToTheGameOrTheChatServerByKind()
@@ -82,7 +70,7 @@ public class ChatTests
 		// a forbidden word is starred while typed
 		s.Run("type " + Input + " you admin");
 		Assert.True(s.Until(() => s.Printed("\"you *****\"")));
-		Assert.Equal(2, Count(s, "< C2SSyncChat"));
+		Assert.Equal(2, s.Count("C2SSyncChat"));
 
 		// no party, no guild, level 1 under the world chat's level 10
 		s.Run("click GameController/ChatTabChatType_Party");
@@ -96,7 +84,7 @@ public class ChatTests
 		Assert.Equal(Ment(ClientLogType.Type_AllChatLevelLimit), SystemLine);
 		s.Frames(10);
 		Assert.False(s.Printed("C2MMessengerChat"));
-		Assert.Equal(2, Count(s, "< C2SSyncChat"));
+		Assert.Equal(2, s.Count("C2SSyncChat"));
 	}
 
 	[Fact]

@@ -3,6 +3,7 @@
 using SyncClient;
 using UnityEngine;
 using Xunit;
+using static GameSession;
 
 [Collection("Engine")]
 public class CombatTests
@@ -18,15 +19,6 @@ public class CombatTests
 
 	// the character's id as the server prints it
 	const string Me = "{\"Data1\":1,\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}";
-
-	static int Count(GameSession _s, string _message)
-	{
-		string text = _s.Output, key = "< " + _message + " ";
-		int n = 0;
-		for (int i = text.IndexOf(key); i >= 0; i = text.IndexOf(key, i + 1))
-			++n;
-		return n;
-	}
 
 	// ---- the jobs ----
 
@@ -78,8 +70,6 @@ public class CombatTests
 			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":100},\"RUNSPEED\":5,\"WALKSPEED\":2},"
 			+ "{\"X\":" + _x + ",\"Y\":175,\"Z\":" + _z + ",\"m_Width\":1,\"m_Height\":2,\"m_Depth\":1},{\"X\":0,\"Y\":0,\"Z\":0},{\"X\":1,\"Y\":1,\"Z\":1}]");
 	}
-
-	static string Id(int _id) { return "{\"Data1\":" + _id + ",\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}"; }
 
 	static AClient Client(GameSession _s, int _id)
 	{
@@ -151,7 +141,7 @@ public class CombatTests
 		Assert.Same(bear, me.m_Target);
 		s.Run("click UI/Background");
 		Assert.Null(me.m_Target);
-		Assert.Equal(2, Count(s, "C2SClientTargetOff"));
+		Assert.Equal(2, s.Count("C2SClientTargetOff"));
 
 		// out of the 30 m range (and not in my party) the target is dropped
 		PlayerScene.Get<GamePartyManager>().ClickOtherClient(bear);
@@ -160,7 +150,7 @@ public class CombatTests
 		Assert.Same(bear, me.m_Target);
 		s.Server("S2CClientMove [" + Id(501) + "," + (int)MoveStatus.MoveStatus_Run + ",{\"X\":100,\"Y\":175,\"Z\":140},{\"X\":0,\"Y\":0,\"Z\":1}]");
 		Assert.True(s.Until(() => me.m_Target == null, 300), "a far target kept");
-		Assert.Equal(3, Count(s, "C2SClientTargetOff"));
+		Assert.Equal(3, s.Count("C2SClientTargetOff"));
 	}
 
 	// B6: zoom, the 3D / fixed quarter view, a close-up, the HUD off and back on by a touch, the sight saved in Data1.bin;
@@ -239,21 +229,21 @@ public class CombatTests
 		s.Run("key Alpha1");
 		s.Frames(20);										// the common wait (0.5 s) is over, the slot's 1.5 s not
 		s.Run("key Alpha1");
-		Assert.Equal(1, Count(s, "C2SSpellUse"));
+		Assert.Equal(1, s.Count("C2SSpellUse"));
 		s.Frames(30);
 		s.Run("key Alpha1");
-		Assert.True(s.Until(() => Count(s, "C2SSpellUse") == 2), "no second attack after the cooldown");
+		Assert.True(s.Until(() => s.Count("C2SSpellUse") == 2), "no second attack after the cooldown");
 
 		s.Frames(20);
 		s.Run("key Alpha2");
-		Assert.True(s.Until(() => Count(s, "C2SSpellUse") == 3));
+		Assert.True(s.Until(() => s.Count("C2SSpellUse") == 3));
 		s.Server("S2CSkillUse [1," + Me + "," + Me + "," + pos + "," + pos + ",112,2," + pos + "]");
 		Assert.True(cm.m_IsCasting);
 		Assert.True(uim.m_Casting.m_ThisObject.activeSelf);
 		Assert.Equal(ExtensionTools.MyLanguageString("&1전사 일격&&2Warrior Strike&"), uim.m_Casting.m_ThisLabel.text);
 		s.Frames(20);
 		s.Run("key Alpha1");
-		Assert.Equal(3, Count(s, "C2SSpellUse"));
+		Assert.Equal(3, s.Count("C2SSpellUse"));
 		s.Server("S2CSkillEnd [1," + Me + ",112]");
 		Assert.False(cm.m_IsCasting);
 
@@ -264,9 +254,9 @@ public class CombatTests
 
 		s.Run("call CharacterManager AutoAttackOnOff");
 		Assert.True(cm.m_AttacTweenRotation.activeSelf);
-		int before = Count(s, "C2SSpellUse");
+		int before = s.Count("C2SSpellUse");
 		s.Frames(120);
-		Assert.True(Count(s, "C2SSpellUse") >= before + 2, "auto-attack did not repeat");
+		Assert.True(s.Count("C2SSpellUse") >= before + 2, "auto-attack did not repeat");
 		s.Run("call CharacterManager AutoAttackOnOff");
 		s.Run("call CharacterManager TargetingOnOff");
 		Assert.True(cm.m_IsTargeting);
@@ -414,8 +404,6 @@ public class CombatTests
 		Assert.Contains("< C2SReviveAccept [" + Me + "," + Id(600) + ",true]", s.Output);
 	}
 
-	static string Json(params object[] _args) { return StandInRmi.ToJson(_args); }
-
 	static AHealth Health(int _now) { return new AHealth { AbsoluteValue = new JInt(_now, false), AbsoluteMax = new JInt(100, false) }; }
 
 	// C9: the potion put on the potion slot (count shown); auto-potion, 30 % for a new character, then 70 %: a potion is used
@@ -435,7 +423,7 @@ public class CombatTests
 
 		s.Server("S2CClientHP " + Json(me, 0, 0, Health(60), new JInt(40, false)));
 		s.Frames(45);
-		Assert.Equal(0, Count(s, "C2SItemUse"));
+		Assert.Equal(0, s.Count("C2SItemUse"));
 
 		s.Run("call OptionManager AutoPotionButton");
 		s.Run("call OptionManager AutoPotionButton");
@@ -447,9 +435,9 @@ public class CombatTests
 		for (int i = 0; i < 3; ++i)
 			s.Run("call OptionManager AutoPotionButton");
 		Assert.Equal(AutoPotion.Off, option.m_AutoPotion);
-		int used = Count(s, "C2SItemUse");
+		int used = s.Count("C2SItemUse");
 		s.Frames(60);
-		Assert.Equal(used, Count(s, "C2SItemUse"));
+		Assert.Equal(used, s.Count("C2SItemUse"));
 	}
 
 	// C4, C5, C6: the skill window lists the class's spells and the stance's tree; a tree spell clicked shows its levels and

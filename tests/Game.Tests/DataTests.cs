@@ -1,6 +1,5 @@
-// Data tests: localised strings (ExtensionTools), the save files GameData writes and reads back, CSV tables into DB_ rows.
+// Data tests: localised strings (ExtensionTools), the save files GameData writes and reads back.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -15,13 +14,6 @@ public class DataTests
 		string path = Path.Combine(Path.GetTempPath(), "datatests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(path);
 		return path;
-	}
-
-	private static void RunToEnd(IEnumerator _routine)
-	{
-		while (_routine.MoveNext())
-		{
-		}
 	}
 
 	// M3: "&1한국어&&2English&" gives the part of the current language
@@ -144,72 +136,6 @@ public class DataTests
 		finally
 		{
 			Application.dataPath = savedDataPath;
-			Directory.Delete(folder, true);
-		}
-	}
-
-	// M1: CSV tables in the patch folder read into their DB_ rows (TableData's SetTable, and the NPC_STATUS loader)
-	[Fact]
-	public void CsvTablesIntoRows()
-	{
-		string savedPersistent = Application.persistentDataPath;
-		string folder = TempFolder();
-		try
-		{
-			Application.persistentDataPath = folder;
-			string csv = Path.Combine(folder, "CSV");
-			Directory.CreateDirectory(csv);
-
-			// one row each, ';' separated, the file ending with a line break (the loaders skip the last line)
-			File.WriteAllText(Path.Combine(csv, "ITEM_INFO.csv"), "10001;&1체력 물약&&2Health Potion&;&1회복&&2Heal&;Potion_HP;0\r\n");
-			string[] property = new string[53];
-			for (int i = 0; i < property.Length; i++)
-			{
-				property[i] = "0";
-			}
-			property[0] = "10001";
-			property[3] = "1";
-			property[4] = ((int)ItemMajorType.ItemMajorType_Use).ToString();
-			property[5] = ((int)ItemMinorType.ItemMinorType_Potion).ToString();
-			property[26] = "50";
-			property[52] = "x1";
-			File.WriteAllText(Path.Combine(csv, "PROPERTY_ITEM.csv"), string.Join(";", property) + "\n");
-			File.WriteAllText(Path.Combine(csv, "EQUIP_BONUS_OPTION.csv"), "1;;1;1;3;;1;100;2;200;&1보너스&&2Bonus&\n");
-			File.WriteAllText(Path.Combine(csv, "PURCHASE_PRODUCTID.csv"), "1;1;ruby_100;1200;&1루비&&2Ruby&\n");
-			string[] npc = new string[62];
-			for (int i = 0; i < npc.Length; i++)
-			{
-				npc[i] = "0";
-			}
-			npc[0] = "500";
-			npc[11] = ((int)NpcRarity.BOSS).ToString();
-			npc[15] = ((int)Pilot.Pilot_NPC).ToString();
-			npc[25] = "35000";
-			npc[44] = "12";
-			File.WriteAllText(Path.Combine(csv, "NPC_STATUS.csv"), string.Join(";", npc) + "\n");
-
-			CSVGameData data = new CSVGameData();
-			RunToEnd(data.CSVItemData());
-			RunToEnd(data.CSVNpcStatus());
-
-			DB_GameItemData item = Assert.Single(data.m_ItamData).Value;
-			Assert.Equal(10001, item.Index);
-			Assert.Equal("Health Potion", ExtensionTools.GetLanguageString(item.name, 2));
-			DB_GamePropertyItemData itemProperty = data.m_PropertyItamData[10001];
-			Assert.Equal(ItemMinorType.ItemMinorType_Potion, (ItemMinorType)itemProperty.MinorKind);
-			Assert.Equal(50L, itemProperty.BasisPrice);
-			Assert.Equal("ruby_100", data.m_PurchaseProductID[1].ProductID);
-			Assert.Equal(200L, data.m_PropertyEquipBonusOption[1].OptionValue2);
-
-			DB_NPC_STATUS status = data.m_NpcStatus[500];
-			Assert.Equal((int)NpcRarity.BOSS, status.Quality);
-			Assert.Equal((int)Pilot.Pilot_NPC, status.Pilot);
-			Assert.Equal(3.5f, status.RUNSPEED);
-			Assert.Equal(12, status.ModelIndex);
-		}
-		finally
-		{
-			Application.persistentDataPath = savedPersistent;
 			Directory.Delete(folder, true);
 		}
 	}

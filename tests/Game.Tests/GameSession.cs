@@ -2,6 +2,7 @@
 // frames run, typed lines run through the player, and what the server received read back from its printout.
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using StandIn;
@@ -29,7 +30,7 @@ public class GameSession
 				s_Settings = PlayerSettings.Load();
 				Console.SetOut(TextWriter.Synchronized(s_Out));
 				StandInServer.Start(new StandInSettings { Host = s_Settings.Host, LoginPort = s_Settings.LoginPort, GamePort = s_Settings.GamePort,
-					ChatPort = s_Settings.ChatPort, HttpPort = s_Settings.HttpPort, GoogleAccount = s_Settings.GoogleAccount, Password = s_Settings.Password });
+					ChatPort = s_Settings.ChatPort, HttpPort = s_Settings.HttpPort });
 			}
 		}
 		PlayerSettings settings = PlayerSettings.Load();
@@ -103,4 +104,33 @@ public class GameSession
 
 	// waits for the server to print that it received the message
 	public bool Received(string _message, int _maxFrames = 100) { return Until(() => Printed("< " + _message + " "), _maxFrames); }
+
+	// how many times a server received the message
+	public int Count(string _message) { return Output.Split('\n').Count(l => l.Contains("< " + _message + " ")); }
+
+	// the arguments of the last such message a server received (null before one came)
+	public string Args(string _message)
+	{
+		string head = "< " + _message + " ";
+		string line = Output.Split('\n').LastOrDefault(l => l.Contains(head));
+		return line == null ? null : line.Substring(line.IndexOf(head) + head.Length).TrimEnd('\r');
+	}
+
+	// the arguments of the last such message, once one has come
+	public string Sent(string _message)
+	{
+		Received(_message);
+		return Args(_message) ?? "";
+	}
+
+	// arguments as the stand-in server's JSON writes them
+	public static string Json(params object[] _args) { return StandInRmi.ToJson(_args); }
+
+	// a character's Uuid as the server's JSON writes it
+	public static string Id(int _id) { return "{\"Data1\":" + _id + ",\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}"; }
+
+	// the system line on the screen, and the text of a client log message
+	public static string SystemLine { get { return PlayerScene.Get<UIManager>().m_SystemMentLabel.text; } }
+
+	public static string Ment(ClientLogType _type) { return PlayerScene.Get<UIManager>().GetClientLogMessage(_type); }
 }

@@ -11,24 +11,12 @@ public class InstanceTests
 {
 	const string c_Me = "{\"Data1\":1}";
 
-	// the last line the game server printed for a message, once it has come
-	static string Sent(GameSession _s, string _message)
-	{
-		_s.Received(_message);
-		return _s.Output.Split('\n').LastOrDefault(l => l.Contains("game < " + _message + " ")) ?? "";
-	}
-
 	static string PathOf(GameObject _go)
 	{
 		string path = _go.name;
 		for (Transform t = _go.transform.parent; t != null; t = t.parent)
 			path = t.name + "/" + path;
 		return path;
-	}
-
-	static int Count(GameSession _s, string _message)
-	{
-		return _s.Output.Split('\n').Count(l => l.Contains("game < " + _message + " "));
 	}
 
 	// the room kind follows the room list's major kind: dungeon and raid are dungeon requests, arena and domination pvp
@@ -42,21 +30,21 @@ public class InstanceTests
 		{
 			s.Run("call GamePopupInstanceDungeon " + tab);
 			s.Run("call GamePopupManager IndunRequestButton");
-			Assert.True(s.Until(() => Sent(s, "C2SSignUpGameRoom").EndsWith(args)), tab + ": " + Sent(s, "C2SSignUpGameRoom"));
+			Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(args)), tab + ": " + s.Sent("C2SSignUpGameRoom"));
 		}
 
 		// a field gate asks without auto matching
 		gpm.FieldIndunGateIn(GameRoomMinorType.GameRoomMinorType_Arena1);
 		gpm.FieldIndunGateInOk();
-		Assert.True(s.Until(() => Sent(s, "C2SSignUpGameRoom").EndsWith(",2,201,0]")));
+		Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(",2,201,0]")));
 
 		// not from inside an instance
-		int sent = Count(s, "C2SSignUpGameRoom");
+		int sent = s.Count("C2SSignUpGameRoom");
 		s.NM.m_OrderType = ClientOrderType.Order_Instance;
 		gpm.IndunRequestButton();
 		gpm.TutorialDungeonRequest();
 		s.Frames(20);
-		Assert.Equal(sent, Count(s, "C2SSignUpGameRoom"));
+		Assert.Equal(sent, s.Count("C2SSignUpGameRoom"));
 		s.NM.m_OrderType = ClientOrderType.Order_Game;
 	}
 
@@ -68,9 +56,9 @@ public class InstanceTests
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Dungeon");
 		Assert.Contains("수련의 동굴", s.Show("UI/Popup_Dungeon"));
 		s.Run("call GamePopupManager IndunReQuestCheckPopup");
-		Assert.Equal(0, Count(s, "C2SSignUpGameRoom"));
+		Assert.Equal(0, s.Count("C2SSignUpGameRoom"));
 		s.Run("call GamePopupManager IdentifyPopUpOk");
-		Assert.EndsWith(",1,400,1]", Sent(s, "C2SSignUpGameRoom"));
+		Assert.EndsWith(",1,400,1]", s.Sent("C2SSignUpGameRoom"));
 	}
 
 	// K2: the pvp window opens on the arena tab; the battlefield tab lists flag domination
@@ -81,10 +69,10 @@ public class InstanceTests
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Pvp");
 		Assert.Contains("투기장 1:1", s.Show("UI/Popup_Pvp"));
 		s.Run("call GamePopupManager PvpRequestButton");
-		Assert.EndsWith(",2,201,1]", Sent(s, "C2SSignUpGameRoom"));
+		Assert.EndsWith(",2,201,1]", s.Sent("C2SSignUpGameRoom"));
 		s.Run("call GamePopupPvp ButtonBattlefield");
 		s.Run("call GamePopupManager PvpRequestButton");
-		Assert.True(s.Until(() => Sent(s, "C2SSignUpGameRoom").EndsWith(",2,220,1]")));
+		Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(",2,220,1]")));
 	}
 
 	// K3: the tutorial dungeon
@@ -93,7 +81,7 @@ public class InstanceTests
 	{
 		GameSession s = GameSession.InGame();
 		s.Run("call GamePopupManager TutorialDungeonRequest");
-		Assert.EndsWith(",1,400,1]", Sent(s, "C2SSignUpGameRoom"));
+		Assert.EndsWith(",1,400,1]", s.Sent("C2SSignUpGameRoom"));
 	}
 
 	// K4: walking into a field gate (layer 16, tagged with its room) asks to enter, if the level allows; no sends nothing,
@@ -124,12 +112,12 @@ public class InstanceTests
 		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
 		me.m_Cntl.Move(new Vector3(0f, 0f, 5f));
 		s.Frames(100);
-		Assert.Equal(0, Count(s, "C2SSignUpGameRoom"));
+		Assert.Equal(0, s.Count("C2SSignUpGameRoom"));
 
 		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
 		s.Frames(3);
 		s.Run("call GamePopupManager FieldIndunGateInOk");
-		Assert.EndsWith(",1,400,0]", Sent(s, "C2SSignUpGameRoom"));
+		Assert.EndsWith(",1,400,0]", s.Sent("C2SSignUpGameRoom"));
 	}
 
 	// a field gate of the world: layer 16, a box to walk into, the room in its tag
@@ -156,7 +144,7 @@ public class InstanceTests
 		s.Run("call GamePopupManager SetInstanceEventWaitPopupOpen");
 		Assert.Contains("코발란 광산", s.Show(PathOf(wait.gameObject)));
 		s.Run("click " + PathOf(wait.m_WaittingList.Values.First().m_CancelButton));
-		Assert.EndsWith(",7]", Sent(s, "C2SCancelSignUpGameRoom"));
+		Assert.EndsWith(",7]", s.Sent("C2SCancelSignUpGameRoom"));
 	}
 
 	// K6: a matched room asks to accept; yes and no answer 1 and 2
@@ -167,10 +155,10 @@ public class InstanceTests
 		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":9,\"RoomMinorKind\":301}]");
 		Assert.Contains("코발란 광산", s.Show("UI/Identify"));
 		s.Run("call GamePopupManager IdentifyPopUpOk");
-		Assert.EndsWith(",9,1]", Sent(s, "C2SAcceptGameRoom"));
+		Assert.EndsWith(",9,1]", s.Sent("C2SAcceptGameRoom"));
 		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":10,\"RoomMinorKind\":301}]");
 		s.Run("call GamePopupManager IdentifyPopUpNo");
-		Assert.True(s.Until(() => Sent(s, "C2SAcceptGameRoom").EndsWith(",10,2]")));
+		Assert.True(s.Until(() => s.Sent("C2SAcceptGameRoom").EndsWith(",10,2]")));
 	}
 
 	// K10: the leaderboard asks for page 1 on opening; full pages go forward, never back past page 1
@@ -180,7 +168,7 @@ public class InstanceTests
 		GameSession s = GameSession.InGame();
 		GamePopupRank rank = PlayerScene.Get<GamePopupRank>();
 		s.Run("call GamePopupManager OpenPopup UI/PopupRank");
-		Assert.EndsWith(",1,1]", Sent(s, "C2SLeaderBoardList"));
+		Assert.EndsWith(",1,1]", s.Sent("C2SLeaderBoardList"));
 
 		string rows = string.Join(",", Enumerable.Range(1, 15).Select(i => "{\"LeaderBoardRank\":" + i + ",\"Name\":\"P" + i + "\",\"Level\":" + (60 - i) + ",\"Value\":" + (60 - i) + "}"));
 		s.Server("S2CLeaderBoardList [" + c_Me + ",1,1,4,[" + rows + "]]");
@@ -189,7 +177,7 @@ public class InstanceTests
 		Assert.True(rank.m_RankNextButton.activeSelf);
 		s.Run("call GamePopupManager RankPrevListButton");
 		s.Run("call GamePopupManager RankNextListButton");
-		Assert.EndsWith(",1,2]", Sent(s, "C2SLeaderBoardList"));
+		Assert.EndsWith(",1,2]", s.Sent("C2SLeaderBoardList"));
 
 		// a short last page: back, but no further
 		s.Server("S2CLeaderBoardList [" + c_Me + ",1,2,-1,[{\"LeaderBoardRank\":16,\"Name\":\"P16\"}]]");
@@ -197,13 +185,13 @@ public class InstanceTests
 		Assert.True(rank.m_RankPrevButton.activeSelf);
 		Assert.False(rank.m_RankNextButton.activeSelf);
 		Assert.False(rank.m_RankList[1].gameObject.activeSelf);
-		int asked = Count(s, "C2SLeaderBoardList");
+		int asked = s.Count("C2SLeaderBoardList");
 		s.Run("call GamePopupManager RankNextListButton");
 		s.Frames(20);
-		Assert.Equal(asked, Count(s, "C2SLeaderBoardList"));
+		Assert.Equal(asked, s.Count("C2SLeaderBoardList"));
 		s.Run("call GamePopupManager RankPrevListButton");
-		Assert.True(s.Until(() => Count(s, "C2SLeaderBoardList") == asked + 1));
-		Assert.EndsWith(",1,1]", Sent(s, "C2SLeaderBoardList"));
+		Assert.True(s.Until(() => s.Count("C2SLeaderBoardList") == asked + 1));
+		Assert.EndsWith(",1,1]", s.Sent("C2SLeaderBoardList"));
 	}
 
 	// K7: leaving the party asks first; leaving the room only from inside an instance
@@ -213,13 +201,13 @@ public class InstanceTests
 		GameSession s = GameSession.InGame();
 		s.Run("call GamePopupManager PartyIndunQuit");
 		Assert.True(PlayerScene.Get<GameIdentifyPopup>().gameObject.activeSelf);
-		Assert.Equal(0, Count(s, "C2SOutParty"));
+		Assert.Equal(0, s.Count("C2SOutParty"));
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Received("C2SOutParty"));
 
 		s.Run("call GamePartyManager CurrentInstanceOut");
 		s.Frames(20);
-		Assert.Equal(0, Count(s, "C2SOutGameRoom"));
+		Assert.Equal(0, s.Count("C2SOutGameRoom"));
 		s.NM.m_OrderType = ClientOrderType.Order_Instance;
 		s.Run("call GamePartyManager CurrentInstanceOut");
 		Assert.True(s.Received("C2SOutGameRoom"));
@@ -266,7 +254,7 @@ public class InstanceTests
 		Assert.Equal("잠김", rows[1].m_MainNameLabel.text);
 
 		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[0].m_MainButton);
-		Assert.EndsWith(",0]", Sent(s, "C2SSubjugationStart"));
+		Assert.EndsWith(",0]", s.Sent("C2SSubjugationStart"));
 		// a locked one does nothing
 		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[1].m_MainButton);
 
@@ -274,8 +262,8 @@ public class InstanceTests
 		s.Server("S2CSubjugationList [" + c_Me + ",[{\"MonsterIdx\":2001,\"MonsterLevel\":5,\"OnOff\":1,\"StartTime\":1,\"WorkTime\":5400},"
 			+ "{\"MonsterIdx\":0,\"OnOff\":0}]]");
 		Assert.Equal(SubjugationType.Type_SubjugationEnd, rows[0].m_MySubjugationType);
-		Assert.True(s.Until(() => Count(s, "C2SSubjugationEnd") == 1, 600), "not ended on its own");
-		Assert.EndsWith(",0]", Sent(s, "C2SSubjugationEnd"));
-		Assert.Equal(1, Count(s, "C2SSubjugationStart"));
+		Assert.True(s.Until(() => s.Count("C2SSubjugationEnd") == 1, 600), "not ended on its own");
+		Assert.EndsWith(",0]", s.Sent("C2SSubjugationEnd"));
+		Assert.Equal(1, s.Count("C2SSubjugationStart"));
 	}
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using SyncClient;
 using Xunit;
+using static GameSession;
 
 [Collection("Engine")]
 public class InventoryTests
@@ -255,9 +256,6 @@ public class InventoryTests
 		return s;
 	}
 
-	// the arguments of a typed server line
-	internal static string Json(params object[] _args) { return StandInRmi.ToJson(_args); }
-
 	internal static Uuid Me(GameSession _s) { return _s.NM.m_MyClient.m_UserCon.UUID; }
 
 	// the server sends the bag: a +5 sword (slot 0), a +1 sword (slot 1), a +9 sword (slot 2), three potions (slot 7); the inventory opens
@@ -276,40 +274,13 @@ public class InventoryTests
 	// the line the server printed for the next message of that name after the typed line (its arguments after the sender's id)
 	internal static string Sent(GameSession _s, string _message, string _line)
 	{
-		string mark = "< " + _message + " ";
-		int before = Count(Output(_s), mark);
+		int before = _s.Count(_message);
 		_s.Run(_line);
-		Assert.True(_s.Until(() => Count(Output(_s), mark) > before, 100), _message + " not sent");
-		string output = Output(_s);
-		int at = output.LastIndexOf(mark);
-		int end = output.IndexOf('\n', at);
-		string line = output.Substring(at + mark.Length, (end < 0 ? output.Length : end) - at - mark.Length).Trim();
+		Assert.True(_s.Until(() => _s.Count(_message) > before, 100), _message + " not sent");
+		string line = _s.Args(_message).Trim();
 		if (!line.StartsWith("[{\"Data1\":"))
 			return line;
 		return "[" + line.Substring(line.IndexOf('}') + 1).TrimStart(',');
-	}
-
-	// the printout, read again when a writer on another thread was in the middle of it
-	static string Output(GameSession _s)
-	{
-		for (int i = 0; ; ++i)
-		{
-			try
-			{
-				return _s.Output;
-			}
-			catch (System.ArgumentOutOfRangeException) when (i < 5)
-			{
-			}
-		}
-	}
-
-	static int Count(string _text, string _mark)
-	{
-		int n = 0;
-		for (int at = _text.IndexOf(_mark); at >= 0; at = _text.IndexOf(_mark, at + 1))
-			++n;
-		return n;
 	}
 
 	const string c_FirstSlot = "UI/Popup_Inventory/m_Grid/ItemSlot(Clone)";

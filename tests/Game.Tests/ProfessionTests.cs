@@ -12,18 +12,6 @@ public class ProfessionTests
 	const string c_Me = "{\"Data1\":1}";
 	const string c_Here = "{\"X\":0,\"Y\":0,\"Z\":0}";
 
-	static int Count(GameSession _s, string _message)
-	{
-		return _s.Output.Split('\n').Count(l => l.Contains("game < " + _message + " "));
-	}
-
-	// the last line the game server printed for a message, once it has come
-	static string Sent(GameSession _s, string _message)
-	{
-		_s.Received(_message);
-		return _s.Output.Split('\n').LastOrDefault(l => l.Contains("game < " + _message + " ")) ?? "";
-	}
-
 	// the six professions at level 1, as the server lists them
 	static string MasteryJson()
 	{
@@ -229,17 +217,17 @@ public class ProfessionTests
 
 		gpm.RecipeButton(potion.gameObject);
 		s.Run("call GamePopupManager MakeMainButton");
-		Assert.EndsWith(",3,1,4,-1,-1,-1]", Sent(s, "C2SItemMake"));
+		Assert.EndsWith(",3,1,4,-1,-1,-1]", s.Sent("C2SItemMake"));
 
 		s.Run("call GamePopupManager AutoMakeButton");
-		Assert.True(s.Until(() => Count(s, "C2SItemMake") == 2));
+		Assert.True(s.Until(() => s.Count("C2SItemMake") == 2));
 		s.Server("S2CSkillEnd [0," + c_Me + ",10000003]");
-		Assert.True(s.Until(() => Count(s, "C2SItemMake") == 3));
+		Assert.True(s.Until(() => s.Count("C2SItemMake") == 3));
 		s.Run("call GamePopupManager AutoMakeCancel");
-		Assert.EndsWith(",10000003]", Sent(s, "C2SSpellCancel"));
+		Assert.EndsWith(",10000003]", s.Sent("C2SSpellCancel"));
 		s.Server("S2CSkillEnd [0," + c_Me + ",10000003]");
 		s.Frames(60);
-		Assert.Equal(3, Count(s, "C2SItemMake"));
+		Assert.Equal(3, s.Count("C2SItemMake"));
 	}
 
 	// J3: the server's mastery list and a level up show in the overview
@@ -265,7 +253,7 @@ public class ProfessionTests
 		Assert.True(gpm.m_UIManager.m_FishingOnOff);
 		Assert.True(gpm.m_FishingManage.gameObject.activeSelf);
 		s.Run("call GamePopupManager SetFishing");
-		Assert.Contains(",10000006,", Sent(s, "C2SSpellUse"));
+		Assert.Contains(",10000006,", s.Sent("C2SSpellUse"));
 
 		s.Server("S2CSkillUse [0," + c_Me + "," + c_Me + "," + c_Here + "," + c_Here + ",10000006,0," + c_Here + "]");
 		Assert.Equal(FishingState.FISHING_Fishing, gpm.m_FishingManage.m_IsFishing);
@@ -273,7 +261,7 @@ public class ProfessionTests
 		Assert.True(gpm.m_FishingManage.m_IsAutoFishing);
 		s.Server("S2CSkillCancel [0," + c_Me + ",10000006]");
 		Assert.Equal(FishingState.FISHING_Stop, gpm.m_FishingManage.m_IsFishing);
-		Assert.True(s.Until(() => Count(s, "C2SSpellUse") == 2, 600), "no second cast");
+		Assert.True(s.Until(() => s.Count("C2SSpellUse") == 2, 600), "no second cast");
 
 		s.Run("call GamePopupManager SetAutoFishing");
 		Assert.False(gpm.m_FishingManage.m_IsAutoFishing);

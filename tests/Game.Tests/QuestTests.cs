@@ -228,7 +228,7 @@ public class QuestTests
 		// the next kill, before the server's answer, does not ask again
 		s.Server("S2CCharDie [" + Me + "," + wolf + ",{\"X\":110,\"Y\":0,\"Z\":100},{\"X\":0,\"Y\":0,\"Z\":0}]");
 		s.Frames(20);
-		Assert.Single(s.Output.Split('\n'), line => line.Contains("< C2SQuestStart "));
+		Assert.Equal(1, s.Count("C2SQuestStart"));
 	}
 
 	[Fact]

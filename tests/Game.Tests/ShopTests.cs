@@ -7,19 +7,12 @@ using System.Reflection;
 using System.Text.Json;
 using SyncClient;
 using Xunit;
+using static GameSession;
 
 [Collection("Engine")]
 public class ShopTests
 {
 	const string c_Me = "{\"Data1\":1}";
-
-	// the last line the server printed on receiving _message (its JSON arguments)
-	public static string Args(GameSession _s, string _message)
-	{
-		string head = "< " + _message + " ";
-		string line = _s.Output.Split('\n').LastOrDefault(l => l.Contains(head));
-		return line == null ? null : line.Substring(line.IndexOf(head) + head.Length).TrimEnd('\r');
-	}
 
 	static GameSession CashShop()
 	{
@@ -27,10 +20,6 @@ public class ShopTests
 		s.Run("call GamePopupManager OpenPopup UI/Popup_CashShop");
 		return s;
 	}
-
-	static string SystemLine { get { return PlayerScene.Get<UIManager>().m_SystemMentLabel.text; } }
-
-	static string Ment(ClientLogType _type) { return PlayerScene.Get<UIManager>().GetClientLogMessage(_type); }
 
 	[Fact]
 	public void NpcShopAsksForTheStoresItemsListsThemAndSwitchesTabs()
@@ -46,7 +35,7 @@ public class ShopTests
 			.Single(i => i.gameObject.activeSelf && i.m_TalkStatus == NpcTalkStatus.NpcTrade);
 		npcM.QuestListClick(trade.gameObject);
 		Assert.True(s.Received("C2SStoreItemList"));
-		Assert.EndsWith(",1]", Args(s, "C2SStoreItemList"));
+		Assert.EndsWith(",1]", s.Args("C2SStoreItemList"));
 		s.Server("S2CStoreItemList [" + c_Me + ",1,[{\"Index\":10001,\"ItemKind\":1,\"MajorKind\":2,\"MinorKind\":42,\"TierLevel\":1,\"Quality\":1,\"Count\":1},"
 			+ "{\"Index\":20001,\"ItemKind\":1,\"MajorKind\":1,\"MinorKind\":3,\"TierLevel\":1,\"Quality\":1,\"Count\":1}]]");
 		string shop = s.Show("UI/Popup_shop");
@@ -54,7 +43,7 @@ public class ShopTests
 		Assert.Contains("2 / 20", shop);
 
 		s.Run("click UI/Popup_shop/TabArmor");
-		Assert.True(s.Until(() => Args(s, "C2SStoreItemList").EndsWith(",2]")), "armour tab not asked for");
+		Assert.True(s.Until(() => s.Args("C2SStoreItemList").EndsWith(",2]")), "armour tab not asked for");
 	}
 
 	[Fact]
@@ -72,7 +61,7 @@ public class ShopTests
 
 		s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
 		Assert.True(s.Received("C2SItemBuy"));
-		Assert.EndsWith(",1,20001,1]", Args(s, "C2SItemBuy"));
+		Assert.EndsWith(",1,20001,1]", s.Args("C2SItemBuy"));
 	}
 
 	[Fact]
@@ -106,7 +95,7 @@ public class ShopTests
 		Assert.Contains("물약 꾸러미", s.Show("UI/Popup_CashShop/BuyItem"));
 		s.Run("click UI/Popup_CashShop/BuyItem/OK");
 		Assert.True(s.Received("C2SPurchaseCashItem"));
-		Assert.EndsWith(",3,1,60005,1,[],[]]", Args(s, "C2SPurchaseCashItem"));
+		Assert.EndsWith(",3,1,60005,1,[],[]]", s.Args("C2SPurchaseCashItem"));
 		Assert.False(PlayerScene.Get<GamePopupCashShop>().m_NormalItemBuyFunc.gameObject.activeSelf);
 
 		s.Server("S2CPurchaseCashItem [" + c_Me + ",0]");
@@ -122,7 +111,7 @@ public class ShopTests
 		s.Run("click UI/Popup_CashShop/BuyRace/Race1");
 		s.Run("click UI/Popup_CashShop/BuyRace/OK");
 		Assert.True(s.Received("C2SPurchaseCashItem"));
-		Assert.EndsWith(",1,1,60002,1,[" + (int)Race.Race_Haroo + "],[]]", Args(s, "C2SPurchaseCashItem"));
+		Assert.EndsWith(",1,1,60002,1,[" + (int)Race.Race_Haroo + "],[]]", s.Args("C2SPurchaseCashItem"));
 
 		s.Server("S2CUseCashItemResult [" + c_Me + ",83,0,1]");
 		Assert.Contains("게임을 다시 접속합니다.", s.Show("UI/Identify"));
@@ -149,7 +138,7 @@ public class ShopTests
 		s.Run("click UI/Popup_CashShop/Scroll/Grid/CashRow(Clone)/m_BuyButton");
 		s.Run("click UI/Popup_CashShop/BuyItem/OK");
 		Assert.True(s.Received("C2SPurchaseCash"));
-		string args = Args(s, "C2SPurchaseCash");
+		string args = s.Args("C2SPurchaseCash");
 		Assert.StartsWith("[" + c_Me.TrimEnd('}'), args);
 		Assert.Contains(",60001,\"ruby_100\",\"ruby_100\",\"standin-", args);
 		Assert.EndsWith(",\"{\\\"orderId\\\":\\\"GPA.1\\\"}\"]", args);

@@ -3,14 +3,13 @@
 using SyncClient;
 using UnityEngine;
 using Xunit;
+using static GameSession;
 
 [Collection("Engine")]
 public class SocialTests
 {
 	const string Social = "UI/Popup_Social/";
 	const string Me = "{\"Data1\":1,\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}";
-
-	static string Id(int _id) { return "{\"Data1\":" + _id + ",\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}"; }
 
 	static string Member(int _id, string _name, int _rank = 0, int _logIn = 0)
 	{
@@ -31,29 +30,16 @@ public class SocialTests
 		return s;
 	}
 
-	static int Count(GameSession _s, string _text)
-	{
-		string output = _s.Output;
-		int n = 0;
-		for (int i = output.IndexOf(_text); i >= 0; i = output.IndexOf(_text, i + 1))
-			++n;
-		return n;
-	}
-
-	static string SystemLine { get { return PlayerScene.Get<UIManager>().m_SystemMentLabel.text; } }
-
-	static string Ment(ClientLogType _type) { return PlayerScene.Get<UIManager>().GetClientLogMessage(_type); }
-
 	[Fact]
 	public void OpeningTheSocialWindowAsksForTheListsAndShowsThem()
 	{
 		GameSession s = GameSession.InGame();
 		Assert.True(s.Received("C2SFamilyInfo"));
-		int friends = Count(s, "< C2SFriendMemberInfo");
+		int friends = s.Count("C2SFriendMemberInfo");
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
 		Assert.True(s.Received("C2SNowServerTime"));
 		foreach (string ask in new[] { "C2SFriendMemberInfo", "C2SBlockMemberInfo", "C2SGuildInfo", "C2SFamilyInfo" })
-			Assert.True(s.Until(() => Count(s, "< " + ask + " ") == friends + 1), ask);
+			Assert.True(s.Until(() => s.Count(ask) == friends + 1), ask);
 		Assert.True(Popup.gameObject.activeSelf);
 
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "," + Member(8, "Friend2", 0, 1) + "]]");
@@ -177,7 +163,7 @@ public class SocialTests
 		s.Run("call OptionManager GuildInviteModeButton");
 		s.Server("S2CInsertGuildMemberAccept [" + Me + "," + Id(9) + ",\"Knights\",\"Boss\"]");
 		Assert.Equal(PopupEnumList.GuildInvite, Identify);
-		Assert.Equal(1, Count(s, "< C2SInsertGuildMemberAccept"));
+		Assert.Equal(1, s.Count("C2SInsertGuildMemberAccept"));
 	}
 
 	[Fact]
@@ -235,7 +221,7 @@ public class SocialTests
 		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
 		Assert.True(s.Received("C2SCreateGuild"));
 		Assert.Contains("< C2SCreateGuild [" + Me + ",\"Knights\"]", s.Output);
-		Assert.Equal(1, Count(s, "< C2SCreateGuild"));
+		Assert.Equal(1, s.Count("C2SCreateGuild"));
 	}
 
 	// in a guild of five with me at _rank, the guild tab shown
@@ -283,7 +269,7 @@ public class SocialTests
 		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
 		Assert.Equal(Ment(ClientLogType.Type_NotPermission), SystemLine);
 		s.Run("call GamePopupManager UnConnectUserButton");
-		Assert.Equal(0, Count(s, "< C2SDoGuildAuthority"));
+		Assert.Equal(0, s.Count("C2SDoGuildAuthority"));
 		s.Run("click " + Social + "GuildInfo/m_GuildExitButton");
 		Assert.True(s.Received("C2SDoGuildAuthority"));
 		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",1,\"Tester\",0]", s.Output);

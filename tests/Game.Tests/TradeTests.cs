@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SyncClient;
 using Xunit;
+using static GameSession;
 
 [Collection("Engine")]
 public class TradeTests
@@ -11,10 +12,6 @@ public class TradeTests
 	const string c_Me = "{\"Data1\":1}";
 	const string c_Trader = "{\"Data1\":2}";
 	const string c_Sword = "{\"Index\":20001,\"ItemKind\":1,\"MajorKind\":1,\"MinorKind\":3,\"TierLevel\":1,\"Quality\":1,\"Count\":1,\"StoragePos\":4,\"State\":1}";
-
-	static string Args(GameSession _s, string _message) { return ShopTests.Args(_s, _message); }
-
-	static int Count(GameSession _s, string _message) { return _s.Output.Split('\n').Count(l => l.Contains("< " + _message + " ")); }
 
 	static GamePopupTrade Trade { get { return PlayerScene.Get<GamePopupTrade>(); } }
 
@@ -48,8 +45,8 @@ public class TradeTests
 		Assert.Contains("Trader님이 거래를 신청하셨습니다.", s.Show("UI/Identify"));
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Received("C2STradeAccept"));
-		Assert.StartsWith("[{\"Data1\":2,", Args(s, "C2STradeAccept"));
-		Assert.EndsWith(",1]", Args(s, "C2STradeAccept"));
+		Assert.StartsWith("[{\"Data1\":2,", s.Args("C2STradeAccept"));
+		Assert.EndsWith(",1]", s.Args("C2STradeAccept"));
 		s.Server("S2CTradeStart [" + c_Trader + "," + c_Me + "]");
 		Assert.Contains("Lv.5 Trader", s.Show("UI/Popup_Trade"));
 
@@ -58,18 +55,18 @@ public class TradeTests
 		s.Run("click UI/Popup_Inventory/m_Grid/ItemSlot(Clone)");
 		s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
 		Assert.True(s.Received("C2STradeItem"));
-		Assert.Contains(",1,{", Args(s, "C2STradeItem"));
+		Assert.Contains(",1,{", s.Args("C2STradeItem"));
 		s.Server("S2CTradeItem [" + c_Me + "," + c_Trader + ",1," + c_Sword + "]");
 		Assert.Equal(20001, Trade.m_MyRegisterItems[0].m_MyData.Index);
 		s.Run("click UI/Popup_Trade/My0");
 		s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
-		Assert.True(s.Until(() => Count(s, "C2STradeItem") == 2));
-		Assert.Contains(",0,{", Args(s, "C2STradeItem"));
+		Assert.True(s.Until(() => s.Count("C2STradeItem") == 2));
+		Assert.Contains(",0,{", s.Args("C2STradeItem"));
 
 		// gold in whole coins, sent scaled
 		s.Run("type UI/Popup_Trade/GoldInput 200");
 		Assert.True(s.Received("C2STradeGold"));
-		Assert.EndsWith(",200]", Args(s, "C2STradeGold"));
+		Assert.EndsWith(",200]", s.Args("C2STradeGold"));
 
 		// ready, the server agrees, complete, the server completes
 		s.Run("click UI/Popup_Trade/Ready");
@@ -78,15 +75,11 @@ public class TradeTests
 		Assert.True(Trade.m_TradeCompleteButton.activeSelf);
 		s.Run("click UI/Popup_Trade/Complete");
 		Assert.True(s.Received("C2STradeComplete"));
-		int lists = Count(s, "C2SStorageList");
+		int lists = s.Count("C2SStorageList");
 		s.Server("S2CTradeComplete [" + c_Me + "," + c_Trader + ",1,[],0,[],0]");
 		Assert.False(Trade.gameObject.activeSelf);
-		Assert.True(s.Until(() => Count(s, "C2SStorageList") > lists));
+		Assert.True(s.Until(() => s.Count("C2SStorageList") > lists));
 	}
-
-	static string SystemLine { get { return PlayerScene.Get<UIManager>().m_SystemMentLabel.text; } }
-
-	static string Ment(ClientLogType _type) { return PlayerScene.Get<UIManager>().GetClientLogMessage(_type); }
 
 	[Fact]
 	public void GoldInputIsNeverBelowZeroNorAboveMyGoldAndTakesMyReadyBack()
@@ -97,17 +90,17 @@ public class TradeTests
 		for (int i = 0; i < typed.Length; ++i)
 		{
 			s.Run("type UI/Popup_Trade/GoldInput " + typed[i]);
-			Assert.True(s.Until(() => Count(s, "C2STradeGold") == i + 1), "gold " + typed[i] + " not sent");
-			Assert.EndsWith(sent[i], Args(s, "C2STradeGold"));
+			Assert.True(s.Until(() => s.Count("C2STradeGold") == i + 1), "gold " + typed[i] + " not sent");
+			Assert.EndsWith(sent[i], s.Args("C2STradeGold"));
 		}
-		Assert.Equal(0, Count(s, "C2STradeReady"));
+		Assert.Equal(0, s.Count("C2STradeReady"));
 
 		// once I am ready, changing the gold first takes my ready back
 		s.Server("S2CTradeReady [" + c_Me + "," + c_Trader + ",1]");
 		s.Run("type UI/Popup_Trade/GoldInput 100");
-		Assert.True(s.Until(() => Count(s, "C2STradeGold") == 5));
-		Assert.Equal(1, Count(s, "C2STradeReady"));
-		Assert.EndsWith(",0]", Args(s, "C2STradeReady"));
+		Assert.True(s.Until(() => s.Count("C2STradeGold") == 5));
+		Assert.Equal(1, s.Count("C2STradeReady"));
+		Assert.EndsWith(",0]", s.Args("C2STradeReady"));
 	}
 
 	[Fact]
@@ -120,10 +113,10 @@ public class TradeTests
 		s.Server("S2CTradeReady [" + c_Me + "," + c_Trader + ",1]");
 		s.Server("S2CTradeReady [" + c_Trader + "," + c_Me + ",1]");
 		Assert.Equal(TradeStageType.Type_Ready, Trade.m_TradeUserType);
-		Assert.Equal(0, Count(s, "C2STradeReady"));
+		Assert.Equal(0, s.Count("C2STradeReady"));
 		s.Server("S2CTradeReady [" + c_Trader + "," + c_Me + ",0]");
 		Assert.True(s.Received("C2STradeReady"));
-		Assert.EndsWith(",0]", Args(s, "C2STradeReady"));
+		Assert.EndsWith(",0]", s.Args("C2STradeReady"));
 		Assert.Equal(TradeStageType.Type_None, Trade.m_TradeUserType);
 	}
 
@@ -143,7 +136,7 @@ public class TradeTests
 			s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
 			Assert.Equal(Ment(ment), SystemLine);
 		}
-		Assert.Equal(0, Count(s, "C2STradeItem"));
+		Assert.Equal(0, s.Count("C2STradeItem"));
 	}
 
 	[Fact]
@@ -153,7 +146,7 @@ public class TradeTests
 		s.Run("call OptionManager TradeModeButton");
 		s.Server("S2CTradeAccept [" + c_Trader + ",\"Trader\"," + c_Me + ",1]");
 		Assert.True(s.Received("C2STradeAccept"));
-		Assert.EndsWith(",0]", Args(s, "C2STradeAccept"));
+		Assert.EndsWith(",0]", s.Args("C2STradeAccept"));
 		Assert.NotEqual(PopupEnumList.TradeAccept, PlayerScene.Get<GamePopupManager>().m_IdentifyPopupFunc.m_CurrentPopup);
 
 		s.Run("call OptionManager TradeModeButton");
@@ -162,8 +155,8 @@ public class TradeTests
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		s.Server("S2CTradeStart [" + c_Trader + "," + c_Me + "]");
 		s.Server("S2CTradeAccept [" + c_Trader + ",\"Trader\"," + c_Me + ",1]");
-		Assert.True(s.Until(() => Count(s, "C2STradeAccept") == 3));
-		Assert.EndsWith(",0]", Args(s, "C2STradeAccept"));
+		Assert.True(s.Until(() => s.Count("C2STradeAccept") == 3));
+		Assert.EndsWith(",0]", s.Args("C2STradeAccept"));
 		Assert.True(Trade.gameObject.activeSelf);
 	}
 
@@ -173,7 +166,7 @@ public class TradeTests
 		GameSession s = Trading();
 		s.Run("click UI/Popup_Trade/Quit");
 		Assert.True(s.Received("C2STradeFail"));
-		Assert.StartsWith("[{\"Data1\":1,", Args(s, "C2STradeFail"));
+		Assert.StartsWith("[{\"Data1\":1,", s.Args("C2STradeFail"));
 		s.Server("S2CTradeFail [" + c_Me + "," + c_Trader + "]");
 		Assert.False(Trade.gameObject.activeSelf);
 	}

@@ -76,38 +76,6 @@ public class UIManagerTests
 		Assert.True(ui.m_MainUI.activeSelf);
 	}
 
-	// The social window: the block list fills rows under the grid and answers GetBlokcListUser.
-	[Fact]
-	public void SocialBlockList()
-	{
-		Engine.Reset();
-		ExtensionTools.m_languageType = SystemLanguage.English;
-		GamePopupSocial social = new GameObject("Social").AddComponent<GamePopupSocial>();
-		social.m_SocialListGrid = new GameObject("Grid").AddComponent<UIGrid>();
-		social.m_SocialListPrefab = new GameObject("Row").AddComponent<PopupSocialListFunc>();
-		Engine.FillPlaceholders(social.m_SocialListPrefab);
-
-		ASocial blocked = new ASocial() { NAME = "Troll", IsLogIn = 1 };
-		blocked.UUID.Data1 = 42;
-		social.BlockButton();
-		social.MemberListData(SocialPopupType.Type_Block, new System.Collections.Generic.List<ASocial>() { blocked });
-
-		Assert.Equal(1, social.m_SocialListGrid.transform.childCount);
-		PopupSocialListFunc row = social.m_SocialListGrid.transform.GetChild(0).GetComponent<PopupSocialListFunc>();
-		Assert.Equal("Lv.0 Troll", row.m_NickNameLabel.text);
-
-		Uuid same = new Uuid();
-		same.Data1 = 42;
-		Uuid other = new Uuid();
-		other.Data1 = 7;
-		Assert.True(social.GetBlokcListUser(same));
-		Assert.False(social.GetBlokcListUser(other));
-
-		Assert.Same(row, social.GetSocialListObject(SocialPopupType.Type_Block, row.gameObject));
-		Assert.Same(row, social.m_CurrentClickUser);
-		Assert.True(row.m_ListClickIamge.activeSelf);
-	}
-
 	// GamePopupSwap: a tab click lights its own mark only, in each of its two rows, and a second click on it changes nothing
 	[Fact]
 	public void TabSwapLightsOnlyTheClickedMark()

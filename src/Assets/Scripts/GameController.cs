@@ -22,41 +22,9 @@ public class GameController : MonoBehaviour
 
 	void Start()
 	{
-		SetManagers();
+		m_EffectManager = GetComponent<EffectManager>();
+		m_IAPManager = GetComponent<IAPManager>();
 		StartCoroutine(GameStart());
-	}
-
-	// 같은 게임오브젝트의 컴포넌트
-	private void SetManagers()
-	{
-		m_NetworkManager = TakeComponent(m_NetworkManager);
-		m_UIManager = TakeComponent(m_UIManager);
-		m_CharacterManager = TakeComponent(m_CharacterManager);
-		m_TalkManager = TakeComponent(m_TalkManager);
-		m_PopupManager = TakeComponent(m_PopupManager);
-		m_MapManager = TakeComponent(m_MapManager);
-		m_OptionManager = TakeComponent(m_OptionManager);
-		m_ChatingManager = TakeComponent(m_ChatingManager);
-		m_FontManager = TakeComponent(m_FontManager);
-		m_SoundManager = TakeComponent(m_SoundManager);
-		m_PartyManager = TakeComponent(m_PartyManager);
-		m_EffectManager = TakeComponent(m_EffectManager);
-		m_IAPManager = TakeComponent(m_IAPManager);
-
-		if (m_GamePopupSubjugation == null)
-		{
-			m_GamePopupSubjugation = FindObjectOfType<GamePopupSubjugation>();
-		}
-	}
-
-	private T TakeComponent<T>(T _current) where T : Component
-	{
-		T component = GetComponent<T>();
-		if (component != null)
-		{
-			return component;
-		}
-		return _current;
 	}
 
 	private IEnumerator GameStart()

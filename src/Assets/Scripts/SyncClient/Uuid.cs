@@ -8,10 +8,6 @@ namespace SyncClient
 		public ushort Data3;
 		public byte[] Data4 = new byte[8];
 
-		public Uuid()
-		{
-		}
-
 		public static bool operator ==(Uuid _a, Uuid _b)
 		{
 			if (ReferenceEquals(_a, null) || ReferenceEquals(_b, null))

@@ -7,10 +7,6 @@ using SyncClient;
 public class GamePopupSocial : MonoBehaviour
 {
 	public NetworkManager m_NetworkManager;
-	public CharacterManager m_CharacterManager;
-
-	CSVGameData m_GameData;
-	GameTextData m_TextData;
 
 	public SocialPopupType m_CurrentSocialPopupType = SocialPopupType.Type_Friend;
 
@@ -78,9 +74,6 @@ public class GamePopupSocial : MonoBehaviour
 		if (_gameData == null)
 			return false;
 
-		m_GameData = _gameData;
-		m_TextData = _textData;
-
 		if (m_ListUserInfoFunc != null)
 			m_ListUserInfoFunc.SetDBTEXTData(_gameData, _textData);
 
@@ -96,11 +89,6 @@ public class GamePopupSocial : MonoBehaviour
 	public void GuildButton()
 	{
 		SetSocialTab(SocialPopupType.Type_Guild);
-	}
-
-	public void LoverButton()
-	{
-		SetSocialTab(SocialPopupType.Type_Lover);
 	}
 
 	public void BlockButton()
@@ -139,15 +127,8 @@ public class GamePopupSocial : MonoBehaviour
 			}
 		}
 
-		switch (_type)
-		{
-		case SocialPopupType.Type_Guild:
+		if (_type == SocialPopupType.Type_Guild)
 			SetGuildPanel();
-			break;
-		case SocialPopupType.Type_Lover:
-			SetFamilyPanel();
-			break;
-		}
 
 		SetListObjects();
 	}
@@ -158,7 +139,6 @@ public class GamePopupSocial : MonoBehaviour
 		{
 		case SocialPopupType.Type_Friend:	return ExtensionTools.MyLanguageString("&1친구&&2Friend&");
 		case SocialPopupType.Type_Guild:	return ExtensionTools.MyLanguageString("&1길드&&2Guild&");
-		case SocialPopupType.Type_Lover:	return ExtensionTools.MyLanguageString("&1연인&&2Lover&");
 		case SocialPopupType.Type_Block:	return ExtensionTools.MyLanguageString("&1차단&&2Block&");
 		}
 		return string.Empty;

@@ -8,13 +8,6 @@ using UnityEngine;
 // 통신 매니저 : 서버에서 받은 메시지 (L2C, S2C) 를 처리할 곳으로 보낸다
 public partial class NetworkManager
 {
-	private Vector3 GetVector3(JVector3 _vector)
-	{
-		if (_vector == null)
-			return Vector3.zero;
-		return new Vector3(_vector.X.GetFloat(), _vector.Y.GetFloat(), _vector.Z.GetFloat());
-	}
-
 	// 받은 유저의 클라이언트 (내 캐릭터 포함)
 	private AClient GetClient(Uuid _userID)
 	{
@@ -107,9 +100,9 @@ public partial class NetworkManager
 		m_MyClient = m_CharManager != null ? m_CharManager.m_MyClient : new AClient();
 		m_MyClient.m_UserCon = _userCon;
 		m_MyClient.m_Out = false;
-		m_MyClient.m_Position = GetVector3(_userRect.GetVector3());
-		m_MyClient.m_Direction = GetVector3(_userRot);
-		m_MyClient.SetTargetScale(GetVector3(_userSca));
+		m_MyClient.m_Position = _userRect.GetVector3().GetUVector3();
+		m_MyClient.m_Direction = _userRot.GetUVector3();
+		m_MyClient.SetTargetScale(_userSca.GetUVector3());
 		m_MyClient.m_StandardSpeed = _userCon.RUNSPEED.GetFloat();
 		SetSpellAnimation(m_MyClient);
 
@@ -145,9 +138,9 @@ public partial class NetworkManager
 		{
 			client.m_NPCIdx = (int)_userCon.UUID.Data1;
 		}
-		client.m_Position = GetVector3(_userRect.GetVector3());
-		client.m_Direction = GetVector3(_userRot);
-		client.SetTargetScale(GetVector3(_userSca));
+		client.m_Position = _userRect.GetVector3().GetUVector3();
+		client.m_Direction = _userRot.GetUVector3();
+		client.SetTargetScale(_userSca.GetUVector3());
 		client.m_StandardSpeed = _userCon.RUNSPEED.GetFloat();
 		SetSpellAnimation(client);
 	}
@@ -176,7 +169,7 @@ public partial class NetworkManager
 				if (m_CharManager != null)
 					m_CharManager.SwitchingSpeed(client, (MoveStatus)userMoveStatus);
 				client.m_UserCon.MOVESTATUS = userMoveStatus;
-				client.SetTransform(userMoveStatus, GetVector3(userPos), GetVector3(userRot));
+				client.SetTransform(userMoveStatus, userPos.GetUVector3(), userRot.GetUVector3());
 			}
 			return true;
 		};
@@ -222,7 +215,7 @@ public partial class NetworkManager
 		{
 			AClient client = GetClient(userID);
 			if (client != null)
-				client.ForceMove(GetVector3(forcePos));
+				client.ForceMove(forcePos.GetUVector3());
 			return true;
 		};
 
@@ -340,7 +333,7 @@ public partial class NetworkManager
 		{
 			AClient client = GetClient(userID);
 			if (client != null)
-				client.SetTargetScale(GetVector3(scale));
+				client.SetTargetScale(scale.GetUVector3());
 			return true;
 		};
 
@@ -366,7 +359,7 @@ public partial class NetworkManager
 		{
 			AClient client = GetClient(userID);
 			if (client != null)
-				client.ForceMove(GetVector3(userPos), GetVector3(userRot), true);
+				client.ForceMove(userPos.GetUVector3(), userRot.GetUVector3(), true);
 			return true;
 		};
 
@@ -475,7 +468,7 @@ public partial class NetworkManager
 		if (client == null)
 			return;
 		client.m_UserCon = _userCon;
-		client.ForceMove(GetVector3(_userPos), GetVector3(_userRot), true);
+		client.ForceMove(_userPos.GetUVector3(), _userRot.GetUVector3(), true);
 		client.SetStatusUpdate(_userCon);
 
 		// 내 캐릭터가 살아났다 : 부활 팝업을 닫고 조작을 돌려준다
@@ -537,7 +530,7 @@ public partial class NetworkManager
 			if (client == m_MyClient && skillIdx == (int)SkillIndex.Fishing && m_PopupManager != null)
 				m_PopupManager.SetFishingState(FishingState.FISHING_Fishing);
 			if (m_Effectmanager != null)
-				m_Effectmanager.SkillUseEffect(skillIdx, client, target, GetVector3(userPos), GetVector3(usePos));
+				m_Effectmanager.SkillUseEffect(skillIdx, client, target, userPos.GetUVector3(), usePos.GetUVector3());
 			return true;
 		};
 
@@ -631,7 +624,7 @@ public partial class NetworkManager
 			if (client == null)
 				return true;
 			client.m_UserCon = dieCon;
-			client.ForceMove(GetVector3(userPos), GetVector3(userRot), true);
+			client.ForceMove(userPos.GetUVector3(), userRot.GetUVector3(), true);
 			client.SetStatusUpdate(dieCon);
 
 			if (client == m_MyClient)

@@ -90,7 +90,6 @@ public partial class NetworkManager : MonoBehaviour
 	void Awake()
 	{
 		m_GameData = new CSVGameData();
-		m_GameData.m_CSVServerIP = m_CSVServerURL;
 	}
 
 	// 매니저 연결 (GameController 에서 호출)
@@ -109,12 +108,6 @@ public partial class NetworkManager : MonoBehaviour
 		m_IAPManager = GetComponent<IAPManager>();
 		m_SectionEventManager = GetComponent<SectionEventManager>();
 		m_TutorialManager = GetComponent<TutorialManager>();
-
-		if (m_GameData == null)
-		{
-			m_GameData = new CSVGameData();
-		}
-		m_GameData.m_CSVServerIP = m_CSVServerURL;
 
 		SetAttachProxy();
 		SetLoginPacketWorkFunc();
@@ -573,14 +566,6 @@ public partial class NetworkManager : MonoBehaviour
 		}
 
 		ClearPlayData();
-	}
-
-	void OnApplicationQuit()
-	{
-		m_GameConnecting = false;
-		m_LoginConnecting = false;
-		m_GameClient.Disconnect();
-		m_LoginClient.Disconnect();
 	}
 
 	private void SystemMent(string _ment)

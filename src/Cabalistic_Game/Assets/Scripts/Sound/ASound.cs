@@ -11,8 +11,4 @@ public class ASound
 	public bool m_End = false;
 
 	public ASound m_Chain;		// 끝나면 이어서 재생
-
-	public ASound()
-	{
-	}
 }
