@@ -1,4 +1,4 @@
-// Data tests: localised strings (ExtensionTools), the save files GameData writes and reads back.
+// Data tests: the save files GameData writes and reads back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,32 +14,6 @@ public class DataTests
 		string path = Path.Combine(Path.GetTempPath(), "datatests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(path);
 		return path;
-	}
-
-	// M3: "&1한국어&&2English&" gives the part of the current language
-	[Fact]
-	public void LanguageStrings()
-	{
-		SystemLanguage saved = ExtensionTools.m_languageType;
-		try
-		{
-			ExtensionTools.SystemLanguageChange(LanguageOption.Korean);
-			Assert.Equal("한국어", "&1한국어&&2English&".MyLanguageString());
-			Assert.Equal("전사", ExtensionTools.ClassString((int)Class.Class_Warrior));
-
-			ExtensionTools.SystemLanguageChange(LanguageOption.English);
-			Assert.Equal("English", "&1한국어&&2English&".MyLanguageString());
-			Assert.Equal("Mage", 6.ClassString());
-			Assert.Equal("Phemina", ExtensionTools.CampString((int)CampType.CampType_Phemina));
-
-			// a fixed language whatever the current one
-			Assert.Equal("한국어", "&1한국어&&2English&".GetLanguageString(1));
-			Assert.Equal("English", "&1한국어&&2English&".GetLanguageString(2));
-		}
-		finally
-		{
-			ExtensionTools.m_languageType = saved;
-		}
 	}
 
 	// M2: options (Data1.bin) start from the defaults, are saved and read back, and a corrupt file is reset

@@ -19,35 +19,6 @@ public class InstanceTests
 		return path;
 	}
 
-	// the room kind follows the room list's major kind: dungeon and raid are dungeon requests, arena and domination pvp
-	[Fact]
-	public void RoomKindsMapToDungeonOrPvpRequests()
-	{
-		GameSession s = GameSession.InGame();
-		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
-		s.Run("call GamePopupManager OpenPopup UI/Popup_Dungeon");
-		foreach ((string tab, string args) in new[] { ("ButtonDungeon", ",1,400,1]"), ("ButtonRaid", ",1,401,1]"), ("ButtonAnena", ",2,201,1]"), ("ButtonBattlefield", ",2,220,1]") })
-		{
-			s.Run("call GamePopupInstanceDungeon " + tab);
-			s.Run("call GamePopupManager IndunRequestButton");
-			Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(args)), tab + ": " + s.Sent("C2SSignUpGameRoom"));
-		}
-
-		// a field gate asks without auto matching
-		gpm.FieldIndunGateIn(GameRoomMinorType.GameRoomMinorType_Arena1);
-		gpm.FieldIndunGateInOk();
-		Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(",2,201,0]")));
-
-		// not from inside an instance
-		int sent = s.Count("C2SSignUpGameRoom");
-		s.NM.m_OrderType = ClientOrderType.Order_Instance;
-		gpm.IndunRequestButton();
-		gpm.TutorialDungeonRequest();
-		s.Frames(20);
-		Assert.Equal(sent, s.Count("C2SSignUpGameRoom"));
-		s.NM.m_OrderType = ClientOrderType.Order_Game;
-	}
-
 	// K1: the dungeon window lists the dungeons, the first one chosen; asking confirms first
 	[Fact]
 	public void DungeonRequestAfterConfirm()

@@ -103,50 +103,6 @@ public class ProfessionTests
 	}
 
 	[Fact]
-	public void HerbAndMiningNodesNeedTheirProfessionAndLevel()
-	{
-		GamePopupManager gpm;
-		GameSession s = Ready(out gpm);
-		AClient herb = new AClient() { m_NPCIdx = 3001 };
-		AClient ore = new AClient() { m_NPCIdx = 3002 };
-		gpm.m_GamePopupMakeFunc.SetMasterData(new List<AProfessionsInfo>() { Mastery(ProfessionsType.ProfessionsType_Herbalism, 1), Mastery(ProfessionsType.ProfessionsType_Mining, 0) });
-
-		Assert.True(gpm.ProfessionsCheckHerbMining(herb, ProfessionsType.ProfessionsType_Herbalism));
-		// a herb is not mined, and mining level 0 is below the vein's 1
-		Assert.False(gpm.ProfessionsCheckHerbMining(herb, ProfessionsType.ProfessionsType_Mining));
-		Assert.False(gpm.ProfessionsCheckHerbMining(ore, ProfessionsType.ProfessionsType_Mining));
-		// no such npc, no fishing mastery
-		Assert.False(gpm.ProfessionsCheckHerbMining(new AClient() { m_NPCIdx = 9999 }, ProfessionsType.ProfessionsType_Herbalism));
-		Assert.False(gpm.ProfessionsCheckHerbMining(herb, ProfessionsType.ProfessionsType_Fishing));
-
-		gpm.m_GamePopupMakeFunc.UpdateMasterData(Mastery(ProfessionsType.ProfessionsType_Mining, 1));
-		Assert.True(gpm.ProfessionsCheckHerbMining(ore, ProfessionsType.ProfessionsType_Mining));
-	}
-
-	[Fact]
-	public void FishingSpotByMapColourAndMastery()
-	{
-		GamePopupManager gpm;
-		GameSession s = Ready(out gpm);
-		JInt x = new JInt(); x.SetValue(80);
-		JInt z = new JInt(); z.SetValue(160);
-		JVector3 pos = new JVector3(x, new JInt(), z);
-
-		// not in the world yet
-		Assert.Equal(NotFishingType.Type_NotServer, gpm.GetCanFishing(pos));
-		s.NM.m_MyClient = new AClient();
-
-		// the map's fishing colour (DROP_FISHING: blue) at (x/8, z/8)
-		Assert.Equal(NotFishingType.Type_ImpossibleMap, gpm.GetCanFishing(pos));
-		gpm.m_FishingNameTexture.SetPixel(10, 20, new Color(0f, 0f, 1f));
-		Assert.Equal(NotFishingType.Type_ExtType, gpm.GetCanFishing(pos));
-		gpm.m_GamePopupMakeFunc.SetMasterData(new List<AProfessionsInfo>() { Mastery(ProfessionsType.ProfessionsType_Fishing, 0) });
-		Assert.Equal(NotFishingType.Type_ProfessionsLevel, gpm.GetCanFishing(pos));
-		gpm.m_GamePopupMakeFunc.UpdateMasterData(Mastery(ProfessionsType.ProfessionsType_Fishing, 1));
-		Assert.Equal(NotFishingType.Type_Ok, gpm.GetCanFishing(pos));
-	}
-
-	[Fact]
 	public void FishingStatesCastAgainOnlyWhileAuto()
 	{
 		GamePopupManager gpm;

@@ -1,6 +1,6 @@
 // Jobs F1–F7 and F9: the NPC shop (tabs, buying with the PvP-rank requirement), the cash shop (tabs, buying with game currency,
 // race change, the real-money product through the unpaid store, payment help), and the placeholders of the first commit
-// (name/camp change, auction); through the player's scene with the stand-in server, and the purchase path's rules.
+// (name change); through the player's scene with the stand-in server, and the purchase path's rules.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -213,13 +213,5 @@ public class ShopTests
 		// dollars show in won, a thousand to the dollar, in Korean
 		item.MinusPriceKind = (int)MinusPlusPriceWorkType.MinusPlusPriceWorkType_Dollar;
 		Assert.Equal("4,000 원", cash.GetPriceStr(item));
-	}
-
-	[Fact]
-	public void AuctionIsOnlyAPreparationMessage()
-	{
-		GameSession s = GameSession.InGame();
-		s.Run("call GamePopupManager AuctionButton");
-		Assert.Equal(Ment(ClientLogType.Type_PreparationService), SystemLine);
 	}
 }

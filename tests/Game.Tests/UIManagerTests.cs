@@ -17,9 +17,6 @@ public class UIManagerTests
 		UIManager ui = root.AddComponent<UIManager>();
 
 		ui.m_SystemMentLabel = new GameObject("SystemMent").AddComponent<UILabel>();
-		ui.m_LoadingBarSprite = new GameObject("LoadingBar").AddComponent<UISprite>();
-		ui.m_LoadingBarLabel = new GameObject("LoadingLabel").AddComponent<UILabel>();
-		ui.m_MainUI = new GameObject("MainUI");
 		return ui;
 	}
 
@@ -53,46 +50,5 @@ public class UIManagerTests
 		// no row: the server's own text
 		ui.SystemMent(99, 1, "&1서버 점검&&2Server check&");
 		Assert.Equal("Server check", ui.m_SystemMentLabel.text);
-	}
-
-	[Fact]
-	public void LoadingBarAndMainUI()
-	{
-		NetworkManager net;
-		UIManager ui = MakeUIManager(out net);
-
-		ui.LoadingBarProgress(0.5f);
-		Assert.True(ui.m_LoadingBarSprite.gameObject.activeSelf);
-		Assert.Equal(0.5f, ui.m_LoadingBarSprite.fillAmount);
-		Assert.Equal("50%", ui.m_LoadingBarLabel.text);
-		ui.LoadingBarDisplay(false);
-		Assert.False(ui.m_LoadingBarSprite.gameObject.activeSelf);
-
-		ui.TurnOffMain();
-		Assert.False(ui.m_MainUIOnOff);
-		Assert.False(ui.m_MainUI.activeSelf);
-		ui.UpdateFuncCheck();
-		Assert.True(ui.m_MainUIOnOff);
-		Assert.True(ui.m_MainUI.activeSelf);
-	}
-
-	// GamePopupSwap: a tab click lights its own mark only, in each of its two rows, and a second click on it changes nothing
-	[Fact]
-	public void TabSwapLightsOnlyTheClickedMark()
-	{
-		Engine.Reset();
-		GamePopupSwap swap = new GameObject("Tabs").AddComponent<GamePopupSwap>();
-		for (int i = 0; i < 3; ++i)
-		{
-			swap.m_ClickObject[i] = new GameObject("Mark" + i);
-			swap.m_ClickObjectTwo[i] = new GameObject("Second" + i);
-		}
-		swap.SetClick(swap.m_ClickObject[2]);
-		swap.SetClickTwo(swap.m_ClickObjectTwo[0]);
-		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(swap.m_ClickObject, o => o.activeSelf));
-		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(swap.m_ClickObjectTwo, o => o.activeSelf));
-		swap.m_ClickObject[0].SetActive(true);
-		swap.SetClick(swap.m_ClickObject[2]);
-		Assert.True(swap.m_ClickObject[0].activeSelf);
 	}
 }

@@ -220,24 +220,6 @@ public partial class NetworkManager : MonoBehaviour
 		{
 			m_LoginConnecting = false;
 		};
-		m_LoginClient.P2PMemberJoinHandler = delegate
-		{
-		};
-		m_LoginClient.P2PMemberLeaveHandler = delegate
-		{
-		};
-		m_LoginClient.ErrorHandler = delegate
-		{
-		};
-		m_LoginClient.ServerOfflineHandler = delegate
-		{
-		};
-		m_LoginClient.ServerOnlineHandler = delegate
-		{
-		};
-		m_LoginClient.ExceptionHandler = delegate
-		{
-		};
 	}
 
 	// 로그인 계정 : 저장된 구글 계정, 없으면 로그인 서비스(설정)에서 받는다
@@ -328,24 +310,6 @@ public partial class NetworkManager : MonoBehaviour
 					m_PopupManager.LeaveServerHandler();
 				}
 			}
-		};
-		m_GameClient.P2PMemberJoinHandler = delegate
-		{
-		};
-		m_GameClient.P2PMemberLeaveHandler = delegate
-		{
-		};
-		m_GameClient.ErrorHandler = delegate
-		{
-		};
-		m_GameClient.ServerOfflineHandler = delegate
-		{
-		};
-		m_GameClient.ServerOnlineHandler = delegate
-		{
-		};
-		m_GameClient.ExceptionHandler = delegate
-		{
 		};
 	}
 

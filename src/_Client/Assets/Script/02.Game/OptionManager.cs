@@ -673,7 +673,7 @@ public class OptionManager : MonoBehaviour
   private void SetCameraSwitch3D(CameraFixFree _camera)
   {
     m_CameraSight = _camera;
-    DataFileUpdate(DataGather.CameraFixFree, (byte)_camera);
+    DataFileUpdate(DataGather.CameraSight, (byte)_camera);
     CameraFixFreeTextUpdate();
   }
 

@@ -1,6 +1,8 @@
+// Stand-in for the NGUI joystick script (NGUI_Joystick) the game's movement reads: pressed and dragged, it makes a move axis
+// relative to the camera. Keys (WASD, arrows) stand in for dragging it, since a drag is not a typed line.
+// It names the game's UIBackground, so the game's project compiles it (src/Game.csproj), not Stubs.csproj.
 using UnityEngine;
 
-// 화면 조이스틱 : 누르고 끈 만큼 (PC 에서는 방향키/WASD) 카메라 기준 이동 축을 만든다.
 public class NGUI_Joystick : MonoBehaviour
 {
 	public UIBackground m_UIBackground;		// 배경 (카메라 회전, 캐릭터 매니저가 가져감)
