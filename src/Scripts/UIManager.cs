@@ -776,7 +776,8 @@ public class UIManager : MonoBehaviour
 		if (_client == null || _client.m_UserCon == null || gameData == null)
 			return;
 
-		List<ASpellSlot> spells = _client.m_UserCon.STANCE == (int)StanceType.StanceType_Second ? _client.m_SkillList2 : _client.m_SkillList1;
+		// 스킬 키가 쓰는 자세의 목록 (1~4)
+		List<ASpellSlot> spells = m_NetworkManager.GetStanceSkillList(_client);
 		if (spells == null)
 			return;
 

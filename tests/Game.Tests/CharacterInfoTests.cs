@@ -70,6 +70,7 @@ public class CharacterInfoTests
 		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 1, book));
 		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
 		Assert.Contains("m_NameLabel \"말\"", s.Show("UI/IllustratedBook"));
+		Assert.Contains("m_ItemTypeLabel \"탈것   티어 1\"", s.Show("UI/IllustratedBook"));
 		int asked = s.Count("C2SIllustratedBook");
 		Assert.Equal("[1,1]", InventoryTests.Sent(s, "C2SUseIllustratedBookPage", "call GamePopupManager IllustratedBookUseButton"));
 		Assert.True(s.Until(() => s.Count("C2SIllustratedBook") > asked), "the list is not asked again");
@@ -94,16 +95,40 @@ public class CharacterInfoTests
 		Assert.DoesNotContain("< C2SUseIllustratedBookPage", s.Output);
 	}
 
+	// before the character window or the equipment came: entering the world gave the status popup the character
 	[Fact]
 	public void InspectingYourselfShowsYourStatusAndEquipment()
 	{
-		GameSession s = InventoryTests.Equipped(out AItem sword);
+		GameSession s = InventoryTests.InWorld();
 		s.Run("call GamePopupManager OpenPopup UI/PopupTargetStatus");
 		s.Run("call GamePopupManager MyClientInfoButton");
+		Assert.Contains("m_CenterStateName \"Tester\"", s.Show("UI/PopupTargetStatus"));
+		AItem sword = InventoryTests.Equip(1, 2);
+		sword.AgingStep = 3;
+		sword.StoragePos = (int)EquipSlotType.EquipSlotType_RightHand;
+		s.Server("S2CItemList " + GameSession.Json(InventoryTests.Me(s), 2, new List<AItem> { sword }));
+		s.Run("call GamePopupManager MyClientInfoButton");
 		string shown = s.Show("UI/PopupTargetStatus");
-		Assert.Contains("m_CenterStateName \"Tester\"", shown);
 		Assert.Contains("m_LeftStateName \"1레벨 전사\"", shown);
 		Assert.Contains("m_AgingStepLabel \"+3\"", shown);
+	}
+
+	// the target's info from the server replaces what S2CClientIn brought
+	[Fact]
+	public void InspectingATargetShowsTheUserTheServerSends()
+	{
+		GameSession s = InventoryTests.InWorld();
+		string user = "{\"UUID\":" + GameSession.Id(7) + ",\"NAME\":\"Other\",\"PILOT\":1,\"ACLASS\":1,\"STANCE\":1,\"MODELIDX\":11,\"RACE\":1,\"GENDER\":2,";
+		s.Server("S2CClientIn [" + user + "\"LEVEL\":7,\"HEALTH\":{\"AbsoluteValue\":50,\"AbsoluteMax\":60}},{\"X\":101,\"Y\":175,\"Z\":100},{},{\"X\":1,\"Y\":1,\"Z\":1}]");
+		s.Server("S2CForceTargetStart [" + GameSession.Json(InventoryTests.Me(s)).Trim('[', ']') + "," + GameSession.Id(7) + "]");
+		s.Run("call GamePopupManager OpenPopup UI/PopupTargetStatus");
+		s.Run("call GamePopupManager TargetClientInfoButton");
+		Assert.True(s.Received("C2SUserInfo"));
+		Assert.Contains("< C2SUserInfo [" + GameSession.Id(7) + "]", s.Output);
+		s.Server("S2CUserInfo [" + user + "\"LEVEL\":9,\"HEALTH\":{\"AbsoluteValue\":80,\"AbsoluteMax\":90}},[]]");
+		string shown = s.Show("UI/PopupTargetStatus");
+		Assert.Contains("m_LeftStateName \"9레벨 전사\"", shown);
+		Assert.Contains("m_StateTopLabel[1] \"80/90\"", shown);
 	}
 
 	[Fact]

@@ -48,7 +48,8 @@ public class CombatTests
 		Assert.False(cm.m_AutoRun);
 	}
 
-	// B7, B8: an emote goes to the server; notes of the instrument (octave, note) go to the server
+	// B7, B8: an emote goes to the server; notes of the instrument (octave, note) go to the server, the server's note plays
+	// its sound (INSTRUMENT_SOUND) on the sender
 	[Fact]
 	public void EmotesAndPlaysAnInstrument()
 	{
@@ -61,6 +62,8 @@ public class CombatTests
 		Assert.True(s.Received("C2SMusicality"));
 		Assert.Contains("< C2SMusicality [" + Me + ",1,1,5,true]", s.Output);
 		Assert.Contains("< C2SMusicality [" + Me + ",1,2,1,true]", s.Output);
+		s.Server("S2CMusicality [" + Me + ",1,1,5,true]");
+		Assert.Equal("Piano_G", s.NM.m_MyClient.m_CharPart.m_InstrumentRoot.GetComponent<AudioSource>().clip.name);
 	}
 
 	// a monster (or another player with _pilot 1) of id _id at _x, _z
@@ -302,6 +305,11 @@ public class CombatTests
 		Assert.Contains(",121,", s.Output);
 		s.Run("call CharacterManager ChangeStanceFirst");
 		Assert.Contains("< C2SChangeStance [" + Me + ",1]", s.Output);
+
+		// C1: the buttons show the list the keys use, the third stance's too (redrawn as fishing ends)
+		s.Server("S2CSkillList [" + Me + ",0,[{\"SpellIdx\":111}],[],[{\"SpellIdx\":1}],[],3]");
+		s.Run("call GamePopupManager SetFishingEnd");
+		Assert.Equal("Skill_112", PlayerScene.Get<UIManager>().m_MainButton.m_ItemSprite.spriteName);
 	}
 
 	static string Fight(int _attacker, int _defender, int _hp, AttackType _attack, DefenceType _defence, int _damage)

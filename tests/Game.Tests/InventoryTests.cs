@@ -198,6 +198,7 @@ public class InventoryTests
 			AItem item = Equip(1, quality);
 			item.AgingStep = aging;
 			item.MinorKind = minor;
+			item.BaseOption = new AItemOption { Type = (int)TOType.TOType_AddDMG, Value = new JInt(12, false) };
 			item.StoragePos = pos++;
 			list.Add(item);
 		}
@@ -323,6 +324,9 @@ public class InventoryTests
 		Assert.Contains("m_ItemNameLabel \"견습 한손검 +5\"", shown);
 		Assert.Contains("m_TierLabel \"T1\"", shown);
 		Assert.Contains("m_UseButton \"착용\"", shown);
+		// the option's Korean name, the cost against the player's money (USERGOLD)
+		Assert.Contains("m_ItemBaseOptionLabel \"공격력 12.0\"", shown);
+		Assert.Contains("m_UpgradeMoneyLabel \"1,600 / 1,000\"", shown);
 	}
 
 	[Fact]

@@ -191,6 +191,11 @@ public class SocialTests
 		Assert.Equal("Friend1", s.NM.m_MyClient.m_Target.m_UserCon.NAME);
 		s.Run("click UI/PartyTabs/Damage");
 		Assert.False(party.m_PartyOutButton.activeSelf);
+		// in battle, the member's hits add up in their damage row
+		s.Server("S2CBattleStance [" + Me + ",1]");
+		foreach (int damage in new[] { 40, 10 })
+			s.Server("S2CBattle [{\"UUID\":" + Id(7) + "},{\"UUID\":" + Me + "},1,111,{\"TrueDamage\":" + damage + "}]");
+		Assert.Contains("50", InventoryTests.Labels(s.Show("GameController/m_PartyListPanel"), "m_PartyHPLabel"));
 		s.Run("click UI/PartyTabs/Party");
 		Assert.True(party.m_PartyOutButton.activeSelf);
 

@@ -116,7 +116,7 @@ public class TutorialTests
 		Assert.True(library.gameObject.activeSelf);
 		Assert.Equal(LibraryTopType.Type_Chronicle, library.m_CurrentTopButtonType);
 		Assert.Equal(5, library.m_LibraryList.Count);
-		Assert.Equal("Age1", library.m_MainTextLabel.text);
+		Assert.Equal("제1시대", library.m_MainTextLabel.text);
 		Assert.Equal("연대기: 태초의 전쟁\n", library.m_TextLabel.text);
 		Assert.Equal(Color.white, library.m_TopButtonLabels[0].color);
 
@@ -131,7 +131,7 @@ public class TutorialTests
 		Assert.Equal("세력: 천상의 기사단\n", library.m_TextLabel.text);
 		s.Run("call GamePopupLibrary TopButtonClick UI/PopupLibrary/Top2");
 		Assert.Equal(9, library.m_LibraryList.Count);
-		Assert.Equal("Mentor", library.m_MainTextLabel.text);
+		Assert.Equal("멘토르", library.m_MainTextLabel.text);
 		Assert.Equal("영웅: 멘토르\n", library.m_TextLabel.text);
 		// an entry with no text
 		library.LibraryListClick(library.m_LibraryList[1].gameObject);

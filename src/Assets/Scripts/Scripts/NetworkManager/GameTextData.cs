@@ -68,12 +68,40 @@ public class GameTextData
 		"&1전체&&2All&", "&1일반&&2Normal&", "&1고급&&2Uncommon&", "&1희귀&&2Rare&", "&1영웅&&2Heroic&", "&1전설&&2Legendary&", "&1신화&&2Mythic&",
 	};
 
-	// 열거형 값 순서로 만드는 표
-	public string[] m_TOTypeOption;
+	// TOType 값 자리에 옵션 이름 (값이 뒤에 붙는다), 101 부터 회복
+	public string[] m_TOTypeOption = TOTypeText(new string[]
+	{
+		"", "&1공격력 &&2Damage &", "&1방어력 &&2Armor &", "&1방어 관통 &&2Armor Penetration &", "&1가속도 &&2Haste &", "&1이동속도 &&2Speed &",
+		"&1막기 &&2Parry &", "&1방패 막기 &&2Block &", "&1회피 &&2Dodge &", "&1명중 &&2Accuracy &", "&1치명타 &&2Critical &",
+		"&1치명타 피해 &&2Critical Damage &", "&1저항력 &&2Resistance &", "&1재사용 대기시간 감소 &&2Cooldown Reduction &",
+		"&1인내력 &&2PvP Resilience &", "&1전투력 &&2PvP Power &", "&1경험치 &&2Exp &", "&1강인함 &&2Tenacity &", "&1골드 &&2Gold &",
+		"&1치명타 스탯 &&2Critical Stat &", "&1저항력 스탯 &&2Resistance Stat &", "&1명중 스탯 &&2Accuracy Stat &", "&1체질 &&2Constitution &",
+		"&1체력 &&2HP &", "&1마나 &&2MP &", "&1기력 &&2Energy &", "&1분노 &&2Rage &", "&1물약 회복 &&2Potion Recovery &",
+		"&1모든 피해 감소 &&2All Damage Reduction &", "&1공격력 강화 &&2Damage Up &", "&1방어력 강화 &&2Armor Up &", "&1가속도 강화 &&2Haste Up &",
+		"&1이동속도 강화 &&2Speed Up &", "&1체력 강화 &&2HP Up &", "&1보호막 피해 감소 &&2Shield Damage Reduction &",
+	}, new string[]
+	{
+		"&1체력 재생 &&2HP Regen &", "&1체력 회복 &&2HP Recovery &", "&1체력 회복률 &&2HP Recovery Rate &", "&1마나 회복 &&2MP Recovery &", "&1마나 회복률 &&2MP Recovery Rate &",
+	});
+
+	// ItemMinorType 값 자리에 DATA_ITEM_MINORKIND_NAME 의 이름 (표를 읽은 뒤 SetItemType)
 	public string[] m_ItemType;
-	public string[] m_LibraryChronicle;
-	public string[] m_LibraryHero;
-	public string[] m_LibraryPower;
+
+	// 도서관 목록 (ChronicleListType, PowerListType, HeroListType 순서)
+	public string[] m_LibraryChronicle = new string[]
+	{
+		"&1제1시대&&2First Age&", "&1제2시대&&2Second Age&", "&1제3시대&&2Third Age&", "&1제4시대&&2Fourth Age&", "&1제5시대&&2Fifth Age&",
+	};
+	public string[] m_LibraryPower = new string[]
+	{
+		"&1천상의 기사단&&2Heavenly Knights&", "&1왕실 근위대&&2Royal Guard&", "&1신성마법학회&&2Sacred Magic Society&",
+		"&1발렌스 1사단&&2Valence I Division&", "&1붉은 암살단&&2Red Assassins&", "&1어둠의 항해 의회&&2Dark Nautical Council&",
+	};
+	public string[] m_LibraryHero = new string[]
+	{
+		"&1멘토르&&2Mentor&", "&1시토르&&2Sitor&", "&1모피어&&2Mophier&", "&1파르&&2Parr&", "&1큐브린&&2Kubrin&",
+		"&1네프렌&&2Nefren&", "&1루아&&2Lua&", "&1라이프&&2Laif&", "&1로렐&&2Lorelie&",
+	};
 
 	public GameTextData()
 	{
@@ -83,43 +111,30 @@ public class GameTextData
 		{
 			m_ProfessionsLevel[i] = "&1" + i + "단계&&2Rank " + i + "&";
 		}
-
-		m_TOTypeOption = EnumText(typeof(TOType));
-		m_ItemType = EnumText(typeof(ItemMinorType));
-		m_LibraryChronicle = EnumText(typeof(ChronicleListType));
-		m_LibraryHero = EnumText(typeof(HeroListType));
-		m_LibraryPower = EnumText(typeof(PowerListType));
 	}
 
-	// 값 자리에 이름 (앞의 "종류_" 는 뺀다), 빈 자리는 빈 문자열
-	private static string[] EnumText(Type _enumType)
+	private static string[] TOTypeText(string[] _add, string[] _recovery)
 	{
-		Array values = Enum.GetValues(_enumType);
-		int length = 0;
-		foreach (object value in values)
+		string[] texts = new string[(int)TOType.TOType_HPRegen + _recovery.Length];
+		for (int i = 0; i < texts.Length; i++)
 		{
-			length = Math.Max(length, Convert.ToInt32(value) + 1);
-		}
-
-		string[] texts = new string[length];
-		for (int i = 0; i < length; i++)
-		{
-			texts[i] = string.Empty;
-		}
-
-		foreach (object value in values)
-		{
-			int idx = Convert.ToInt32(value);
-			if (idx < 0)
-				continue;
-
-			string name = Enum.GetName(_enumType, value);
-			int cut = name.IndexOf('_');
-			if (cut >= 0 && cut < name.Length - 1)
-				name = name.Substring(cut + 1);
-
-			texts[idx] = "&1" + name + "&&2" + name + "&";
+			texts[i] = i < _add.Length ? _add[i] : i >= (int)TOType.TOType_HPRegen ? _recovery[i - (int)TOType.TOType_HPRegen] : string.Empty;
 		}
 		return texts;
+	}
+
+	// 표를 읽은 뒤 : 아이템 종류 이름 (없는 종류는 빈 문자열)
+	public void SetItemType(CSVGameData _data)
+	{
+		m_ItemType = new string[(int)ItemMinorType.ItemMinorType_CashOpenSubjugation + 1];
+		for (int i = 0; i < m_ItemType.Length; i++)
+		{
+			m_ItemType[i] = string.Empty;
+		}
+		foreach (DB_DATA_ITEMMINORKIND_NAME row in _data.m_ItemMinorKindName.Values)
+		{
+			if (row.ItemMinorKind >= 0 && row.ItemMinorKind < m_ItemType.Length)
+				m_ItemType[row.ItemMinorKind] = row.Name;
+		}
 	}
 }

@@ -106,6 +106,14 @@ public partial class NetworkManager
 		m_MyClient.m_StandardSpeed = _userCon.RUNSPEED.GetFloat();
 		SetSpellAnimation(m_MyClient);
 
+		// 들어온 캐릭터의 돈, 루비, 류겐 (MyClientCoin 은 더한다 : 인던을 오가도 한 번만) 과 상태창
+		if (m_PopupManager != null)
+		{
+			m_PopupManager.m_MyMoneyCount = m_PopupManager.m_MyRubyCount = m_PopupManager.m_MyRyugenCount = 0;
+			m_PopupManager.MyClientCoin(_userCon);
+			m_PopupManager.MyStatusPopupUpdate(_userCon);
+		}
+
 		ScreenChange(null);
 
 		if (m_CharManager != null)
@@ -271,6 +279,19 @@ public partial class NetworkManager
 			AClient client = GetClient(userID);
 			if (client != null)
 				client.StatusUIOnOff(battleStance != 0);
+			// 내 전투 시작과 끝 : 파티 피해량, DPS 를 잰다
+			if (client != null && client == m_MyClient && m_PartyManager != null)
+				m_PartyManager.SetBattleStance(battleStance != 0);
+			return true;
+		};
+
+		// 악기 연주 : 보낸 캐릭터에서 그 음의 소리 (INSTRUMENT_SOUND : 악기 * 10000 + 옥타브 * 100 + 음)
+		m_S2CStub.S2CMusicality = (HostID remote, RmiContext rmiContext, Uuid userID, int instrumentType, int octave, int scale, bool onoff) =>
+		{
+			AClient client = GetClient(userID);
+			string sound;
+			if (client != null && onoff && m_GameData.m_InstrumentSoundName.TryGetValue(instrumentType * 10000 + octave * 100 + scale, out sound))
+				client.PlayMusic(sound);
 			return true;
 		};
 
@@ -578,6 +599,11 @@ public partial class NetworkManager
 			{
 				defender.m_UserCon.HEALTH = defenceCon.HEALTH;
 			}
+			// 파티원이 준 피해
+			if (m_PartyManager != null)
+			{
+				m_PartyManager.MyPartyMemberDamage(attackCon.UUID, fightRes.TrueDamage.GetFloat(), 0f);
+			}
 			if (m_Effectmanager != null && attacker != null && defender != null)
 			{
 				m_Effectmanager.SkillHitEffect(spellIdx, attacker, defender, fightRes, 1f);
@@ -757,10 +783,12 @@ public partial class NetworkManager
 
 		m_S2CStub.S2CUserInfo = (HostID remote, RmiContext rmiContext, AUserConstructor userCon, List<ACostumeItem> costumeList) =>
 		{
-			if (CheckMyClientByUuid(userCon.UUID))
+			// 내 캐릭터든 다른 유저든 그 클라이언트에 (타겟 창이 새 값을 그린다)
+			AClient client = GetClient(userCon.UUID);
+			if (client != null)
 			{
-				m_MyClient.m_UserCon = userCon;
-				m_MyClient.m_EquipsList = costumeList;
+				client.m_UserCon = userCon;
+				client.m_EquipsList = costumeList;
 			}
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CUserInfo(userCon, costumeList);

@@ -126,7 +126,7 @@ public partial class NetworkManager
 		SpellUse(_client, list[index].SpellIdx);
 	}
 
-	private List<ASpellSlot> GetStanceSkillList(AClient _client)
+	public List<ASpellSlot> GetStanceSkillList(AClient _client)
 	{
 		switch (_client.m_UserCon.STANCE)
 		{

@@ -171,6 +171,7 @@ public partial class NetworkManager : MonoBehaviour
 		yield return StartCoroutine(m_GameData.CSVNpcStatus());
 		yield return StartCoroutine(m_GameData.CSVOtherSmallFiles());
 		yield return StartCoroutine(m_GameData.CSVIllustratedBook());
+		m_TextData.SetItemType(m_GameData);
 
 		// 패치가 끝나면 진행 바를 내린다
 		if (m_UIManager != null)
