@@ -1,13 +1,17 @@
 // The player: does the Unity player's part. Builds the scene (PlayerScene), runs frames, and reads typed lines:
 //   click PATH                      a click on the object (OnClick on its components, its onClick delegates)
-//   call COMPONENT METHOD [ARGS]    a scene button's inspector binding: METHOD of the scene's COMPONENT, with its arguments
+//   call [PATH:]COMPONENT METHOD [ARGS]  a scene button's inspector binding: the public METHOD of the COMPONENT on the object
+//                                   at PATH (without PATH: the scene's first COMPONENT), with its arguments
 //   type PATH TEXT                  the UIInput at PATH takes TEXT and submits it
 //   key KEYCODE                     the key goes down and up
 //   wait N                          N frames
 //   show [PATH]                     the active objects under PATH with their label texts and sprite names
 //   quit
+// A PATH is "root/child/grandchild"; a segment NAME#N is the N-th child named NAME (from 1; NAME alone is the first),
+// as show writes the second and later of same-named children.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -90,27 +94,44 @@ public static class Player
 		return 0;
 	}
 
+	// the object at the path, inactive ones included; NAME#N the N-th child of that name
 	static GameObject Need(string _path)
 	{
-		GameObject go = Engine.Find(_path);
-		if (go == null)
-			throw new ArgumentException("no object " + _path);
-		return go;
+		IEnumerable<Transform> level = Engine.Roots.Select(r => r.transform);
+		Transform t = null;
+		foreach (string part in _path.Trim('/').Split('/'))
+		{
+			int hash = part.LastIndexOf('#');
+			int n = 1;
+			string name = hash > 0 && int.TryParse(part.Substring(hash + 1), out n) ? part.Substring(0, hash) : part;
+			t = level.Where(c => c != null && c.name == name).Skip(n - 1).FirstOrDefault();
+			if (t == null)
+				throw new ArgumentException("no object " + _path);
+			level = Enumerable.Range(0, t.childCount).Select(t.GetChild);
+		}
+		return t.gameObject;
 	}
 
-	// the component of that type name in the scene (the root's first), its method called with the converted arguments
+	// the component of that type name on the object at PATH in "PATH:COMPONENT", else the scene's first (the root's first);
+	// its public method called with the converted arguments
 	public static object Call(string _component, string _method, string[] _args)
 	{
+		int colon = _component.LastIndexOf(':');
 		Component target = null;
-		foreach (GameObject root in Engine.Roots)
+		if (colon > 0)
+			target = Need(_component.Substring(0, colon)).GetComponents<Component>().FirstOrDefault(c => c.GetType().Name == _component.Substring(colon + 1));
+		else
 		{
-			target = root.GetComponentsInChildren<Component>(true).FirstOrDefault(c => c != null && c.GetType().Name == _component);
-			if (target != null)
-				break;
+			foreach (GameObject root in Engine.Roots)
+			{
+				target = root.GetComponentsInChildren<Component>(true).FirstOrDefault(c => c != null && c.GetType().Name == _component);
+				if (target != null)
+					break;
+			}
 		}
 		if (target == null)
 			throw new ArgumentException("no component " + _component);
-		MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+		MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
 			.FirstOrDefault(x => x.Name == _method && x.GetParameters().Length == _args.Length);
 		if (m == null)
 			throw new ArgumentException("no method " + _component + "." + _method + " with " + _args.Length + " arguments");
@@ -149,11 +170,11 @@ public static class Player
 		return sb.ToString();
 	}
 
-	static bool Show(GameObject _go, int _depth, StringBuilder _sb)
+	static bool Show(GameObject _go, int _depth, StringBuilder _sb, int _n = 1)
 	{
 		if (!_go.activeSelf)
 			return false;
-		StringBuilder line = new StringBuilder(new string(' ', _depth * 2) + _go.name);
+		StringBuilder line = new StringBuilder(new string(' ', _depth * 2) + _go.name + (_n > 1 ? "#" + _n : ""));
 		bool shows = false;
 		UILabel label = _go.GetComponents<UILabel>().FirstOrDefault(); // no blank added to a placeholder
 		if (label != null && !string.IsNullOrEmpty(label.text))
@@ -175,7 +196,11 @@ public static class Player
 		}
 		StringBuilder children = new StringBuilder();
 		for (int i = 0; i < _go.transform.childCount; ++i)
-			shows |= Show(_go.transform.GetChild(i).gameObject, _depth + 1, children);
+		{
+			GameObject child = _go.transform.GetChild(i).gameObject;
+			int n = Enumerable.Range(0, i).Count(j => _go.transform.GetChild(j).name == child.name) + 1;
+			shows |= Show(child, _depth + 1, children, n);
+		}
 		if (shows || _depth == 0)
 			_sb.AppendLine(line.ToString()).Append(children);
 		return shows;

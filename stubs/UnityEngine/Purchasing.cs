@@ -143,7 +143,7 @@ namespace StandIn
 		internal Store(IStoreListener _listener) { m_Listener = _listener; }
 
 		// a test's own call: the next purchase succeeds with this receipt (Unity IAP's receipt JSON)
-		public static void PayNextPurchase(string _receipt) { s_PaidReceipts.Enqueue(_receipt); }
+		internal static void PayNextPurchase(string _receipt) { s_PaidReceipts.Enqueue(_receipt); }
 		public static void Reset() { s_PaidReceipts.Clear(); }
 
 		public ProductCollection products { get { return m_Products; } }

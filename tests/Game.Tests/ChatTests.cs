@@ -168,9 +168,7 @@ public class ChatTests
 	{
 		GameSession s = InChat();
 		s.Server("M2CChatMessage [1," + Other + ",\"Other\",\"hello\",[]]");
-		GameObject line = Chat.m_ChatObjectList[Chat.m_ChatObjectList.Count - 1].gameObject;
-		UICamera.Click(line); // the player's click on that line (the lines share one name)
-		s.Frames(3);
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)");
 		Assert.True(Chat.m_FullModeListClickPopup.activeSelf);
 		Assert.Equal("Other", Chat.m_FullModeListNickNameLabel.text);
 		Assert.Equal("Other", Chat.m_WhisperUIInput.value);
@@ -179,7 +177,7 @@ public class ChatTests
 		Assert.True(s.Received("C2SInsertFriendMember"));
 		Assert.Contains("\"Other\"]", s.Output);
 
-		UICamera.Click(line); // the player's click on that line (the lines share one name)
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)");
 		s.Run("click " + Full + "LineMenu/BlockButton");
 		Assert.True(s.Received("C2SInsertBlockMember"));
 
@@ -189,17 +187,15 @@ public class ChatTests
 
 		// a line with a linked item: the item's name in the line, its info opened from the menu
 		s.Server("M2CChatMessage [1," + Other + ",\"Other\",\"look &!link!&\",[{\"Index\":10001,\"Quality\":1,\"Count\":1}]]");
-		line = Chat.m_ChatObjectList[Chat.m_ChatObjectList.Count - 1].gameObject;
-		Assert.Contains("look [FFFFFF][ 체력 물약 ][-]", Chat.m_ChatObjectList[Chat.m_ChatObjectList.Count - 1].m_TextLabel.text);
-		UICamera.Click(line); // the player's click on that line (the lines share one name)
+		Assert.Contains("look [FFFFFF][ 체력 물약 ][-]", s.Show(Full + "Lines/List/m_FullModeTextObject(Clone)#2"));
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#2");
 		s.Run("click " + Full + "LineMenu/LinkItemButton");
 		Assert.True(PlayerScene.Get<GamePopupManager>().m_InventoryFunc.m_ItemInfoPopup.m_ThisObject.activeSelf);
 		Assert.Equal(ChattingModeType.Type_BaseMode, Chat.ChatModeType);
 
 		// the sender's location opens the map's waypoint window
 		s.Run("key Return");
-		line = Chat.m_ChatObjectList[Chat.m_ChatObjectList.Count - 1].gameObject;
-		UICamera.Click(line); // the player's click on that line (the lines share one name)
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#2");
 		s.Run("click " + Full + "LineMenu/LocationButton");
 		Assert.True(PlayerScene.Get<GamePopupWayPoint>().gameObject.activeSelf);
 	}

@@ -406,7 +406,7 @@ public class CombatTests
 
 	static AHealth Health(int _now) { return new AHealth { AbsoluteValue = new JInt(_now, false), AbsoluteMax = new JInt(100, false) }; }
 
-	// C9: the potion put on the potion slot (count shown); auto-potion, 30 % for a new character, then 70 %: a potion is used
+	// C9: the potion put on the potion slot from its item popup (count shown); auto-potion, 30 % for a new character, then 70 %: a potion is used
 	// below the threshold, none above it or when switched off
 	[Fact]
 	public void AutoPotionUsesThePotionSlotBelowItsThreshold()
@@ -415,9 +415,14 @@ public class CombatTests
 		Uuid me = s.NM.m_MyClient.m_UserCon.UUID;
 		UIManager uim = PlayerScene.Get<UIManager>();
 		OptionManager option = PlayerScene.Get<OptionManager>();
-		s.Server("S2CItemList " + Json(me, 1, new System.Collections.Generic.List<AItem> { new AItem { Index = 10001, ItemKind = 1, MajorKind = 2,
+		s.Server("S2CItemList " + Json(me, 1, new System.Collections.Generic.List<AItem> { new AItem { Index = 10002, ItemKind = 1, MajorKind = 2,
+			MinorKind = (int)ItemMinorType.ItemMinorType_APPotion, Count = 2, State = 1 }, new AItem { Index = 10001, ItemKind = 1, MajorKind = 2,
 			MinorKind = (int)ItemMinorType.ItemMinorType_Potion, Count = 3, StoragePos = 7, State = 1 } }));
-		s.Run("call OptionManager AutoPotionIndexSave 10001");
+		// the second potion of the bag, its item popup's auto-potion button
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Inventory");
+		s.Run("call GamePopupInventory InvenMenuTwo");
+		s.Run("click UI/Popup_Inventory/m_Grid/ItemSlot(Clone)#2");
+		s.Run("call UI/ItemInfo:GameItemPopup AutonPotionSaveButton");
 		Assert.Equal("3", uim.m_PotionCountLabel.text);
 		Assert.Equal(AutoPotion.Auto30, option.m_AutoPotion);
 

@@ -253,10 +253,10 @@ public class InstanceTests
 		Assert.Equal("토벌 소요시간 1시간 30분", rows[0].m_WorkTimeLabel.text);
 		Assert.Equal("잠김", rows[1].m_MainNameLabel.text);
 
-		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[0].m_MainButton);
+		s.Run("click UI/Popup_Subjugation/m_GridObject/SubjugationRow(Clone)/m_MainButton");
 		Assert.EndsWith(",0]", s.Sent("C2SSubjugationStart"));
 		// a locked one does nothing
-		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[1].m_MainButton);
+		s.Run("click UI/Popup_Subjugation/m_GridObject/SubjugationRow(Clone)#2/m_MainButton");
 
 		// started long ago: the reward is waiting, and the window asks for it on its own
 		s.Server("S2CSubjugationList [" + c_Me + ",[{\"MonsterIdx\":2001,\"MonsterLevel\":5,\"OnOff\":1,\"StartTime\":1,\"WorkTime\":5400},"

@@ -211,11 +211,14 @@ public class ProfessionTests
 		s.Server("S2CItemList [" + c_Me + ",1,[{\"Index\":50001,\"Count\":5,\"MajorKind\":3,\"State\":1,\"StoragePos\":4}]]");
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Making");
 		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab3");
-		GamePopupMakeInfo potion = Slot(gpm, 1);
-		Assert.Equal("2", potion.m_ItemCountLabel.text);
+		Assert.Contains("m_ItemCountLabel \"2\"", s.Show("UI/Popup_Making/m_ListItemPos/m_ListItem(Clone)"));
 		Assert.Equal(IsCanMakeType.Type_TotalScarcity, Slot(gpm, 3).m_isCanRecipeType);
 
-		gpm.RecipeButton(potion.gameObject);
+		// the second recipe (the energy potion) lacks flour; the first is made
+		s.Run("click UI/Popup_Making/m_ListItemPos/m_ListItem(Clone)#2");
+		s.Run("call GamePopupManager MakeMainButton");
+		Assert.True(s.Until(() => GameSession.SystemLine == GameSession.Ment(ClientLogType.Type_NotEnoughMaterial)), "second recipe made");
+		s.Run("click UI/Popup_Making/m_ListItemPos/m_ListItem(Clone)");
 		s.Run("call GamePopupManager MakeMainButton");
 		Assert.EndsWith(",3,1,4,-1,-1,-1]", s.Sent("C2SItemMake"));
 

@@ -172,6 +172,26 @@ public class QuestTests
 		Assert.True(PlayerScene.Get<GamePopupShop>().gameObject.activeSelf);
 	}
 
+	[Fact]
+	public void MerchantTellsHisStoryAndGivesTheQuestBelowIt()
+	{
+		// the merchant's rows: travel, his story, his quest, his shop
+		GameSession s = GameSession.InGame();
+		AClient merchant = NpcIn(s, 1001, "&1상인&&2Merchant&");
+		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
+		s.NM.SetTarget(merchant);
+		s.Run("call GameNpcTalktManager NpcTalk");
+		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)#2");
+		Assert.Contains("m_QuestInfo \"이 마을은 평화롭다네.", s.Show("GameController"));
+
+		s.Run("call GameNpcTalktManager NpcTalk");
+		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)#3");
+		Assert.Contains("m_QuestButtonLabel \"시작하기\"", s.Show("GameController"));
+		s.Run("call GameNpcTalktManager NpcMainButton");
+		Assert.True(s.Received("C2SQuestStart"));
+		Assert.EndsWith("},1]", Line(s, "C2SQuestStart"));
+	}
+
 	const string WolfHunt = "{\"QuestIdx\":1,\"DoingIdx\":1,\"isLocked\":%L,\"MissionList\":[{\"MissionKind\":1,\"MissionValue\":2001,\"MissionCount\":3,\"MissionDoneCount\":1}]}";
 
 	[Fact]

@@ -26,14 +26,12 @@ public class ShopTests
 	{
 		// the merchant's talk list offers his weapon shop
 		GameSession s = GameSession.InGame();
-		GameNpcTalktManager npcM = PlayerScene.Get<GameNpcTalktManager>();
 		AClient merchant = QuestTests.NpcIn(s, 1001);
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.NM.SetTarget(merchant);
 		s.Run("call GameNpcTalktManager NpcTalk");
-		GameQuestListItem trade = StandIn.Engine.Find("GameController/m_QusetViewobject").GetComponentsInChildren<GameQuestListItem>()
-			.Single(i => i.gameObject.activeSelf && i.m_TalkStatus == NpcTalkStatus.NpcTrade);
-		npcM.QuestListClick(trade.gameObject);
+		Assert.Contains("m_QuestLavel \"무기 상점\"", s.Show("GameController/m_QusetViewobject/m_QusetListItem(Clone)#4"));
+		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)#4");
 		Assert.True(s.Received("C2SStoreItemList"));
 		Assert.EndsWith(",1]", s.Args("C2SStoreItemList"));
 		s.Server("S2CStoreItemList [" + c_Me + ",1,[{\"Index\":10001,\"ItemKind\":1,\"MajorKind\":2,\"MinorKind\":42,\"TierLevel\":1,\"Quality\":1,\"Count\":1},"
@@ -163,38 +161,30 @@ public class ShopTests
 	{
 		GameSession s = CashShop();
 		GamePopupCashShop cash = PlayerScene.Get<GamePopupCashShop>();
-		UnityEngine.GameObject race = Row(cash, 0);
-		UnityEngine.GameObject name = Row(cash, 1);
+		const string race = "click UI/Popup_CashShop/Scroll/Grid/CashRow(Clone)/m_BuyButton";
 
 		s.NM.m_OrderType = ClientOrderType.Order_Instance;
-		cash.CashItemBuybutton(race);
+		s.Run(race);
 		Assert.Equal(Ment(ClientLogType.Type_IndunCashLimit), SystemLine);
 		Assert.Equal(itemBuyMiniPopupType.Type_None, cash.m_CurrentBuyMiniPopup);
 		s.NM.m_OrderType = ClientOrderType.Order_Game;
 
-		// the name change (F7) stays "in preparation", as in the first commit
-		cash.CashItemBuybutton(name);
+		// the name change (F7, the second row) stays "in preparation", as in the first commit
+		s.Run("click UI/Popup_CashShop/Scroll/Grid/CashRow(Clone)#2/m_BuyButton");
 		Assert.Equal(Ment(ClientLogType.Type_PreparationService), SystemLine);
 		Assert.Equal(itemBuyMiniPopupType.Type_None, cash.m_CurrentBuyMiniPopup);
-		cash.CashItemBuybutton(race);
+		s.Run(race);
 		Assert.Equal(itemBuyMiniPopupType.Type_RaceChangeItemBuy, cash.m_CurrentBuyMiniPopup);
 
 		// OK with no race chosen sends nothing; my own race cannot be chosen
 		s.Run("click UI/Popup_CashShop/BuyRace/OK");
 		Assert.False(s.Received("C2SPurchaseCashItem", 20));
-		cash.CashItemBuybutton(race);
+		s.Run(race);
 		s.NM.m_MyClient.m_UserCon.RACE = (int)Race.Race_Turk;
 		s.Run("click UI/Popup_CashShop/BuyRace/Race2");
 		Assert.Equal(Race.Race_None, cash.m_RaceChangeItemBuyFunc.m_CurrentClickRace);
 		s.Run("click UI/Popup_CashShop/BuyRace/Race1");
 		Assert.Equal(Race.Race_Haroo, cash.m_RaceChangeItemBuyFunc.m_CurrentClickRace);
-	}
-
-	// the _i-th row of the Ryugen tab (race change, name change)
-	static UnityEngine.GameObject Row(GamePopupCashShop _cash, int _i)
-	{
-		Assert.True(_cash.m_CashItemSlot[_i].gameObject.activeSelf);
-		return _cash.m_CashItemSlot[_i].gameObject;
 	}
 
 	[Fact]

@@ -182,13 +182,10 @@ public class SocialTests
 		Assert.True(party.m_PartyOutButton.activeSelf);
 
 		// the party frame: a row for the member, its click targets them; the damage view hides the leave button
-		Assert.Contains("Friend1", s.Show("GameController/m_PartyListPanel"));
-		GamePartyList row = null;
-		foreach (GamePartyList r in party.m_PartyListPanel.GetComponentsInChildren<GamePartyList>())
-			if (r.m_MyData != null && r.m_MyData.m_Client != null && r.m_MyData.m_Client.m_UserCon.NAME == "Friend1")
-				row = r;
-		UICamera.Click(row.gameObject);
-		Assert.Equal("Friend1", s.NM.m_MyClient.m_Target.m_UserCon.NAME);
+		Assert.Contains("m_PartyNickName \"Friend1\"", s.Show("GameController/m_PartyListPanel/m_PartyListObject(Clone)#2"));
+		s.Run("click GameController/m_PartyListPanel/m_PartyListObject(Clone)#2");
+		Assert.True(s.Received("C2SClientTargetOn"));
+		Assert.Contains("< C2SClientTargetOn [" + Me + "," + Id(7) + "]", s.Output);
 		s.Run("click UI/PartyTabs/Damage");
 		Assert.False(party.m_PartyOutButton.activeSelf);
 		s.Run("click UI/PartyTabs/Party");

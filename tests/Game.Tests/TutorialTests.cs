@@ -121,7 +121,7 @@ public class TutorialTests
 		Assert.Equal(Color.white, library.m_TopButtonLabels[0].color);
 
 		// the second entry of the chronicle: minor kind 2
-		library.LibraryListClick(library.m_LibraryList[1].gameObject);
+		s.Run("click UI/PopupLibrary/m_LibraryListParent/LibraryRow(Clone)#2");
 		Assert.Equal("연대기: 두번째 시대\n", library.m_TextLabel.text);
 		Assert.True(library.m_LibraryList[1].m_ClickImage.activeSelf);
 		Assert.False(library.m_LibraryList[0].m_ClickImage.activeSelf);
@@ -134,7 +134,7 @@ public class TutorialTests
 		Assert.Equal("Mentor", library.m_MainTextLabel.text);
 		Assert.Equal("영웅: 멘토르\n", library.m_TextLabel.text);
 		// an entry with no text
-		library.LibraryListClick(library.m_LibraryList[1].gameObject);
+		s.Run("click UI/PopupLibrary/m_LibraryListParent/LibraryRow(Clone)#2");
 		Assert.Equal(string.Empty, library.m_TextLabel.text);
 	}
 
