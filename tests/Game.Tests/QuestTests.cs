@@ -187,6 +187,7 @@ public class QuestTests
 		s.Run("call GameNpcTalktManager NpcTalk");
 		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)#3");
 		Assert.Contains("m_QuestButtonLabel \"시작하기\"", s.Show("GameController"));
+		Assert.Contains("\"골드: 50, 경험치: 100xp\"", s.Show("GameController"));
 		s.Run("call GameNpcTalktManager NpcMainButton");
 		Assert.True(s.Received("C2SQuestStart"));
 		Assert.EndsWith("},1]", Line(s, "C2SQuestStart"));
