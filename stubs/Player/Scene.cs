@@ -126,7 +126,7 @@ public static class PlayerScene
 	}
 
 	// a window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots
-	static void EquipSlots(Component _window, GameObject[] _useItemsPos, GameObject[] _warrior, GameObject[] _hunter, GameObject[] _warlock,
+	internal static void EquipSlots(Component _window, GameObject[] _useItemsPos, GameObject[] _warrior, GameObject[] _hunter, GameObject[] _warlock,
 		GameObject[] _paladin, GameObject[] _rouge, GameObject[] _mage)
 	{
 		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,

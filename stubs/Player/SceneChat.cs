@@ -141,8 +141,20 @@ public static class ChatScene
 		Bind(Child(add.gameObject, "AddButton"), gpm, "FriendInviteBlockButton");
 
 		PopupGuildCreateFunc create = Filled(social.m_GuildCreatePopupFunc = Child<PopupGuildCreateFunc>(go, "GuildCreate"));
+		create.GuildCreateLevelLimit = 10;
+		create.GuildCreateFriendCountLimit = 2;
+		create.GuildCreateGoldLimit = 10000;
 		EventDelegate.Add(create.m_IDInput.onChange, new EventDelegate(create, "GuildNameCheck"));
 		Bind(create.m_GuildCreateButton, gpm, "SocialPopupGuildCreate");
+
+		// the user panel: its armour and hand slots, its status labels as many as it reads
+		PopupSocialUserInfoFunc user = social.m_ListUserInfoFunc = Child<PopupSocialUserInfoFunc>(go, "m_ListUserInfoFunc");
+		EquipSlots(user, user.m_UseItemsPos, user.m_WarriorInfo, user.m_HunterInfo, user.m_WarlockInfo, user.m_PaladinInfo, user.m_RougeInfo, user.m_MageInfo);
+		user.m_StateTopLabel = new UILabel[5];
+		user.m_StateLeftLabel = new UILabel[11];
+		user.m_StateRightLabel = new UILabel[12];
+		user.m_StatePvpLabel = new UILabel[10];
+		Filled(user);
 
 		PopupGuildInviteFunc guild = Filled(social.m_GuildUserInvitePopupFunc = Child<PopupGuildInviteFunc>(go, "GuildInfo"));
 		EventDelegate.Add(guild.m_IDInput.onChange, new EventDelegate(guild, "GuildInviteNameCheck"));

@@ -118,12 +118,23 @@ public class CharacterInfoTests
 		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "call GamePopupManager FriendListClick UI/Popup_Social/m_SocialListGrid/Friend1"));
 		Assert.Contains("< C2SUserInfo [" + GameSession.Json(friend).Trim('[', ']') + "]", s.Output);
 
-		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1 };
+		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1, STANCE = 1 };
 		user.LEVEL.SetValue(5);
 		s.Server("S2CUserInfo " + GameSession.Json(user, new List<ACostumeItem>()));
 		string shown = s.Show("UI/Popup_Social/m_ListUserInfoFunc");
 		Assert.Contains("m_UserName \"Friend1\"", shown);
 		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
+		Assert.Contains("m_UserPosLabel \"위치 : 위치를 확인할수 없습니다.\"", shown);
+		Assert.Contains("m_StateTopLabel[0] \"5 전사\"", shown);
+		AItem sword = InventoryTests.Equip(1, 2);
+		sword.AgingStep = 3;
+		sword.StoragePos = (int)EquipSlotType.EquipSlotType_RightHand;
+		s.Server("S2CItemList " + GameSession.Json(friend, 2, new List<AItem> { sword }));
+		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show("UI/Popup_Social/m_ListUserInfoFunc/WarriorInfo0/WarriorInfo1"));
+
+		// the whisper button: the window closes, the whisper goes to the friend
+		s.Run("call GamePopupManager SocialUserInfoPopupClickLeft");
+		Assert.Equal("Friend1", PlayerScene.Get<ChattingManager>().m_WhisperUIInput.value);
 	}
 
 	[Fact]

@@ -258,6 +258,12 @@ public class InstanceTests
 		// a locked one does nothing
 		PlayerScene.Get<GamePopupManager>().SubjugationListClick(rows[1].m_MainButton);
 
+		// started half an hour ago on the server's clock (which the client's may not match): still under way
+		s.Server("S2CNowServerTime [1700000000]");
+		s.Server("S2CSubjugationList [" + c_Me + ",[{\"MonsterIdx\":2001,\"MonsterLevel\":5,\"OnOff\":1,\"StartTime\":1699998200,\"WorkTime\":5400},"
+			+ "{\"MonsterIdx\":0,\"OnOff\":0}]]");
+		Assert.Equal(SubjugationType.Type_SubjugationRubyEnd, rows[0].m_MySubjugationType);
+
 		// started long ago: the reward is waiting, and the window asks for it on its own
 		s.Server("S2CSubjugationList [" + c_Me + ",[{\"MonsterIdx\":2001,\"MonsterLevel\":5,\"OnOff\":1,\"StartTime\":1,\"WorkTime\":5400},"
 			+ "{\"MonsterIdx\":0,\"OnOff\":0}]]");

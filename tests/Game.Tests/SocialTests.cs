@@ -1,5 +1,6 @@
 // Jobs G9–G20: the social window (friends, block list, guild, family), parties and their answers, through the player's
 // scene with the stand-in server playing the other players' side.
+using System.Linq;
 using SyncClient;
 using UnityEngine;
 using Xunit;
@@ -102,6 +103,10 @@ public class SocialTests
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "]]");
 		s.Run("call GamePopupManager FriendListClick " + Social + "m_SocialListGrid/Friend1");
 		Assert.Equal(Ment(ClientLogType.Type_UnconnectedUser), SystemLine);
+		// no user info comes for an offline friend: the panel shows the list's name and level
+		string shown = s.Show(Social + "m_ListUserInfoFunc");
+		Assert.Contains("m_UserName \"Friend1\"", shown);
+		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
 		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
 		Assert.True(s.Received("C2SDeleteFriendMember"));
 		Assert.Contains("< C2SDeleteFriendMember [" + Me + "," + Id(7) + "]", s.Output);
@@ -213,6 +218,17 @@ public class SocialTests
 		GameSession s = Opened();
 		s.Run("call GamePopupSocial GuildButton");
 		Assert.True(Popup.m_GuildCreatePopupFunc.gameObject.activeSelf);
+		// the scene's limits: level 10, two friends, 10,000 gold; a new character meets none of them
+		Assert.Contains("레벨 10이상\\n친구 2명 이상\\n비용 10,000골드", s.Show(Social + "GuildCreate"));
+		Assert.False(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
+		s.Server("S2CClientLevelUp [{\"UUID\":" + Me + ",\"NAME\":\"Tester\",\"PILOT\":1,\"ACLASS\":1,\"RACE\":30,\"GENDER\":1,\"MODELIDX\":301,\"LEVEL\":10}]");
+		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "," + Member(8, "Friend2") + "]]");
+		s.Server("S2CUserCoin [" + Me + ",0,9999]");
+		s.Run("call GamePopupSocial GuildButton");
+		Assert.False(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
+		s.Server("S2CUserCoin [" + Me + ",0,10000]");
+		s.Run("call GamePopupSocial GuildButton");
+		Assert.True(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
 		s.Run("type " + Social + "GuildCreate/m_IDInput admin");
 		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
 		Assert.Equal(Ment(ClientLogType.Type_NotCharacterused), SystemLine);
@@ -231,10 +247,28 @@ public class SocialTests
 		s.Server("S2CMySocial [" + Member(1, "Tester", _rank, 1) + "]");
 		s.Server("S2CGuildMemberInfo [" + Me + ",[" + Member(1, "Tester", _rank, 1) + "," + Member(7, "Boss", 5) + "," + Member(8, "Worker", 2) + ","
 			+ Member(10, "Newbie", 1) + "," + Member(11, "Elder", 4) + "]]");
-		s.Server("S2CGuildInfo [" + Me + ",{\"GuildIdx\":5,\"Name\":\"Knights\",\"Level\":2}]");
+		s.Server("S2CGuildInfo [" + Me + ",{\"GuildIdx\":5,\"Name\":\"Knights\",\"Level\":2,\"CreateTime\":1700049600}]");
 		s.Run("call GamePopupSocial GuildButton");
 		Assert.True(Popup.m_GuildUserInvitePopupFunc.gameObject.activeSelf);
 		return s;
+	}
+
+	[Fact]
+	public void TheGuildShowsItsCreationDateAndMeWhereIStand()
+	{
+		GameSession s = InGuild(3);
+		Assert.Contains("m_GuildCreateTimeLabel \"길드 생성일 : 2023-11-15\"", s.Show(Social + "GuildInfo"));
+
+		// the map-name texture (art) has the village's colour where I stand: my row and my panel name it
+		Vector3 p = s.NM.m_MyClient.m_Avatar.transform.position;
+		Color village = s.NM.m_GameData.m_WorldPoint.Keys.First(c => s.NM.m_GameData.m_WorldPoint[c].Idx == 1);
+		PlayerScene.Get<GameMapManager>().m_MapNameTexture.SetPixel((int)(p.x * 0.125f), (int)(p.z * 0.125f), village);
+		s.Run("call GamePopupSocial GuildButton");
+		Assert.Contains("m_CharacterPosIsJoinLabel \"시작의 마을\"", s.Show(Social + "m_SocialListGrid/Tester"));
+		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Tester");
+		string shown = s.Show(Social + "m_ListUserInfoFunc");
+		Assert.Contains("m_UserPosLabel \"위치 : 시작의 마을\"", shown);
+		Assert.Contains("m_StateTopLabel[1] \"100/100\"", shown);
 	}
 
 	[Fact]
@@ -348,10 +382,15 @@ public class SocialTests
 		Assert.True(s.Received("C2SCreateFamilyAccept"));
 		Assert.Contains("< C2SCreateFamilyAccept [" + Me + "," + Id(9) + ",true]", s.Output);
 
+		// the server's time, then the family started three days earlier (noon UTC)
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
-		s.Server("S2CFamilyInfo [" + Me + ",{\"Exp\":10,\"CreateTime\":0}]");
+		s.Server("S2CNowServerTime [1700308800]");
+		s.Server("S2CFamilyInfo [" + Me + ",{\"Exp\":10,\"CreateTime\":1700049600}]");
 		s.Server("S2CFamilyMemberInfo [" + Me + ",[" + Member(1, "Tester", 0, 1) + "," + Member(9, "Lover", 0, 1) + "]]");
 		Assert.Equal("Lover", Popup.m_MyFamilySocialData.NAME);
+		string shown = s.Show(Social + "m_FamilyInfoFunc");
+		Assert.Contains("m_CenterFamilyLoverPeriod \"진행 : 4일\"", shown);
+		Assert.Contains("m_CenterFamilyStartTime \"시작일 : 2023-11-15\"", shown);
 
 		s.Server("S2CRecallAccept [" + Me + "," + Id(9) + ",\"Lover\",false]");
 		Assert.Equal(PopupEnumList.LoverRecall, Identify);

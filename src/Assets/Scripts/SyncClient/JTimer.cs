@@ -2,16 +2,24 @@ namespace SyncClient
 {
 	public static class JTimer
 	{
-		// Seconds since 1970 (UTC).
-		public static long GetNowTime()
+		// the server's clock less this machine's (S2CNowServerTime): times compare with the server's (subjugation, cooldowns)
+		static double s_ServerOffset;
+
+		public static void SetServerTime(double _serverTime)
 		{
-			return System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			s_ServerOffset = _serverTime - System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0;
 		}
 
-		// Seconds since 1970 (UTC), with milliseconds.
+		// Seconds since 1970 (UTC), on the server's clock.
+		public static long GetNowTime()
+		{
+			return (long)GetNowMeleeTime();
+		}
+
+		// Seconds since 1970 (UTC), with milliseconds, on the server's clock.
 		public static double GetNowMeleeTime()
 		{
-			return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0;
+			return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0 + s_ServerOffset;
 		}
 	}
 }

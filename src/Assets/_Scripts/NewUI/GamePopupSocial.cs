@@ -54,10 +54,8 @@ public class GamePopupSocial : MonoBehaviour
 	public string m_InviteGuildName = string.Empty;
 	public AClient m_FamilyInviteUser;
 
-	// 길드 생성 조건
-	public int m_GuildCreateLevel = 10;
-	public int m_GuildCreateFriendCount = 0;
-	public int m_GuildCreateGold = 10000;
+	// 위치를 알 수 없는 유저의 지역
+	DB_WorldPoint m_UnknownWorldPoint = new DB_WorldPoint { NameA = "&1위치를 확인할수 없습니다.&&2We can not verify your location.&" };
 
 	void Awake()
 	{
@@ -205,12 +203,26 @@ public class GamePopupSocial : MonoBehaviour
 				continue;
 
 			string rank = m_CurrentSocialPopupType == SocialPopupType.Type_Guild ? GetGuildRankName(list[i].GuildRank) : string.Empty;
-			listFunc.SetListData(m_CurrentSocialPopupType, list[i], null, rank, ExtensionTools.MyLanguageString("&1오프라인&&2Offline&"));
+			listFunc.SetListData(m_CurrentSocialPopupType, list[i], GetWorldPoint(list[i]), rank, ExtensionTools.MyLanguageString("&1오프라인&&2Offline&"));
 			listFunc.ListClickOnOff(false);
 			m_SocialListObjects.Add(listFunc);
 		}
 
 		m_SocialListGrid.Reposition();
+	}
+
+	// 보이는 유저(나 포함)는 서 있는 곳의 지역 (지역 이름 텍스처의 색), 아니면 알 수 없는 곳
+	private DB_WorldPoint GetWorldPoint(ASocial _social)
+	{
+		DB_WorldPoint point = null;
+		AClient client = m_NetworkManager.GetAClientByUuid(_social.UUID, true, false);
+		Texture2D texture = m_NetworkManager.m_MapManager.m_MapNameTexture;
+		if (client != null && client.m_Avatar != null && texture != null)
+		{
+			Vector3 pos = client.m_Avatar.transform.position;
+			m_NetworkManager.m_GameData.m_WorldPoint.TryGetValue(texture.GetPixel((int)(pos.x * 0.125f), (int)(pos.z * 0.125f)), out point);
+		}
+		return point ?? m_UnknownWorldPoint;
 	}
 
 	// 목록에서 누른 줄 : 눌림 표시를 옮기고 돌려준다
@@ -236,18 +248,17 @@ public class GamePopupSocial : MonoBehaviour
 		return listFunc;
 	}
 
+	// 눌림 표시만 끈다 : 누른 유저는 창을 닫은 뒤의 귓속말이 쓴다
 	public void SetListUserClickInit()
 	{
 		if (m_CurrentClickUser != null)
 			m_CurrentClickUser.ListClickOnOff(false);
 
-		m_CurrentClickUser = null;
-
 		if (m_ListUserInfoFunc != null)
 			m_ListUserInfoFunc.SetSocialUserClickInit();
 	}
 
-	// 접속하지 않은 유저 : 목록에 있는 정보만 보여 준다
+	// 접속하지 않은 유저 : 유저 정보가 오지 않으니 목록에 있는 이름과 레벨만 보여 준다
 	public void UnconnectUserInfo(ASocial _social)
 	{
 		if (m_ListUserInfoFunc == null || m_CurrentClickUser == null)
@@ -256,6 +267,9 @@ public class GamePopupSocial : MonoBehaviour
 		if (m_CurrentClickUser.m_ListUserSocialData != _social)
 			return;
 
+		m_ListUserInfoFunc.m_AUserConstr = AUserConstructor.NEW();
+		m_ListUserInfoFunc.m_AUserConstr.NAME = _social.NAME;
+		m_ListUserInfoFunc.m_AUserConstr.LEVEL = _social.Level;
 		m_ListUserInfoFunc.SetASocialInfoData(m_CurrentClickUser);
 	}
 
@@ -356,7 +370,14 @@ public class GamePopupSocial : MonoBehaviour
 				m_GuildCreatePopupFunc.gameObject.SetActive(!hasGuild);
 
 			if (!hasGuild)
-				m_GuildCreatePopupFunc.GuildCreateButtonOnOff(m_GuildCreateLevel, m_GuildCreateFriendCount, m_GuildCreateGold, true);
+			{
+				// 창에 정해진 조건 (레벨, 친구 수, 골드) 을 다 채워야 버튼이 켜진다
+				PopupGuildCreateFunc create = m_GuildCreatePopupFunc;
+				bool meets = m_NetworkManager.m_MyClient.m_UserCon.LEVEL.GetLeftValue() >= create.GuildCreateLevelLimit
+					&& GetMemberList(SocialPopupType.Type_Friend).Count >= create.GuildCreateFriendCountLimit
+					&& m_NetworkManager.m_PopupManager.m_MyMoneyCount >= create.GuildCreateGoldLimit;
+				create.GuildCreateButtonOnOff(create.GuildCreateLevelLimit, create.GuildCreateFriendCountLimit, create.GuildCreateGoldLimit, meets);
+			}
 		}
 
 		if (m_GuildUserInvitePopupFunc == null)
@@ -551,11 +572,8 @@ public class GamePopupSocial : MonoBehaviour
 
 		if (m_FamilyInfoFunc != null)
 		{
-			long myGold = 0;
-			if (m_NetworkManager != null && m_NetworkManager.m_MyClient != null && m_NetworkManager.m_MyClient.m_UserCon != null)
-				myGold = m_NetworkManager.m_MyClient.m_UserCon.GOLD.GetLeftValue();
-
-			m_FamilyInfoFunc.SetFamilyData(m_MyFamilyInfo, m_MyFamilySocialData, myGold);
+			// 가진 골드 (USERGOLD 로 시작해 S2CUserCoin 으로 바뀌는 값)
+			m_FamilyInfoFunc.SetFamilyData(m_MyFamilyInfo, m_MyFamilySocialData, m_NetworkManager.m_PopupManager.m_MyMoneyCount);
 		}
 
 		if (m_FamilyMissionFunc != null)
@@ -572,21 +590,16 @@ public class GamePopupSocial : MonoBehaviour
 	#endregion
 
 	#region 시간
-	// 서버 시간 값 (유닉스 초) 부터 지난 날 수
+	// _time : JInt 가 담은 값 그대로 (유닉스 초 * JInt.SCALE). 창을 열 때 받은 서버 시간까지 지난 날 수
 	public int GetTimePeriod(double _time)
 	{
-		TimeSpan span = DateTime.UtcNow - ToDateTime(_time);
-		return span.TotalDays < 0 ? 0 : (int)span.TotalDays;
+		double days = (m_NetworkManager.m_ServerTime - _time / JInt.SCALE) / 86400;
+		return days < 0 ? 0 : (int)days;
 	}
 
 	public string GetCreateTime(double _time)
 	{
-		return ToDateTime(_time).ToLocalTime().ToString("yyyy-MM-dd");
-	}
-
-	private DateTime ToDateTime(double _time)
-	{
-		return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(_time);
+		return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(_time / JInt.SCALE).ToLocalTime().ToString("yyyy-MM-dd");
 	}
 	#endregion
 

@@ -410,6 +410,7 @@ public partial class NetworkManager
 		m_S2CStub.S2CNowServerTime = (HostID remote, RmiContext rmiContext, double nowServerTime) =>
 		{
 			m_ServerTime = nowServerTime;
+			JTimer.SetServerTime(nowServerTime);
 			return true;
 		};
 
