@@ -76,6 +76,21 @@ public class CharacterInfoTests
 	}
 
 	[Fact]
+	public void ThePetTabShowsTheCatAndUsesItsPage()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		s.Run("call GamePopupState TopButtons UI/Popup_CharState/Tab1");
+		Assert.Equal("[2]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager SetIllustratedBookPetButton"));
+		AIllustratedBook book = new AIllustratedBook();
+		book.SetFlag(0, true);
+		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 2, book));
+		Assert.Contains("m_ItemCount \"1 / 1\"", s.Show("UI/Popup_CharState"));
+		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
+		Assert.Contains("m_NameLabel \"고양이\"", s.Show("UI/IllustratedBook"));
+		Assert.Equal("[2,1]", InventoryTests.Sent(s, "C2SUseIllustratedBookPage", "call GamePopupManager IllustratedBookUseButton"));
+	}
+
+	[Fact]
 	public void UsingTheTransformPageInUseCancelsTheTransform()
 	{
 		GameSession s = InventoryTests.Equipped(out AItem sword);

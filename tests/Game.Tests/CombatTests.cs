@@ -471,6 +471,13 @@ public class CombatTests
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Received("C2SResetSpellPoint"));
 		Assert.Contains("< C2SResetSpellPoint [" + Me + ",1]", s.Output);
+
+		// the tree's second node, and the other stance's tree with its own node
+		Assert.Contains("[Skill_113]", s.Show("UI/Popup_Skill/m_TreeGrid"));
+		s.Run("call GamePopupSkill SpellTreeSecond");
+		s.Run("click UI/Popup_Skill/m_TreeGrid/SkillTreeRow(Clone)/Slot0");
+		s.Run("call GamePopupManager SpellUpgradeButton");
+		Assert.True(s.Until(() => s.Printed("< C2SEnhanceSpell [" + Me + ",3,0]")));
 	}
 
 	// ---- rules ----

@@ -1,5 +1,6 @@
 // Jobs I1–I6: minimap and area name, the world map, waypoint teleport, fog of war, party and users on the map, return point;
 // and the explored-area bookkeeping and waypoint refusals they rest on.
+using System.Linq;
 using SyncClient;
 using UnityEngine;
 using Xunit;
@@ -74,6 +75,12 @@ public class MapTests
 
 		s.Server("S2CMoveWayPoint [" + Me + ",3,{\"X\":300,\"Y\":0,\"Z\":300},{\"X\":0,\"Y\":0,\"Z\":1}]");
 		Assert.Equal(300f, s.NM.m_MyClient.m_Position.x);
+
+		// the second destination sends its own index
+		s.Run("call GamePopupManager WayPointPopupOpen");
+		Assert.Contains("m_NameLabel \"호숫가\"", s.Show("UI/PopupWayPoint/m_Points"));
+		UICamera.Click(wayPoint.m_Points.GetComponentsInChildren<GameWaypoint>().First(w => w.m_NameLabel.text == "호숫가").gameObject);
+		Assert.True(s.Until(() => s.Args("C2SMoveWayPoint").EndsWith("},0,4]")));
 	}
 
 	[Fact]

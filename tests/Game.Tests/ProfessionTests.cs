@@ -241,6 +241,9 @@ public class ProfessionTests
 		s.Server("S2CProfessionsInfo [" + c_Me + ",3,{\"ProfessionsKind\":3,\"Level\":2,\"ProfessionsExp\":120}]");
 		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab0");
 		Assert.Contains("현재 숙련 : 레벨 2", s.Show("UI/Popup_Making/MasteryLevel2"));
+		// PROFESSIONS_EXP in fixed point: level 2 runs from 101 to 301
+		Assert.Contains("\"19/200\"", s.Show("UI/Popup_Making/MasteryExp2"));
+		Assert.Contains("\"0/101\"", s.Show("UI/Popup_Making/MasteryExp1"));
 	}
 
 	// J4: the fishing window casts the fishing spell; auto fishing casts again when the line breaks, until it is turned off

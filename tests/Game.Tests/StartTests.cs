@@ -190,11 +190,15 @@ public class StartTests : IDisposable
 		s.Frames(10);
 		Assert.Contains("이미 사용 중인 이름입니다: tester", s.Show(Message));
 
+		// a second hair style, hair colour and face (MODEL_COSTUMIZE)
+		foreach (string press in new[] { "ChangeAvatarHairStyle", "ChangeAvatarHairColor", "ChangeAvatarFace" })
+			s.Run("call GameCharacterCreateManager " + press);
 		s.Run("type " + Create + "NickName Rogue#1");
 		Assert.Equal("Rogue1", PlayerScene.Get<GameCharacterCreateManager>().m_NickNameInput.value);
 		s.Run("call GameCharacterCreateManager CharacterCreateOk");
 		Assert.True(s.Until(() => s.Printed("\"Nick\":\"Rogue1\"")));
 		Assert.Contains("\"CharCampKind\":1,\"CharRace\":2,\"CharClass\":5,\"CharGender\":1", s.Output);
+		Assert.Contains("\"HairKind\":2,\"HairColorKind\":2,\"FaceKind\":2", s.Output);
 		Assert.True(s.Until(() => PlayerScene.Get<GameCharacterListManager>().gameObject.activeSelf));
 		Assert.Contains("\"Rogue1\"", s.Show("UI/CharacterList"));
 	}
