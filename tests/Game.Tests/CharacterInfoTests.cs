@@ -77,6 +77,21 @@ public class CharacterInfoTests
 	}
 
 	[Fact]
+	public void ThePetTabShowsTheCatAndUsesItsPage()
+	{
+		GameSession s = InventoryTests.Equipped(out AItem sword);
+		s.Run("call GamePopupState TopButtons UI/Popup_CharState/Tab1");
+		Assert.Equal("[2]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager SetIllustratedBookPetButton"));
+		AIllustratedBook book = new AIllustratedBook();
+		book.SetFlag(0, true);
+		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 2, book));
+		Assert.Contains("m_ItemCount \"1 / 1\"", s.Show("UI/Popup_CharState"));
+		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
+		Assert.Contains("m_NameLabel \"고양이\"", s.Show("UI/IllustratedBook"));
+		Assert.Equal("[2,1]", InventoryTests.Sent(s, "C2SUseIllustratedBookPage", "call GamePopupManager IllustratedBookUseButton"));
+	}
+
+	[Fact]
 	public void UsingTheTransformPageInUseCancelsTheTransform()
 	{
 		GameSession s = InventoryTests.Equipped(out AItem sword);
@@ -143,12 +158,23 @@ public class CharacterInfoTests
 		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "call GamePopupManager FriendListClick UI/Popup_Social/m_SocialListGrid/Friend1"));
 		Assert.Contains("< C2SUserInfo [" + GameSession.Json(friend).Trim('[', ']') + "]", s.Output);
 
-		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1 };
+		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1, STANCE = 1 };
 		user.LEVEL.SetValue(5);
 		s.Server("S2CUserInfo " + GameSession.Json(user, new List<ACostumeItem>()));
 		string shown = s.Show("UI/Popup_Social/m_ListUserInfoFunc");
 		Assert.Contains("m_UserName \"Friend1\"", shown);
 		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
+		Assert.Contains("m_UserPosLabel \"위치 : 위치를 확인할수 없습니다.\"", shown);
+		Assert.Contains("m_StateTopLabel[0] \"5 전사\"", shown);
+		AItem sword = InventoryTests.Equip(1, 2);
+		sword.AgingStep = 3;
+		sword.StoragePos = (int)EquipSlotType.EquipSlotType_RightHand;
+		s.Server("S2CItemList " + GameSession.Json(friend, 2, new List<AItem> { sword }));
+		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show("UI/Popup_Social/m_ListUserInfoFunc/WarriorInfo0/WarriorInfo1"));
+
+		// the whisper button: the window closes, the whisper goes to the friend
+		s.Run("call GamePopupManager SocialUserInfoPopupClickLeft");
+		Assert.Equal("Friend1", PlayerScene.Get<ChattingManager>().m_WhisperUIInput.value);
 	}
 
 	[Fact]
