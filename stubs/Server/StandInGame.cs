@@ -1,5 +1,5 @@
 // The stand-in for the game's game server: decodes with the game's SyncC2S.Stub and answers with its SyncS2C.Proxy.
-// C2SCharacterJoin brings the chosen character in (S2CMyClientIn) and names the chat server (S2CSendServerInfo); everything else is only printed.
+// C2SCharacterJoin brings the chosen character in (S2CMyClientIn, its skills, spell levels and quests) and names the chat server (S2CSendServerInfo); everything else is only printed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,6 +56,9 @@ public static class StandInGame
 		StandInRmi.Send(s_Proxy, "S2CMyClientIn", _remote, user, world.Position, world.Rotation, world.Scale);
 		// the character's skill slots (the client waits for them before it builds the avatar)
 		StandInRmi.Send(s_Proxy, "S2CSkillList", _remote, user.UUID, new JInt(0, false), new List<ASpellSlot>(), new List<ASpellSlot>(), new List<ASpellSlot>(), new List<ASpellSlot>(), (int)user.STANCE);
+		// the character's spell levels (its own and its equipment's): none learned
+		StandInRmi.Send(s_Proxy, "S2CCharacterSpellLevelList", _remote, user.UUID, new List<byte>());
+		StandInRmi.Send(s_Proxy, "S2CEquipSpellLevelList", _remote, user.UUID, new List<byte>());
 		// the character's quests: none completed, none under way
 		StandInRmi.Send(s_Proxy, "S2CQuestListComplete", _remote, user.UUID, new AQuestComplete());
 		StandInRmi.Send(s_Proxy, "S2CQuestListDoing", _remote, user.UUID, new List<AQuestDoing>());

@@ -459,8 +459,6 @@ public class CombatTests
 	public void SkillWindowListsTreeUpgradesAndResets()
 	{
 		GameSession s = InWorld();
-		s.Server("S2CCharacterSpellLevelList [" + Me + ",[0,0,0,0]]");
-		s.Server("S2CEquipSpellLevelList [" + Me + ",[0,0,0,0]]");
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Skill");
 		string window = s.Show("UI/Popup_Skill");
 		Assert.Contains("m_SkillListObject(Clone)", window);

@@ -79,7 +79,7 @@ public class MapTests
 		// the second destination sends its own index
 		s.Run("call GamePopupManager WayPointPopupOpen");
 		Assert.Contains("m_NameLabel \"호숫가\"", s.Show("UI/PopupWayPoint/m_Points"));
-		UICamera.Click(wayPoint.m_Points.GetComponentsInChildren<GameWaypoint>().First(w => w.m_NameLabel.text == "호숫가").gameObject);
+		s.Run("click UI/PopupWayPoint/m_Points/m_PointObject(Clone)#4");
 		Assert.True(s.Until(() => s.Args("C2SMoveWayPoint").EndsWith("},0,4]")));
 	}
 
