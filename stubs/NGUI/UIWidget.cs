@@ -62,10 +62,9 @@ public class UISprite : UIBasicSprite
 
 	public string spriteName { get { return m_SpriteName; } set { m_SpriteName = value; } }
 	public UIAtlas atlas { get { return m_Atlas; } set { m_Atlas = value; } }
-	// 흑백 표시 on/off (nothing is drawn headless)
-	public void GrayScale(bool on)
-	{
-	}
+	// 흑백 표시 on/off (the game's sign of "unavailable"; nothing is drawn headless)
+	public void GrayScale(bool on) { isGrayScale = on; }
+	public bool isGrayScale { get; private set; }
 
 	// the sprite the atlas gives for spriteName (none without atlas or name)
 	public UISpriteData GetAtlasSprite()

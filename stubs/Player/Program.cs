@@ -164,7 +164,7 @@ public static class Player
 		UISprite sprite = _go.GetComponents<UISprite>().FirstOrDefault(); // no blank added to a placeholder
 		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName))
 		{
-			line.Append(" [" + sprite.spriteName + "]");
+			line.Append(" [" + sprite.spriteName + "]" + (sprite.isGrayScale ? " (gray)" : ""));
 			shows = true;
 		}
 		UIInput input = _go.GetComponents<UIInput>().FirstOrDefault(); // no blank added to a placeholder

@@ -125,9 +125,48 @@ public static class PlayerScene
 		return _button;
 	}
 
-	// a window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots
-	static void EquipSlots(Component _window, GameObject[] _useItemsPos, GameObject[] _warrior, GameObject[] _hunter, GameObject[] _warlock,
-		GameObject[] _paladin, GameObject[] _rouge, GameObject[] _mage)
+	// children of _parent named after _owner's fields _fields, set into them: a bare GameObject, one carrying the field's component,
+	// or one such child per entry of an array field (its placeholders filled)
+	internal static void Holds(Component _owner, GameObject _parent, params string[] _fields)
+	{
+		object Part(string _name, Type _type)
+		{
+			GameObject go = Child(_parent, _name);
+			if (_type == typeof(GameObject))
+				return go;
+			Component c = go.AddComponent(_type);
+			Engine.FillPlaceholders(c);
+			return c;
+		}
+		foreach (string name in _fields)
+		{
+			FieldInfo f = _owner.GetType().GetField(name);
+			if (f.GetValue(_owner) is Array a)
+			{
+				for (int i = 0; i < a.Length; ++i)
+					a.SetValue(Part(name + "[" + i + "]", f.FieldType.GetElementType()), i);
+			}
+			else
+				f.SetValue(_owner, Part(name, f.FieldType));
+		}
+	}
+
+	// a window's status pages: the left and right columns, and the pvp page (closed), each holding its labels
+	static void StatPages(Component _window, GameObject _parent)
+	{
+		Holds(_window, _parent, "m_LeftStatPopup", "m_RightStatPopup", "m_PvpInfoPopup", "m_PvpInfoButtonClick");
+		Holds(_window, (GameObject)_window.GetType().GetField("m_LeftStatPopup").GetValue(_window), "m_StateLeftLabel");
+		Holds(_window, (GameObject)_window.GetType().GetField("m_RightStatPopup").GetValue(_window), "m_StateRightLabel");
+		GameObject pvp = (GameObject)_window.GetType().GetField("m_PvpInfoPopup").GetValue(_window);
+		Holds(_window, pvp, "m_StatePvpLabel");
+		pvp.SetActive(false);
+		((GameObject)_window.GetType().GetField("m_PvpInfoButtonClick").GetValue(_window)).SetActive(false);
+	}
+
+	// a window's equipment slots, one per slot type: the armour (under _armour), and each class's panel with its four hand
+	// slots (under _hands); each slot's item and quality images carry their sprites
+	static void EquipSlots(GameObject _armour, GameObject _hands, GameObject[] _useItemsPos, GameObject[] _warrior, GameObject[] _hunter,
+		GameObject[] _warlock, GameObject[] _paladin, GameObject[] _rouge, GameObject[] _mage)
 	{
 		EquipSlotType[] armour = { EquipSlotType.EquipSlotType_Head, EquipSlotType.EquipSlotType_Chest, EquipSlotType.EquipSlotType_Shoulder,
 			EquipSlotType.EquipSlotType_Neck, EquipSlotType.EquipSlotType_Finger, EquipSlotType.EquipSlotType_Back };
@@ -140,17 +179,21 @@ public static class PlayerScene
 			{
 				GameUseItemInfo info = slot.AddComponent<GameUseItemInfo>();
 				info.m_ItemType = _type;
+				info.m_ItemImageSprite = Child<UISprite>(slot, "m_ItemImage");
+				info.m_ItemImage = info.m_ItemImageSprite.gameObject;
+				info.m_QualityImageSprite = Child<UISprite>(slot, "m_QualityImage");
+				info.m_QualityImage = info.m_QualityImageSprite.gameObject;
 				Engine.FillPlaceholders(info);
 			}
 			return slot;
 		}
 		for (int i = 0; i < _useItemsPos.Length; ++i)
-			_useItemsPos[i] = Slot(_window.transform, "m_UseItemsPos" + i, armour[i]);
+			_useItemsPos[i] = Slot(_armour.transform, "m_UseItemsPos" + i, armour[i]);
 		foreach ((string name, GameObject[] panel) in new[] { ("Warrior", _warrior), ("Hunter", _hunter), ("Warlock", _warlock),
 			("Paladin", _paladin), ("Rouge", _rouge), ("Mage", _mage) })
 		{
 			for (int i = 0; i < panel.Length; ++i)
-				panel[i] = Slot(i == 0 ? _window.transform : panel[0].transform, name + "Info" + i, hands[i]);
+				panel[i] = Slot(i == 0 ? _hands.transform : panel[0].transform, name + "Info" + i, hands[i]);
 			panel[0].SetActive(false);
 		}
 	}
@@ -184,7 +227,13 @@ public static class PlayerScene
 		quest.m_ButtonSprite = ListRows<GameObject>(quest, "TabSprite", 4);
 		quest.m_ButtonLabel = ListRows<UILabel>(quest, "TabLabel", 4);
 
+		// the dialogue window (closed until an NPC talks): the NPC's name, the list of talks and quests, the quest's texts, its button
 		GameNpcTalktManager npcM = Get<GameNpcTalktManager>();
+		Holds(npcM, npcM.gameObject, "m_TalkMainUI");
+		Holds(npcM, npcM.m_TalkMainUI, "m_TalkNpcNameLabel", "m_ScrollView", "m_QusetViewobject", "m_QuestName", "m_QuestInfo", "m_QuestTask",
+			"m_QuestReWardMent", "m_QuestReWardInfo", "m_QuestButton", "m_DownGapLabel", "m_ParchMentBackButton");
+		Holds(npcM, npcM.m_QuestButton, "m_QuestButtonLabel");
+		npcM.m_TalkMainUI.SetActive(false);
 		npcM.m_NpcTalkDistance = 5f;
 		npcM.m_LockedUIMaxCount = 10;
 		npcM.m_MainUIButtonLabelList = ListRows<GameObject>(npcM, "QuestTypeLabel", 3);
@@ -224,6 +273,7 @@ public static class PlayerScene
 			popups[i].m_ThisObject = go;
 			popups[i].m_PopupManager = gpm;
 			popups[i].m_KeyboardList = ListRows<GameKeyboardSlot>(popups[i], "Keyboard", 8);
+			popups[i].m_ItemLevelMax = 60;	// the top level (EXP.csv): no level limit shown above it
 			Engine.FillPlaceholders(popups[i]);
 			go.SetActive(false);
 		}
@@ -232,6 +282,7 @@ public static class PlayerScene
 		gpm.m_MasicScrollPopup = popups[2].gameObject;
 		gpm.m_UseItemPopupInfo = popups[3].gameObject;
 		gpm.m_IdentifyPopup = Get<GameIdentifyPopup>().gameObject;
+		Get<GameIdentifyPopup>().m_AutoExitTime = 3f;	// an automatic notice closes after 3 s
 		// the book page window: the object it opens is its own
 		GameObject bookPage = new GameObject("IllustratedBook");
 		bookPage.transform.SetParent(_ui, false);
@@ -243,7 +294,7 @@ public static class PlayerScene
 		gpm.m_IllustratedBookAvatarFunc = bookFunc;
 
 		GamePopupInventory inventory = Get<GamePopupInventory>();
-		inventory.m_ItemInfoPopup = popups[0];
+		inventory.m_ItemInfoPopup = Get<GamePopupMake>().m_ItemPopup = popups[0];
 		inventory.m_IdentiFiedPopup = popups[1];
 		inventory.m_MasicScrollPopup = popups[2];
 		inventory.m_IdentifyPopup = gpm.m_IdentifyPopup;
@@ -265,23 +316,27 @@ public static class PlayerScene
 		state.m_MountPetTabSubTabLabel = ListRows<UILabel>(state, "BookLabel", 3);
 		state.m_CostumeTabSubTabSprite = ListRows<UISprite>(state, "Look", 2);
 		state.m_CostumeTabSubTabLabel = ListRows<UILabel>(state, "LookLabel", 2);
-		// the status labels as many as the window reads
+		// the status labels as many as the window reads, the columns and the pvp page on the status page
 		state.m_StateTopLabel = new UILabel[5];
 		state.m_StateLeftLabel = new UILabel[11];
 		state.m_StateRightLabel = new UILabel[12];
 		state.m_StatePvpLabel = new UILabel[10];
+		Holds(state, state.gameObject, "m_MyStatPopup");
+		StatPages(state, state.m_MyStatPopup);
 
 		// the target window: its armour slots, each class's four hand slots, its status labels
 		GamePopupTargerStats target = Get<GamePopupTargerStats>();
-		EquipSlots(target, target.m_UseItemsPos, target.m_WarriorInfo, target.m_HunterInfo, target.m_WarlockInfo, target.m_PaladinInfo,
-			target.m_RougeInfo, target.m_MageInfo);
+		EquipSlots(target.gameObject, target.gameObject, target.m_UseItemsPos, target.m_WarriorInfo, target.m_HunterInfo, target.m_WarlockInfo,
+			target.m_PaladinInfo, target.m_RougeInfo, target.m_MageInfo);
 		target.m_StateTopLabel = new UILabel[5];
 		target.m_StateLeftLabel = new UILabel[11];
 		target.m_StateRightLabel = new UILabel[12];
 		target.m_StatePvpLabel = new UILabel[10];
+		StatPages(target, target.gameObject);
 	}
 
-	// the options popup's three tabs (game, graphics, account) with their labels, and the page each one shows
+	// the options popup's three tabs (game, graphics, account), each a button with its label and its lit mark (which the button
+	// passes), and the page each one shows with its choices and labels
 	static void OptionTabs(GameObject _popup)
 	{
 		OptionManager om = Get<OptionManager>();
@@ -289,21 +344,20 @@ public static class PlayerScene
 		om.m_OptionListLabel = new List<UILabel>();
 		foreach (string name in new[] { "GameSetup", "GraphicSetup", "Account" })
 		{
-			GameObject tab = new GameObject(name + "Tab");
-			tab.transform.SetParent(_popup.transform, false);
-			om.m_OptionList.Add(tab);
-			GameObject label = new GameObject("Label");
-			label.transform.SetParent(tab.transform, false);
-			om.m_OptionListLabel.Add(label.AddComponent<UILabel>());
-			GameObject page = new GameObject(name);
-			page.transform.SetParent(_popup.transform, false);
-			if (name == "GameSetup")
-				om.m_GameSetupObjects = page;
-			else if (name == "GraphicSetup")
-				om.m_GraphicSetupObjects = page;
-			else
-				om.m_AccountObjects = page;
+			GameObject tab = Child(_popup, name + "Tab");
+			om.m_OptionListLabel.Add(Child<UILabel>(tab, "Label"));
+			om.m_OptionList.Add(Child(tab, "On"));
+			Bind(tab, om, "ListButton", om.m_OptionList[om.m_OptionList.Count - 1]);
 		}
+		Holds(om, _popup, "m_GameSetupObjects", "m_GraphicSetupObjects", "m_AccountObjects");
+		Holds(om, om.m_GameSetupObjects, "m_BGMtList", "m_EffectList", "m_VibrationtList", "m_ParttList", "m_PvptList", "m_InvitetList",
+			"m_CoupleList", "m_BattleList", "m_MiddleMapList", "m_AutoPotionList", "m_CameraViewList", "m_TradeList", "m_SubjugationPushList",
+			"m_GamePushList", "m_BackSoundTextLabel", "m_EffectSoundTextLabel", "m_TraderRequestTextLabel", "m_PartyRequestTextLabel",
+			"m_DuelRequestTextLabel", "m_GuildRequestTextLabel", "m_CoupleRequestTextLabel", "m_MiddleMapTextLabel", "m_AutoPotionTextLabel",
+			"m_CameraFixTextLabel", "m_SubjugationPushTextLabel", "m_GamePushTextLabel");
+		Holds(om, om.m_GraphicSetupObjects, "m_SightList", "m_DetailList", "m_ShadowList", "m_WaterList", "m_FPSList", "m_QualityList",
+			"m_ModeList", "m_EffectQualityList", "m_ScreenResolutionList", "m_TODspeedList");
+		Holds(om, om.m_AccountObjects, "m_LanguageChangeTextLabel", "m_CountrySprite");
 	}
 
 	// the library's three top buttons (chronicle, power, hero) and its list row template (hidden with the popup); the help popup's seven tabs (HelpType 1..7)
@@ -419,10 +473,12 @@ public static class PlayerScene
 		Rows(characters.m_CharacterList, characters.transform, "Character", typeof(GameCharacterList), 4);
 		characters.m_CharacterCountMax = 4;
 
-		// the character window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots
+		// the character window's equipment slots, one per slot type: the armour, and each class's panel with its four hand slots,
+		// in the two groups the window shows and hides
 		GamePopupState state = Get<GamePopupState>();
-		EquipSlots(state, state.m_UseItemsPos, state.m_WarriorInfo, state.m_HunterInfo, state.m_WarlockInfo, state.m_PaladinInfo,
-			state.m_RougeInfo, state.m_MageInfo);
+		Holds(state, state.gameObject, "m_MyEquipSlots", "m_MyHandEquipSlots");
+		EquipSlots(state.m_MyEquipSlots, state.m_MyHandEquipSlots, state.m_UseItemsPos, state.m_WarriorInfo, state.m_HunterInfo, state.m_WarlockInfo,
+			state.m_PaladinInfo, state.m_RougeInfo, state.m_MageInfo);
 
 		ChatScene.Build(ui);
 		ShopScene.Build(ui.transform);
@@ -450,11 +506,10 @@ public static class PlayerScene
 		fps.AddComponent<GameSystemFPS>().m_FPSLabel = fps.AddComponent<UILabel>();
 
 		StartScene.Build(ui);
+		WorldScene.Build();
 
 		foreach (Component c in s_Shared.Values)
 			Engine.FillPlaceholders(c);
-		// no character is chosen before the list comes
-		characters.m_LastClickList = null;
 		Engine.EndScene();
 	}
 }

@@ -22,6 +22,19 @@ public static class ProfessionScene
 		make.m_ProfessionsListExpLabels = PlayerScene.ListRows<UILabel>(make, "MasteryExp", 6);
 		make.m_ProfessionsListExpSprite = PlayerScene.ListRows<UISprite>(make, "MasteryExpBar", 6);
 
+		// the recipe window (closed until a recipe is chosen): its four materials, each a button showing the material's item
+		make.m_MakeInfoPopup = PlayerScene.Child<GamePopupMakePopup>(make, "MakeInfoPopup");
+		make.m_MakeInfoPopup.m_NeedItemList = PlayerScene.ListRows<GameObject>(make.m_MakeInfoPopup, "NeedItem", 4);
+		foreach (GameObject need in make.m_MakeInfoPopup.m_NeedItemList)
+		{
+			GamePopupMakeItem item = need.AddComponent<GamePopupMakeItem>();
+			item.m_NeedItemObject = PlayerScene.Child<UISprite>(need, "Icon").gameObject;
+			Engine.FillPlaceholders(item);
+			PlayerScene.Bind(need, PlayerScene.Get<GamePopupManager>(), "RecipeNeedItemButton", need);
+		}
+		Engine.FillPlaceholders(make.m_MakeInfoPopup);
+		make.m_MakeInfoPopup.gameObject.SetActive(false);
+
 		GamePopupInstanceDungeon dungeon = PlayerScene.Get<GamePopupInstanceDungeon>();
 		dungeon.m_IndunButtons = PlayerScene.ListRows<GameObject>(dungeon, "Tab", 4);
 		dungeon.m_IndunButtonLabels = PlayerScene.ListRows<UILabel>(dungeon, "TabLabel", 4);
@@ -53,6 +66,15 @@ public static class ProfessionScene
 		Engine.FillPlaceholders(rowList);
 		rowList.m_MonstarAvatar = null;
 		sub.m_SubjugationListObject = row;
+
+		// the fishing window (closed): the reel and the bait slots, each an item slot a click shows in the bag
+		GamePopupManager manager = PlayerScene.Get<GamePopupManager>();
+		GameFishingManager fishing = manager.m_FishingManage = PlayerScene.Child<GameFishingManager>(manager.m_PopupList[0].transform.parent, "Fishing");
+		PlayerScene.Holds(fishing, fishing.gameObject, "m_ReelItem", "m_BaitItem");
+		foreach (GameObject slot in new[] { fishing.m_ReelItem, fishing.m_BaitItem })
+			Engine.FillPlaceholders(PlayerScene.Bind(slot, manager, "SetFishinnUIItems", slot).AddComponent<GameItemInfo>());
+		Engine.FillPlaceholders(fishing);
+		fishing.gameObject.SetActive(false);
 
 		// the field gate's question, closed until a gate asks it
 		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();

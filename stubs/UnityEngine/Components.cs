@@ -124,6 +124,11 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		Dictionary<(int, int), Color> m_Pixels = new Dictionary<(int, int), Color>();
+		int m_Width, m_Height;
+		public Texture2D() { }
+		public Texture2D(int _width, int _height) { m_Width = _width; m_Height = _height; }
+		public override int width { get { return m_Width; } }
+		public override int height { get { return m_Height; } }
 		public Color GetPixel(int _x, int _y) { return m_Pixels.TryGetValue((_x, _y), out Color c) ? c : new Color(0f, 0f, 0f, 0f); }
 		public void SetPixel(int _x, int _y, Color _color) { m_Pixels[(_x, _y)] = _color; }
 	}

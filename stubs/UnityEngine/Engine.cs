@@ -15,6 +15,9 @@
 //                                   array, List or [Serializable] object gets its empty value, as Unity deserialises them.
 //   Engine.Shared                   optional: the scene's one object of a type; a null field of that type, or a placeholder
 //                                   asked for that type, gets it instead of a blank.
+//                                   A field the class's own code sets to null (run-time state: a choice, an open page)
+//                                   is left empty, as the scene leaves it.
+//   Engine.Prefab                   optional: dresses a prefab Resources.Load makes (path, blank), as the project holds it.
 //   Engine.Roots                    the scene's root GameObjects, in creation order.
 //   Engine.Find(path)               a GameObject by path "root/child/grandchild", inactive ones included; null if none.
 //   Engine.PressKey(key)            the key goes down in the next frame (GetKeyDown), is held (GetKey) for that frame,
@@ -59,6 +62,7 @@ namespace StandIn
 		public static float DeltaTime { get { return Time.s_DeltaTime; } set { Time.s_DeltaTime = value; } }
 		const int c_PlaceholderDepth = 2;	// how deep blanks fill the blanks' own fields
 		public static Func<Type, Component> Shared;
+		public static Action<string, GameObject> Prefab;
 		public static bool QuitRequested;
 		public static IList<GameObject> Roots { get { return s_Roots.ToArray(); } }
 
@@ -73,6 +77,7 @@ namespace StandIn
 			s_HeldKeys.Clear();
 			s_Loading = false;
 			Shared = null;
+			Prefab = null;
 			QuitRequested = false;
 			Time.s_Time = 0f;
 			Time.s_FrameCount = 0;
@@ -324,6 +329,8 @@ namespace StandIn
 					if (f.IsInitOnly || (f.Attributes & FieldAttributes.NotSerialized) != 0 || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null))
 						continue;
 					Type ft = f.FieldType;
+					if (typeof(Object).IsAssignableFrom(ft) && Cleared(t).Contains(f))
+						continue;
 					object v = f.GetValue(_component);
 					// as deserialised: a serialized string, array, list or [Serializable] object is never null
 					if (v == null && !typeof(Object).IsAssignableFrom(ft))
@@ -346,6 +353,36 @@ namespace StandIn
 						f.SetValue(_component, MakeBlank(_component, f.Name, ft, _depth));
 				}
 			}
+		}
+
+		static Dictionary<Type, HashSet<FieldInfo>> s_Cleared = new Dictionary<Type, HashSet<FieldInfo>>();
+
+		// the fields _type's methods (and their iterators and lambdas) set to null: ldnull, stfld
+		static HashSet<FieldInfo> Cleared(Type _type)
+		{
+			if (s_Cleared.TryGetValue(_type, out HashSet<FieldInfo> set))
+				return set;
+			s_Cleared[_type] = set = new HashSet<FieldInfo>();
+			List<Type> types = new List<Type> { _type };
+			for (int n = 0; n < types.Count; ++n)
+			{
+				types.AddRange(types[n].GetNestedTypes(BindingFlags.NonPublic | BindingFlags.Public));
+				foreach (MethodInfo m in types[n].GetMethods(c_Declared))
+				{
+					byte[] il = m.GetMethodBody()?.GetILAsByteArray();
+					for (int i = 0; il != null && i + 5 < il.Length; ++i)
+					{
+						if (il[i] != 0x14 || il[i + 1] != 0x7D)
+							continue;
+						try
+						{
+							set.Add(m.Module.ResolveField(BitConverter.ToInt32(il, i + 2)));
+						}
+						catch (Exception) { }
+					}
+				}
+			}
+			return set;
 		}
 
 		// the empty value Unity deserialises for a serialized field of _type left null (null for types it does not serialize)
@@ -410,6 +447,8 @@ namespace StandIn
 				go.m_Asset = true;
 				go.m_Placeholder = true;
 				UnregisterRoot(go);
+				if (Prefab != null)
+					Prefab(_path, go);
 				return go;
 			}
 			Object o = (Object)Activator.CreateInstance(_type, true);

@@ -15,7 +15,7 @@ public class CharacterInfoTests
 		string shown = s.Show("UI/Popup_CharState");
 		Assert.Contains("m_CenterStateName \"Tester\"", shown);
 		Assert.Contains("m_StateTopLabel[1] \"100/100\"", shown);
-		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show("UI/Popup_CharState/WarriorInfo0/WarriorInfo1"));
+		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show(InventoryTests.c_RightHand));
 		Assert.Contains("m_EquipScore \"8\"", shown);
 	}
 
@@ -38,8 +38,10 @@ public class CharacterInfoTests
 		Assert.True(StandIn.Engine.Find("UI/Popup_CharState/TabObject2").activeSelf);
 		Assert.False(StandIn.Engine.Find("UI/Popup_CharState/TabObject0").activeSelf);
 		s.Run("call GamePopupManager SetLookCostumeButton");
+		Assert.Contains("+3", s.Show("UI/Popup_CharState"));
 		s.Run("call GamePopupState SetLookSubButton UI/Popup_CharState/Look1");
 		Assert.Equal(LookSubType.m_Show, state.m_LookTabSubType);
+		Assert.DoesNotContain("+3", s.Show("UI/Popup_CharState"));	// the worn weapon's slot hidden
 	}
 
 	[Fact]
@@ -53,6 +55,7 @@ public class CharacterInfoTests
 		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 1, book));
 		string shown = s.Show("UI/Popup_CharState");
 		Assert.Contains("m_BookItemImage [icon_1000001]", shown);
+		Assert.DoesNotContain("+3", shown);	// no equipment on the book tab
 		Assert.Contains("m_ItemCount \"1 / 1\"", shown);
 		string label = PlayerScene.Get<GamePopupState>().m_IllustratedBookSortLabel.text;
 		Assert.Equal("[1]", InventoryTests.Sent(s, "C2SIllustratedBook", "call GamePopupManager IllustratedBookSortButton"));
@@ -68,6 +71,8 @@ public class CharacterInfoTests
 		AIllustratedBook book = new AIllustratedBook();
 		book.SetFlag(0, true);
 		s.Server("S2CIllustratedBook " + GameSession.Json(InventoryTests.Me(s), 1, book));
+		s.Run("call GamePopupManager IllustratedBookUseButton");	// no page chosen yet: nothing used
+		Assert.DoesNotContain("error:", s.Output);
 		s.Run("call GamePopupManager IllustratedBookClick UI/Popup_CharState/m_SummonsGrid/m_IllustratedBookItemObject(Clone)");
 		Assert.Contains("m_NameLabel \"말\"", s.Show("UI/IllustratedBook"));
 		int asked = s.Count("C2SIllustratedBook");
@@ -104,6 +109,12 @@ public class CharacterInfoTests
 		Assert.Contains("m_CenterStateName \"Tester\"", shown);
 		Assert.Contains("m_LeftStateName \"1레벨 전사\"", shown);
 		Assert.Contains("m_AgingStepLabel \"+3\"", shown);
+
+		// the pvp page in place of the status columns
+		s.Run("call GamePopupTargerStats CharacterInfoSwapButton");
+		shown = s.Show("UI/PopupTargetStatus");
+		Assert.Contains("m_StatePvpLabel[5] \"0\"", shown);
+		Assert.DoesNotContain("m_StateLeftLabel", shown);
 	}
 
 	[Fact]

@@ -22,19 +22,23 @@ public class CombatTests
 
 	// ---- the jobs ----
 
-	// B1, B2, B4: the arrow keys move the character (swimming at the stand-in's bare water level), Space jumps, the middle
-	// button runs on by itself
+	// B1, B2, B4: standing on the ground the character sends no move; the arrow keys run it, Space jumps, the middle button runs
+	// on by itself; a fall from high up hurts, and off the island it swims
 	[Fact]
-	public void MovesSwimsJumpsAndAutoRuns()
+	public void RunsJumpsAutoRunsFallsAndSwims()
 	{
 		GameSession s = InWorld();
 		CharacterManager cm = PlayerScene.Get<CharacterManager>();
 		AClient me = s.NM.m_MyClient;
+		Assert.True(s.Until(() => !cm.m_PostMoveState && cm.m_TransState == TransState.Land), "not landed");
+		int idle = s.Count("C2SClientMove");
+		s.Frames(60);
+		Assert.Equal(idle, s.Count("C2SClientMove"));
 		Vector3 start = me.m_Position;
 
-		Assert.True(s.Until(() => { s.Run("key W"); return me.m_Direction.sqrMagnitude > 0f && (me.m_Position - start).sqrMagnitude > 0.0001f; }, 200), "no move");
+		Assert.True(s.Until(() => { s.Run("key W"); return (me.m_Position - start).sqrMagnitude > 0.0001f; }, 200), "no move");
 		Assert.True(s.Received("C2SClientMove"));
-		Assert.Contains("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Swim + ",", s.Output);
+		Assert.Contains("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Run + ",", s.Output);
 
 		Assert.True(s.Until(() => { s.Run("key Space"); return s.Printed("< C2SClientJump "); }, 300), "no jump");
 
@@ -46,6 +50,11 @@ public class CombatTests
 		Assert.True(new Vector2(me.m_Position.x - from.x, me.m_Position.z - from.z).magnitude > 0.5f, "auto-run did not move");
 		s.Run("key Mouse2");
 		Assert.False(cm.m_AutoRun);
+
+		s.Server("S2CForceMovePosition [" + Me + ",{\"X\":100,\"Y\":200,\"Z\":100}]");
+		Assert.True(s.Received("C2SCharacterFall", 600), "no fall damage");
+		s.Server("S2CForceMovePosition [" + Me + ",{\"X\":2000,\"Y\":176,\"Z\":100}]");
+		Assert.True(s.Until(() => { s.Run("key W"); return s.Printed("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Swim + ","); }, 300), "no swim");
 	}
 
 	// B7, B8: an emote goes to the server; notes of the instrument (octave, note) go to the server
@@ -78,7 +87,7 @@ public class CombatTests
 		return _s.NM.GetAClientByUuid(uuid, true, true);
 	}
 
-	// B3: on a mount (F2), flying up (F5), lifting, landing on the water (F5); a transformed character's F2 cancels the transformation
+	// B3: on a mount (F2), flying up (F5), lifting, landing on the ground (F5); a transformed character's F2 cancels the transformation
 	[Fact]
 	public void MountsFliesLiftsAndLands()
 	{
@@ -108,6 +117,8 @@ public class CombatTests
 		Assert.True(s.Until(() => s.Printed("< C2SClientFly [" + Me + ",false]"), 600), "did not land");
 
 		s.Server("S2CChangeStance [" + Me + ",1]");
+		Assert.True(s.Until(() => me.m_MountChar == null), "still mounted");
+		Assert.DoesNotContain("Exception", s.Output);
 		s.Server("S2CClientMODELIDX [" + Me + ",3001]");
 		s.Run("key F2");
 		Assert.True(s.Received("C2SVOTCancel"));

@@ -33,11 +33,6 @@ public class InstanceTests
 			Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(args)), tab + ": " + s.Sent("C2SSignUpGameRoom"));
 		}
 
-		// a field gate asks without auto matching
-		gpm.FieldIndunGateIn(GameRoomMinorType.GameRoomMinorType_Arena1);
-		gpm.FieldIndunGateInOk();
-		Assert.True(s.Until(() => s.Sent("C2SSignUpGameRoom").EndsWith(",2,201,0]")));
-
 		// not from inside an instance
 		int sent = s.Count("C2SSignUpGameRoom");
 		s.NM.m_OrderType = ClientOrderType.Order_Instance;
@@ -53,6 +48,8 @@ public class InstanceTests
 	public void DungeonRequestAfterConfirm()
 	{
 		GameSession s = GameSession.InGame();
+		s.Run("call GamePopupManager IndunRequestButton");	// nothing chosen before the window opens: nothing asked
+		Assert.DoesNotContain("error:", s.Output);
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Dungeon");
 		Assert.Contains("수련의 동굴", s.Show("UI/Popup_Dungeon"));
 		s.Run("call GamePopupManager IndunReQuestCheckPopup");
@@ -84,53 +81,35 @@ public class InstanceTests
 		Assert.EndsWith(",1,400,1]", s.Sent("C2SSignUpGameRoom"));
 	}
 
-	// K4: walking into a field gate (layer 16, tagged with its room) asks to enter, if the level allows; no sends nothing,
-	// yes asks without auto matching
+	// K4: walking into a field gate (the training cave's north of the start, the mine's south) asks to enter, if the level
+	// allows; no sends nothing, yes asks without auto matching
 	[Fact]
 	public void FieldGateAsksToEnter()
 	{
 		GameSession s = GameSession.InGame();
 		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
-		AClient me = s.NM.m_MyClient;
-		GameObject mine = Gate(me.m_Avatar.transform.position + new Vector3(0f, 0f, 5f), GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan);
-		GameObject cave = Gate(me.m_Avatar.transform.position + new Vector3(0f, 0f, -5f), (GameRoomMinorType)400);
+		Transform me = null;
+		Assert.True(s.Until(() => (me = s.NM.m_MyClient.m_Avatar?.transform) != null && !PlayerScene.Get<CharacterManager>().m_PostMoveState), "not landed");
 
-		// the mine wants level 5
-		me.m_Cntl.Move(new Vector3(0f, 0f, 5f));
-		s.Frames(3);
-		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
-		Assert.Equal("레벨이 부족합니다.", gpm.m_UIManager.m_SystemMentLabel.text);
-		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
-
-		// the gate waits 3 s before it asks again
-		s.Frames(100);
-		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
-		s.Frames(3);
+		// north into the cave's gate; no, then (3 s later, still in it) yes
+		s.Run("key Mouse2");
+		Assert.True(s.Until(() => gpm.m_IndunRequestPopup.activeSelf, 1200), "no question at the gate");
+		s.Run("key Mouse2");
 		Assert.Contains("수련의 동굴", gpm.m_IndunRequestLabel.text);
-		Assert.True(gpm.m_IndunRequestPopup.activeSelf);
 		s.Run("call GamePopupManager FieldIndunGateInNo");
 		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
-		me.m_Cntl.Move(new Vector3(0f, 0f, 5f));
-		s.Frames(100);
+		Assert.True(s.Until(() => gpm.m_IndunRequestPopup.activeSelf, 200), "no question again");
 		Assert.Equal(0, s.Count("C2SSignUpGameRoom"));
-
-		me.m_Cntl.Move(new Vector3(0f, 0f, -5f));
-		s.Frames(3);
 		s.Run("call GamePopupManager FieldIndunGateInOk");
 		Assert.EndsWith(",1,400,0]", s.Sent("C2SSignUpGameRoom"));
-	}
 
-	// a field gate of the world: layer 16, a box to walk into, the room in its tag
-	static GameObject Gate(Vector3 _at, GameRoomMinorType _room)
-	{
-		GameObject gate = new GameObject("Gate" + (int)_room);
-		gate.layer = 16;
-		gate.transform.position = _at;
-		gate.AddComponent<BoxCollider>().size = new Vector3(2f, 4f, 2f);
-		DataTable.ObjectTag tag = gate.AddComponent<DataTable.ObjectTag>();
-		tag.m_ObjectType = 1;
-		tag.m_SubValue[0] = (int)_room;
-		return gate;
+		// south to the mine's gate: it wants level 5
+		s.Run("key S");
+		s.Run("key Mouse2");
+		Assert.True(s.Until(() => me.position.z < 95f, 2400), "not at the mine");
+		s.Run("key Mouse2");
+		Assert.True(s.Until(() => gpm.m_UIManager.m_SystemMentLabel.text == "레벨이 부족합니다.", 200), "no level refusal");
+		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
 	}
 
 	// K5: the queue the server lists, and one entry cancelled

@@ -76,7 +76,7 @@ public class InventoryTests
 	}
 
 	[Fact]
-	public void UsingIsRefusedOnCooldownUnderTheLevelOrForAPotionInAnArenaAndALockedItemIsNeitherSoldNorDisassembled()
+	public void UsingIsRefusedOnCooldownOrForAPotionInAnArenaAndALockedItemIsNeitherSoldNorDisassembled()
 	{
 		GamePopupManager gpm = Rules(out GameSession s);
 		UIManager uim = PlayerScene.Get<UIManager>();
@@ -91,13 +91,8 @@ public class InventoryTests
 		s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
 		Assert.Equal(uim.GetClientLogMessage(ClientLogType.Type_NotYetAvailable), uim.m_SystemMentLabel.text);
 
-		potion.ItemLastUseTime = new JInt();
-		popup.m_ItemlevelLimit = 11;
-		s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
-		Assert.Equal(uim.GetClientLogMessage(ClientLogType.Type_ItemlevelLimit), uim.m_SystemMentLabel.text);
-
 		// a potion in an arena or a flag battle (the button itself: no frames run while the order is changed)
-		popup.m_ItemlevelLimit = 0;
+		potion.ItemLastUseTime = new JInt();
 		ClientOrderType order = s.NM.m_OrderType;
 		s.NM.m_OrderType = ClientOrderType.Order_Instance;
 		s.NM.m_InstanceType = GameRoomMinorType.GameRoomMinorType_Arena1;
@@ -335,6 +330,17 @@ public class InventoryTests
 		s.Run("click " + c_FirstSlot);
 		Assert.Contains("m_UseButton \"사용\"", s.Show("UI/ItemInfo"));
 		Assert.Equal("[1,7]", Sent(s, "C2SItemUse", "call GamePopupManager GameItemMainButton UI/ItemInfo"));
+
+		// a sword of quality 4 wants level 2 (gray in the bag, the limit red): refused
+		List<AItem> fine = Items((4, 1, 3));
+		fine[0].State = 2;
+		s.Server("S2CItemList " + Json(Me(s), 1, fine));
+		s.Run("call GamePopupInventory InvenMenuOne");
+		Assert.Contains("[icon_20001] (gray)", s.Show(c_FirstSlot));
+		s.Run("click " + c_FirstSlot);
+		Assert.Contains("레벨 제한 : [FF0000]2", s.Show("UI/ItemInfo"));
+		s.Run("call GamePopupManager GameItemMainButton UI/ItemInfo");
+		Assert.Equal(Ment(ClientLogType.Type_ItemlevelLimit), SystemLine);
 	}
 
 	[Fact]
@@ -389,6 +395,7 @@ public class InventoryTests
 		s.Run("click " + c_FirstSlot);
 		Assert.Contains("m_UseButton \"강화\"", s.Show("UI/ItemInfo"));
 		s.Run("call GamePopupManager GameItemUpgradeButton UI/ItemInfo");
+		Assert.Contains("강화 할 아이템을 선택해 주세요.", s.Show("UI/Identify"));
 		s.Run("call GamePopupInventory InvenMenuOne");
 		s.Run("click " + c_FirstSlot);
 		Assert.Contains("강화를 계속", s.Show("UI/Identify"));
@@ -421,6 +428,8 @@ public class InventoryTests
 		Assert.Equal("[1,7,3]", Sent(s, "C2SItemSell", "call GamePopupManager GameItemMainButton UI/ItemInfo"));
 	}
 
+	internal const string c_RightHand = "UI/Popup_CharState/m_MyHandEquipSlots/WarriorInfo0/WarriorInfo1";
+
 	// the character window with the bag, and the server's equipment list: a +3 sword in the right hand (equipment slot 4)
 	internal static GameSession Equipped(out AItem _sword)
 	{
@@ -437,9 +446,12 @@ public class InventoryTests
 	public void ReleasingAWornItemSendsItemRelease()
 	{
 		GameSession s = Equipped(out AItem sword);
-		s.Run("call GamePopupManager PopupEquipItemClick UI/Popup_CharState/WarriorInfo0/WarriorInfo1");
+		s.Run("call GamePopupManager PopupEquipItemClick " + c_RightHand);
 		Assert.Contains("m_UseButton \"해제\"", s.Show("UI/ItemInfo"));
 		Assert.Equal("[2,4]", Sent(s, "C2SItemRelease", "call GamePopupManager GameItemMainButton UI/ItemInfo"));
+		// the server takes it off: the slot is empty
+		s.Server("S2CItemRemove " + Json(Me(s), 2, sword));
+		Assert.DoesNotContain("icon_", s.Show(c_RightHand));
 	}
 
 	[Fact]

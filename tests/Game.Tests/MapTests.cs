@@ -84,9 +84,10 @@ public class MapTests
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.NM.SetTarget(merchant);
 		s.Run("call GameNpcTalktManager NpcTalk");
-		Assert.Contains("m_QuestLavel \"이동\"", s.Show("GameController/m_QusetViewobject/m_QusetListItem(Clone)"));
-		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)");
-		Assert.False(PlayerScene.Get<GameNpcTalktManager>().m_TalkMainUI.activeSelf);
+		Assert.Contains("- 상인 -", s.Show("GameController"));
+		Assert.Contains("m_QuestLavel \"이동\"", s.Show("GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)"));
+		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
+		Assert.DoesNotContain("- 상인 -", s.Show("GameController"));	// the dialogue closed
 		Assert.Contains("m_NameLabel \"숲 입구\"", s.Show("UI/PopupWayPoint/m_Points"));
 	}
 
@@ -117,18 +118,10 @@ public class MapTests
 		OptionManager optM = PlayerScene.Get<OptionManager>();
 		Assert.False(optM.GetMyConcealmentMapData(1));
 
-		// the map-name texture (art): the village's colour where I stand
-		Vector3 p = s.NM.m_MyClient.m_Avatar.transform.position;
-		DB_WorldPoint village = null;
-		foreach (DB_WorldPoint point in s.NM.m_GameData.m_WorldPoint.Values)
-		{
-			if (point.Idx == 1)
-				village = point;
-		}
-		map.m_MapNameTexture.SetPixel((int)(p.x * 0.125f), (int)(p.z * 0.125f), village.color);
-
+		// the village, where I stand: its name, and its fog lifted
 		Assert.True(s.Until(() => map.m_NiniMapName.text == "시작의 마을"), "no area name");
 		Assert.True(optM.GetMyConcealmentMapData(1));
+		Assert.DoesNotContain("m_MyMapSprite", s.Show("GameController/m_ConcealmentMap"));
 		optM.GetCharacterDataList();
 		optM.GetMyCharacterDataFile(s.NM.m_MyClient);
 		Assert.True(optM.GetMyConcealmentMapData(1));

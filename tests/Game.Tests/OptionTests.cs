@@ -135,10 +135,10 @@ public class OptionTests
 
 		// background music: once → repeat → mute → once
 		Assert.True(sound.m_BGMONOFF);
-		s.Run("call OptionManager BackGroundSoundButton GameController/m_BackSoundTextLabel");
+		s.Run("call OptionManager BackGroundSoundButton UI/Popup_System/m_GameSetupObjects/m_BackSoundTextLabel");
 		Assert.True(sound.m_BGMLOOP);
 		Assert.Equal("반복재생", om.m_BackSoundTextLabel.text);
-		s.Run("call OptionManager BackGroundSoundButton GameController/m_BackSoundTextLabel");
+		s.Run("call OptionManager BackGroundSoundButton UI/Popup_System/m_GameSetupObjects/m_BackSoundTextLabel");
 		Assert.False(sound.m_BGMONOFF);
 		Assert.Equal("음소거", om.m_BackSoundTextLabel.text);
 		s.Run("call OptionManager EffectSoundButton");
@@ -225,15 +225,18 @@ public class OptionTests
 		Assert.True(om.m_GameSetupObjects.activeSelf);
 		Assert.False(om.m_GraphicSetupObjects.activeSelf);
 		Assert.Equal(Color.white, om.m_OptionListLabel[0].color);
+		Assert.Contains("m_BackSoundTextLabel", s.Show("UI/Popup_System"));
 
-		s.Run("call OptionManager ListButton UI/Popup_System/GraphicSetupTab");
+		s.Run("click UI/Popup_System/GraphicSetupTab");
+		Assert.DoesNotContain("m_BackSoundTextLabel", s.Show("UI/Popup_System"));
 		Assert.True(om.m_GraphicSetupObjects.activeSelf);
 		Assert.False(om.m_GameSetupObjects.activeSelf);
 		Assert.False(om.m_OptionList[0].activeSelf);
 		Assert.Equal(Color.white, om.m_OptionListLabel[1].color);
 		Assert.NotEqual(Color.white, om.m_OptionListLabel[0].color);
 
-		s.Run("call OptionManager ListButton UI/Popup_System/AccountTab");
+		s.Run("click UI/Popup_System/AccountTab");
+		Assert.Contains("m_LanguageChangeTextLabel \"한국어\"", s.Show("UI/Popup_System"));
 		Assert.True(om.m_AccountObjects.activeSelf);
 		Assert.False(om.m_GraphicSetupObjects.activeSelf);
 	}
@@ -337,8 +340,8 @@ public class OptionTests
 		Assert.Equal(0f, sound.m_BGM.volume);
 
 		// muted (once → repeat → mute): stopped, and a new area starts nothing
-		s.Run("call OptionManager BackGroundSoundButton GameController/m_BackSoundTextLabel");
-		s.Run("call OptionManager BackGroundSoundButton GameController/m_BackSoundTextLabel");
+		s.Run("call OptionManager BackGroundSoundButton UI/Popup_System/m_GameSetupObjects/m_BackSoundTextLabel");
+		s.Run("call OptionManager BackGroundSoundButton UI/Popup_System/m_GameSetupObjects/m_BackSoundTextLabel");
 		Assert.False(sound.m_BGM.isPlaying);
 		sound.m_BGMName = "MoonlightCoast";
 		sound.m_ChangeBGM = (int)BGMtype.달빛해안;

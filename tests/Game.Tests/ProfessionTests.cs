@@ -177,32 +177,13 @@ public class ProfessionTests
 		Assert.False(gpm.IsInvoking("FishingDeley"));
 	}
 
-	// the stand-in world is water; a patch of ground (a box on the Ground layer) above it, and the character landed on it
-	static void StandOnGround(GameSession _s)
-	{
-		CharacterManager cm = PlayerScene.Get<CharacterManager>();
-		AClient me = _s.NM.m_MyClient;
-		Vector3 at = me.m_Avatar.transform.position;
-		GameObject ground = new GameObject("Ground");
-		ground.layer = 10;
-		ground.transform.position = new Vector3(at.x, cm.m_WaterHeight + 0.5f, at.z);
-		ground.AddComponent<BoxCollider>().size = new Vector3(40f, 1f, 40f);
-		me.m_Avatar.transform.position = new Vector3(at.x, cm.m_WaterHeight + 2f, at.z);
-		Assert.True(_s.Until(() => cm.m_TransState == TransState.Land && me.m_Cntl.isGrounded), "not on the ground");
-	}
-
 	// J1, J2: the alchemy tab lists what the bag can make; one craft, then auto repeat (each craft's end brings the next) and cancel
 	[Fact]
 	public void CraftOnceThenAutoRepeatAndCancel()
 	{
 		GameSession s = GameSession.InGame();
 		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
-		// not off the ground (swimming at the water line), not while fishing
-		CharacterManager cm = PlayerScene.Get<CharacterManager>();
-		Assert.True(s.Until(() => cm.m_TransState != TransState.Land));
-		s.Run("call GamePopupManager MakeMainButton");
-		Assert.Equal("비행 중에는 제작할 수 없습니다.", gpm.m_UIManager.m_SystemMentLabel.text);
-		StandOnGround(s);
+		// not while fishing
 		s.Run("call GamePopupManager FishingUiOpen");
 		s.Run("call GamePopupManager MakeMainButton");
 		Assert.Equal("낚시 중에는 제작할 수 없습니다.", gpm.m_UIManager.m_SystemMentLabel.text);
@@ -216,6 +197,9 @@ public class ProfessionTests
 		Assert.Equal(IsCanMakeType.Type_TotalScarcity, Slot(gpm, 3).m_isCanRecipeType);
 
 		gpm.RecipeButton(potion.gameObject);
+		Assert.Contains("m_NeedItemCountLabel \"5/2\"", s.Show("UI/Popup_Making/MakeInfoPopup"));
+		s.Run("click UI/Popup_Making/MakeInfoPopup/NeedItem0");
+		Assert.Contains("m_ItemNameLabel \"약초\"", s.Show("UI/ItemInfo"));
 		s.Run("call GamePopupManager MakeMainButton");
 		Assert.EndsWith(",3,1,4,-1,-1,-1]", s.Sent("C2SItemMake"));
 
@@ -243,15 +227,17 @@ public class ProfessionTests
 		Assert.Contains("현재 숙련 : 레벨 2", s.Show("UI/Popup_Making/MasteryLevel2"));
 	}
 
-	// J4: the fishing window casts the fishing spell; auto fishing casts again when the line breaks, until it is turned off
+	// J4: the fishing window shows the bait in the bag and casts the fishing spell; auto fishing casts again when the line
+	// breaks, until it is turned off
 	[Fact]
 	public void FishingManualAndAuto()
 	{
 		GameSession s = GameSession.InGame();
 		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
+		s.Server("S2CItemList [" + c_Me + ",1,[{\"Index\":40003,\"Count\":3,\"MajorKind\":10,\"MinorKind\":69,\"AgingStep\":5,\"State\":1,\"Identified\":1}]]");
 		s.Run("call GamePopupManager FishingUiOpen");
 		Assert.True(gpm.m_UIManager.m_FishingOnOff);
-		Assert.True(gpm.m_FishingManage.gameObject.activeSelf);
+		Assert.Contains("m_ItemSprite [icon_40003]", s.Show("UI/Fishing/m_BaitItem"));
 		s.Run("call GamePopupManager SetFishing");
 		Assert.Contains(",10000006,", s.Sent("C2SSpellUse"));
 

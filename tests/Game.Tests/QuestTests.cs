@@ -139,7 +139,7 @@ public class QuestTests
 		Assert.Contains("약초 모으기", talk);
 
 		// the quest's page, then start
-		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)");
+		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
 		Assert.Contains("m_QuestButtonLabel \"시작하기\"", s.Show("GameController"));
 		s.Run("call GameNpcTalktManager NpcMainButton");
 		Assert.True(s.Received("C2SQuestStart"));
@@ -151,7 +151,7 @@ public class QuestTests
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.NM.SetTarget(guard);
 		s.Run("call GameNpcTalktManager NpcTalk");
-		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)");
+		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
 		Assert.Contains("m_QuestButtonLabel \"완료하기\"", s.Show("GameController"));
 		s.Run("call GameNpcTalktManager NpcMainButton");
 		Assert.True(s.Received("C2SQuestEnd"));
@@ -165,8 +165,8 @@ public class QuestTests
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.NM.SetTarget(guard);
 		s.Run("call GameNpcTalktManager NpcTalk");
-		Assert.DoesNotContain("약초 모으기", s.Show("GameController/m_QusetViewobject"));
-		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)");
+		Assert.DoesNotContain("약초 모으기", s.Show("GameController/m_TalkMainUI/m_QusetViewobject"));
+		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
 		Assert.True(s.Received("C2SStoreItemList"));
 		Assert.EndsWith("},2]", Line(s, "C2SStoreItemList"));
 		Assert.True(PlayerScene.Get<GamePopupShop>().gameObject.activeSelf);

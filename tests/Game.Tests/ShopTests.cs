@@ -31,7 +31,7 @@ public class ShopTests
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.NM.SetTarget(merchant);
 		s.Run("call GameNpcTalktManager NpcTalk");
-		GameQuestListItem trade = StandIn.Engine.Find("GameController/m_QusetViewobject").GetComponentsInChildren<GameQuestListItem>()
+		GameQuestListItem trade = StandIn.Engine.Find("GameController/m_TalkMainUI/m_QusetViewobject").GetComponentsInChildren<GameQuestListItem>()
 			.Single(i => i.gameObject.activeSelf && i.m_TalkStatus == NpcTalkStatus.NpcTrade);
 		npcM.QuestListClick(trade.gameObject);
 		Assert.True(s.Received("C2SStoreItemList"));

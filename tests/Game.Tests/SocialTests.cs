@@ -55,8 +55,9 @@ public class SocialTests
 		Assert.Contains("Pest", shown);
 		Assert.DoesNotContain("Friend1", shown);
 		// a blocked user's chat is not shown
+		int lines = PlayerScene.Get<ChattingManager>().m_ChatNormalList.Count;
 		s.Server("M2CChatMessage [1," + Id(9) + ",\"Pest\",\"spam\",[]]");
-		Assert.Empty(PlayerScene.Get<ChattingManager>().m_ChatNormalList);
+		Assert.Equal(lines, PlayerScene.Get<ChattingManager>().m_ChatNormalList.Count);
 	}
 
 	[Fact]
