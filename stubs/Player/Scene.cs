@@ -154,13 +154,13 @@ public static class PlayerScene
 	// a window's status pages: the left and right columns, and the pvp page (closed), each holding its labels
 	static void StatPages(Component _window, GameObject _parent)
 	{
+		GameObject Page(string _field) { return (GameObject)_window.GetType().GetField(_field).GetValue(_window); }
 		Holds(_window, _parent, "m_LeftStatPopup", "m_RightStatPopup", "m_PvpInfoPopup", "m_PvpInfoButtonClick");
-		Holds(_window, (GameObject)_window.GetType().GetField("m_LeftStatPopup").GetValue(_window), "m_StateLeftLabel");
-		Holds(_window, (GameObject)_window.GetType().GetField("m_RightStatPopup").GetValue(_window), "m_StateRightLabel");
-		GameObject pvp = (GameObject)_window.GetType().GetField("m_PvpInfoPopup").GetValue(_window);
-		Holds(_window, pvp, "m_StatePvpLabel");
-		pvp.SetActive(false);
-		((GameObject)_window.GetType().GetField("m_PvpInfoButtonClick").GetValue(_window)).SetActive(false);
+		Holds(_window, Page("m_LeftStatPopup"), "m_StateLeftLabel");
+		Holds(_window, Page("m_RightStatPopup"), "m_StateRightLabel");
+		Holds(_window, Page("m_PvpInfoPopup"), "m_StatePvpLabel");
+		Page("m_PvpInfoPopup").SetActive(false);
+		Page("m_PvpInfoButtonClick").SetActive(false);
 	}
 
 	// a window's equipment slots, one per slot type: the armour (under _armour), and each class's panel with its four hand

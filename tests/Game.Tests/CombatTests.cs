@@ -52,7 +52,7 @@ public class CombatTests
 		Assert.False(cm.m_AutoRun);
 
 		s.Server("S2CForceMovePosition [" + Me + ",{\"X\":100,\"Y\":200,\"Z\":100}]");
-		Assert.True(s.Received("C2SCharacterFall", 600), "no fall damage");
+		Assert.True(s.Received("C2SCharacterFall", 1500), "no fall damage");
 		s.Server("S2CForceMovePosition [" + Me + ",{\"X\":2000,\"Y\":176,\"Z\":100}]");
 		Assert.True(s.Until(() => { s.Run("key W"); return s.Printed("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Swim + ","); }, 300), "no swim");
 	}

@@ -104,7 +104,7 @@ public class InstanceTests
 		Assert.EndsWith(",1,400,0]", s.Sent("C2SSignUpGameRoom"));
 
 		// south to the mine's gate: it wants level 5
-		s.Run("key S");
+		Assert.True(s.Until(() => { s.Run("key S"); return s.NM.m_MyClient.m_Direction.z < 0f; }, 100), "not turned");
 		s.Run("key Mouse2");
 		Assert.True(s.Until(() => me.position.z < 95f, 2400), "not at the mine");
 		s.Run("key Mouse2");
