@@ -30,8 +30,8 @@ public class ShopTests
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.NM.SetTarget(merchant);
 		s.Run("call GameNpcTalktManager NpcTalk");
-		Assert.Contains("m_QuestLavel \"무기 상점\"", s.Show("GameController/m_QusetViewobject/m_QusetListItem(Clone)#4"));
-		s.Run("click GameController/m_QusetViewobject/m_QusetListItem(Clone)#4");
+		Assert.Contains("m_QuestLavel \"무기 상점\"", s.Show("GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)#4"));
+		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)#4");
 		Assert.True(s.Received("C2SStoreItemList"));
 		Assert.EndsWith(",1]", s.Args("C2SStoreItemList"));
 		s.Server("S2CStoreItemList [" + c_Me + ",1,[{\"Index\":10001,\"ItemKind\":1,\"MajorKind\":2,\"MinorKind\":42,\"TierLevel\":1,\"Quality\":1,\"Count\":1},"
