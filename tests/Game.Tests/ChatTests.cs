@@ -167,8 +167,9 @@ public class ChatTests
 	public void ActingOnAChatLine()
 	{
 		GameSession s = InChat();
+		// the area's discovery is the first line, the other's the second
 		s.Server("M2CChatMessage [1," + Other + ",\"Other\",\"hello\",[]]");
-		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)");
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#2");
 		Assert.True(Chat.m_FullModeListClickPopup.activeSelf);
 		Assert.Equal("Other", Chat.m_FullModeListNickNameLabel.text);
 		Assert.Equal("Other", Chat.m_WhisperUIInput.value);
@@ -177,7 +178,7 @@ public class ChatTests
 		Assert.True(s.Received("C2SInsertFriendMember"));
 		Assert.Contains("\"Other\"]", s.Output);
 
-		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)");
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#2");
 		s.Run("click " + Full + "LineMenu/BlockButton");
 		Assert.True(s.Received("C2SInsertBlockMember"));
 
@@ -187,15 +188,15 @@ public class ChatTests
 
 		// a line with a linked item: the item's name in the line, its info opened from the menu
 		s.Server("M2CChatMessage [1," + Other + ",\"Other\",\"look &!link!&\",[{\"Index\":10001,\"Quality\":1,\"Count\":1}]]");
-		Assert.Contains("look [FFFFFF][ 체력 물약 ][-]", s.Show(Full + "Lines/List/m_FullModeTextObject(Clone)#2"));
-		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#2");
+		Assert.Contains("look [FFFFFF][ 체력 물약 ][-]", s.Show(Full + "Lines/List/m_FullModeTextObject(Clone)#3"));
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#3");
 		s.Run("click " + Full + "LineMenu/LinkItemButton");
 		Assert.True(PlayerScene.Get<GamePopupManager>().m_InventoryFunc.m_ItemInfoPopup.m_ThisObject.activeSelf);
 		Assert.Equal(ChattingModeType.Type_BaseMode, Chat.ChatModeType);
 
 		// the sender's location opens the map's waypoint window
 		s.Run("key Return");
-		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#2");
+		s.Run("click " + Full + "Lines/List/m_FullModeTextObject(Clone)#3");
 		s.Run("click " + Full + "LineMenu/LocationButton");
 		Assert.True(PlayerScene.Get<GamePopupWayPoint>().gameObject.activeSelf);
 	}
