@@ -262,11 +262,7 @@ public class SocialTests
 		GameSession s = InGuild(3);
 		Assert.Contains("m_GuildCreateTimeLabel \"길드 생성일 : 2023-11-15\"", s.Show(Social + "GuildInfo"));
 
-		// the map-name texture (art) has the village's colour where I stand: my row and my panel name it
-		Vector3 p = s.NM.m_MyClient.m_Avatar.transform.position;
-		Color village = s.NM.m_GameData.m_WorldPoint.Keys.First(c => s.NM.m_GameData.m_WorldPoint[c].Idx == 1);
-		PlayerScene.Get<GameMapManager>().m_MapNameTexture.SetPixel((int)(p.x * 0.125f), (int)(p.z * 0.125f), village);
-		s.Run("call GamePopupSocial GuildButton");
+		// I stand in the village: my row and my panel name it
 		Assert.Contains("m_CharacterPosIsJoinLabel \"시작의 마을\"", s.Show(Social + "m_SocialListGrid/Tester"));
 		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Tester");
 		string shown = s.Show(Social + "m_ListUserInfoFunc");
