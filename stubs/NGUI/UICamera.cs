@@ -40,17 +40,18 @@ public class UICamera : MonoBehaviour
 		}
 	}
 
-	// the player's input: a press, a release, a click (press, release, OnClick) and a drag, from the screen's origin
-	public static void Press(GameObject _go, bool _isDown)
+	// the player's input: a press, a release, a click (press, release, OnClick) at a screen point (the origin unless given),
+	// and a drag from the origin
+	public static void Press(GameObject _go, bool _isDown, Vector2 _pos = default(Vector2))
 	{
-		currentTouch.pos = Vector2.zero;
+		currentTouch.pos = _pos;
 		Notify(_go, "OnPress", _isDown);
 	}
 
-	public static void Click(GameObject _go)
+	public static void Click(GameObject _go, Vector2 _pos = default(Vector2))
 	{
-		Press(_go, true);
-		Press(_go, false);
+		Press(_go, true, _pos);
+		Press(_go, false, _pos);
 		Notify(_go, "OnClick", null);
 	}
 

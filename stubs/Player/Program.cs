@@ -1,5 +1,8 @@
 // The player: does the Unity player's part. Builds the scene (PlayerScene), runs frames, and reads typed lines:
-//   click PATH                      a click on the object (OnClick on its components, its onClick delegates)
+//   click PATH                      a click on the object (OnClick on its components, its onClick delegates); an object in
+//                                   the world (a collider and nothing on it that takes a click: an avatar, a gate) is
+//                                   touched where the main camera sees it, and NGUI finds there the UI background
+//                                   (UIBackground: no widget covers the world), which gets the click at that screen point
 //   call [PATH:]COMPONENT METHOD [ARGS]  a scene button's inspector binding: the public METHOD of the COMPONENT on the object
 //                                   at PATH (without PATH: the scene's first COMPONENT), with its arguments
 //   type PATH TEXT                  the UIInput at PATH takes TEXT and submits it
@@ -68,7 +71,13 @@ public static class Player
 			switch (w[0])
 			{
 			case "click":
-				UICamera.Click(Need(w[1]));
+				GameObject go = Need(w[1]);
+				bool world = go.GetComponents<Collider>().Length > 0 && !go.GetComponents<MonoBehaviour>()
+					.Any(m => m.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Any(x => x.Name == "OnClick"));
+				if (world)
+					UICamera.Click(Object.FindObjectOfType<UIBackground>().gameObject, Camera.main.WorldToScreenPoint(go.transform.position));
+				else
+					UICamera.Click(go);
 				return 0;
 			case "call":
 				Call(w[1], w[2], w.Skip(3).ToArray());
@@ -164,8 +173,9 @@ public static class Player
 			Show(Need(_path), 0, sb);
 		else
 		{
-			foreach (GameObject root in Engine.Roots)
-				Show(root, 0, sb);
+			IList<GameObject> roots = Engine.Roots;
+			for (int i = 0; i < roots.Count; ++i)
+				Show(roots[i], 0, sb, roots.Take(i).Count(r => r.name == roots[i].name) + 1);
 		}
 		return sb.ToString();
 	}

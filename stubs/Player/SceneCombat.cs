@@ -28,6 +28,7 @@ public static class CombatScene
 		// the main camera following the character
 		CharacterManager cm = Get<CharacterManager>();
 		GameObject cameraObject = new GameObject("MainCamera");
+		cameraObject.tag = "MainCamera";
 		Camera camera = cameraObject.AddComponent<Camera>();
 		CmeraController cameraController = cameraObject.AddComponent<CmeraController>();
 		cameraController.m_Distance = 10f;

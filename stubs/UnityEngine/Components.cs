@@ -176,15 +176,21 @@ namespace UnityEngine
 		public Mesh sharedMesh { get; set; }
 	}
 
-	public class Collider : Component
+	// only its kinds are added, as in Unity
+	public abstract class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
+
+		// the box a ray meets (Physics.Raycast), in the object's own space
+		internal abstract void Box(out Vector3 _center, out Vector3 _size);
 	}
 
 	public class BoxCollider : Collider
 	{
 		public Vector3 size { get; set; } = Vector3.one;
 		public Vector3 center { get; set; }
+
+		internal override void Box(out Vector3 _center, out Vector3 _size) { _center = center; _size = size; }
 	}
 
 	public class ControllerColliderHit
@@ -202,32 +208,34 @@ namespace UnityEngine
 
 		public float stepOffset { get; set; } = 0.3f;
 		public bool isGrounded { get; private set; }
+		public Vector3 center { get; set; }
+
+		// a ray meets the upright box around its capsule (height 2, radius 0.5)
+		internal override void Box(out Vector3 _center, out Vector3 _size) { _center = center; _size = new Vector3(1f, 2f, 1f); }
 
 		public void Move(Vector3 _motion)
 		{
 			transform.position = transform.position + _motion;
 			isGrounded = false;
-			foreach (GameObject root in StandIn.Engine.Roots)
+			foreach (Collider c in Physics.Colliders())
 			{
-				foreach (BoxCollider box in root.GetComponentsInChildren<BoxCollider>())
+				BoxCollider box = c as BoxCollider;
+				if (box == null || box.gameObject == gameObject)
+					continue;
+				Vector3 p = box.transform.InverseTransformPoint(transform.position) - box.center;
+				if (Mathf.Abs(p.x) > box.size.x * 0.5f || Mathf.Abs(p.z) > box.size.z * 0.5f)
+					continue;
+				if (box.gameObject.layer == c_GroundLayer && _motion.y <= 0f && p.y <= box.size.y * 0.5f && p.y - _motion.y >= box.size.y * 0.5f - 0.01f)
 				{
-					if (!box.enabled || box.gameObject == gameObject)
-						continue;
-					Vector3 p = box.transform.InverseTransformPoint(transform.position) - box.center;
-					if (Mathf.Abs(p.x) > box.size.x * 0.5f || Mathf.Abs(p.z) > box.size.z * 0.5f)
-						continue;
-					if (box.gameObject.layer == c_GroundLayer && _motion.y <= 0f && p.y <= box.size.y * 0.5f && p.y - _motion.y >= box.size.y * 0.5f - 0.01f)
-					{
-						// down onto the top
-						transform.position = box.transform.TransformPoint(new Vector3(p.x, box.size.y * 0.5f, p.z) + box.center);
-						isGrounded = true;
-					}
-					else if (Mathf.Abs(p.y) > box.size.y * 0.5f)
-						continue;
-					ControllerColliderHit hit = new ControllerColliderHit() { m_GameObject = box.gameObject };
-					foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
-						StandIn.Engine.Call(mb, "OnControllerColliderHit", hit);
+					// down onto the top
+					transform.position = box.transform.TransformPoint(new Vector3(p.x, box.size.y * 0.5f, p.z) + box.center);
+					isGrounded = true;
 				}
+				else if (Mathf.Abs(p.y) > box.size.y * 0.5f)
+					continue;
+				ControllerColliderHit hit = new ControllerColliderHit() { m_GameObject = box.gameObject };
+				foreach (MonoBehaviour mb in GetComponents<MonoBehaviour>())
+					StandIn.Engine.Call(mb, "OnControllerColliderHit", hit);
 			}
 		}
 	}

@@ -18,6 +18,8 @@
 //                                   A field the class's own code sets to null (run-time state: a choice, an open page)
 //                                   is left empty, as the scene leaves it.
 //   Engine.Prefab                   optional: dresses a prefab Resources.Load makes (path, blank), as the project holds it.
+//   Engine.Lacks(go, type)          the placeholder go (a prefab being dressed) and its clones have no such component:
+//                                   asked for one, they answer none.
 //   Engine.Roots                    the scene's root GameObjects, in creation order.
 //   Engine.Find(path)               a GameObject by path "root/child/grandchild", inactive ones included; null if none.
 //   Engine.PressKey(key)            the key goes down in the next frame (GetKeyDown), is held (GetKey) for that frame,
@@ -319,6 +321,8 @@ namespace StandIn
 		}
 
 		public static void FillPlaceholders(Component _component) { Fill(_component, _component.gameObject.m_PlaceholderDepth); }
+
+		public static void Lacks(GameObject _go, Type _type) { (_go.m_Lacks = _go.m_Lacks ?? new HashSet<Type>()).Add(_type); }
 
 		static void Fill(Component _component, int _depth)
 		{
@@ -755,6 +759,7 @@ namespace StandIn
 			go.tag = _src.tag;
 			go.m_Placeholder = _src.m_Placeholder;
 			go.m_PlaceholderDepth = _src.m_PlaceholderDepth;
+			go.m_Lacks = _src.m_Lacks;
 			Transform tr = go.transform;
 			tr.localPosition = _src.transform.localPosition;
 			tr.localRotation = _src.transform.localRotation;

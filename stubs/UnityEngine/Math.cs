@@ -91,12 +91,11 @@ namespace UnityEngine
 		}
 		public static Vector3 Scale(Vector3 _a, Vector3 _b) { return new Vector3(_a.x * _b.x, _a.y * _b.y, _a.z * _b.z); }
 		public static float Distance(Vector3 _a, Vector3 _b) { return (_a - _b).magnitude; }
+		// between the directions; a zero vector (no direction) is at 90 degrees to any, as CharacterManager's slope rule
+		// needs of a character standing still
 		public static float Angle(Vector3 _from, Vector3 _to)
 		{
-			float d = (float)Math.Sqrt(_from.sqrMagnitude * _to.sqrMagnitude);
-			if (d < 1E-15f)
-				return 0f;
-			float c = Mathf.Clamp(Dot(_from, _to) / d, -1f, 1f);
+			float c = Mathf.Clamp(Dot(_from.normalized, _to.normalized), -1f, 1f);
 			return (float)Math.Acos(c) * Mathf.Rad2Deg;
 		}
 		public static Vector3 MoveTowards(Vector3 _current, Vector3 _target, float _maxDistanceDelta)
@@ -333,9 +332,9 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public Vector3 point { get; }
-		public Vector3 normal { get; }
-		public Transform transform { get; }
+		public Vector3 point { get; internal set; }
+		public Vector3 normal { get; internal set; }
+		public Transform transform { get; internal set; }
 	}
 
 	public static class Mathf

@@ -107,6 +107,7 @@ namespace UnityEngine
 		internal bool m_ActiveSelf = true;
 		internal bool m_Placeholder;	// answers GetComponent<T> for a missing T with a blank T
 		internal int m_PlaceholderDepth;
+		internal HashSet<Type> m_Lacks;	// what a placeholder prefab (and its clones) has none of: Engine.Lacks
 		internal bool m_Asset;			// loaded by Resources, not in the scene
 
 		public GameObject() : this("New Game Object") { }
@@ -159,7 +160,7 @@ namespace UnityEngine
 				if (!c.m_Destroyed && _type.IsInstanceOfType(c))
 					return c;
 			}
-			if (m_Placeholder && !m_Destroyed && typeof(Component).IsAssignableFrom(_type) && !_type.IsAbstract)
+			if (m_Placeholder && !m_Destroyed && typeof(Component).IsAssignableFrom(_type) && !_type.IsAbstract && (m_Lacks == null || !m_Lacks.Contains(_type)))
 				return Engine.Answer(this, _type);
 			return null;
 		}
@@ -192,7 +193,8 @@ namespace UnityEngine
 			CollectInChildren(this, _includeInactive, list);
 			// a placeholder answers for a T it lacks with a blank T, as the prefab would have had it (as GetComponent does)
 			if (list.Count == 0 && m_Placeholder && !m_Destroyed && typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract
-				&& typeof(T) != typeof(Component) && typeof(T) != typeof(Behaviour) && typeof(T) != typeof(MonoBehaviour) && typeof(T) != typeof(Transform))
+				&& typeof(T) != typeof(Component) && typeof(T) != typeof(Behaviour) && typeof(T) != typeof(MonoBehaviour) && typeof(T) != typeof(Transform)
+				&& (m_Lacks == null || !m_Lacks.Contains(typeof(T))))
 				list.Add((T)(object)Engine.AddBlank(this, typeof(T)));
 			return list.ToArray();
 		}

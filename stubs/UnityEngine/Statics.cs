@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's static services the game calls: Time, Debug, Input (fed by StandIn.Engine), Screen,
-// Application, Resources (blank placeholders), Physics (an empty world), Cursor, QualitySettings, RenderSettings,
-// SystemInfo, JsonUtility, ColorUtility; plus their enums and structs. Written from the game's call sites.
+// Application, Resources (blank placeholders), Physics (rays meet the scene's colliders), Cursor, QualitySettings,
+// RenderSettings, SystemInfo, JsonUtility, ColorUtility; plus their enums and structs. Written from the game's call sites.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -144,13 +144,50 @@ namespace UnityEngine
 		internal static void Reset() { s_Loaded.Clear(); }
 	}
 
-	// the world has no colliders: no ray hits anything
+	// a ray meets the colliders of the scene's active objects on the mask's layers (their boxes: Collider.Box), the nearest
+	// within the distance; not one it starts inside, as in Unity
 	public static class Physics
 	{
 		public static bool Raycast(Vector3 _origin, Vector3 _direction, out RaycastHit _hitInfo, float _maxDistance, int _layerMask)
 		{
 			_hitInfo = default(RaycastHit);
-			return false;
+			Vector3 d = _direction.normalized;
+			foreach (Collider c in Colliders())
+			{
+				if ((_layerMask & (1 << c.gameObject.layer)) == 0)
+					continue;
+				// the ray in the box's space (its step v still one unit of the ray's length), from the box's centre
+				Transform t = c.transform;
+				c.Box(out Vector3 center, out Vector3 size);
+				Vector3 o = t.InverseTransformPoint(_origin), v = t.InverseTransformPoint(_origin + d) - o;
+				o -= center;
+				float[] os = { o.x, o.y, o.z }, vs = { v.x, v.y, v.z }, half = { size.x * 0.5f, size.y * 0.5f, size.z * 0.5f };
+				float enter = float.NegativeInfinity, exit = float.PositiveInfinity;
+				int axis = 0;
+				for (int i = 0; i < 3; ++i)
+				{
+					if (vs[i] == 0f)
+					{
+						if (Mathf.Abs(os[i]) > half[i])
+							exit = float.NegativeInfinity;
+						continue;
+					}
+					float a = (-half[i] - os[i]) / vs[i], b = (half[i] - os[i]) / vs[i];
+					if (Mathf.Min(a, b) > enter)
+					{
+						enter = Mathf.Min(a, b);
+						axis = i;
+					}
+					exit = Mathf.Min(exit, Mathf.Max(a, b));
+				}
+				if (enter < 0f || enter > exit || enter > _maxDistance)
+					continue;
+				float[] n = new float[3];
+				n[axis] = vs[axis] > 0f ? -1f : 1f;
+				_hitInfo = new RaycastHit { point = _origin + d * enter, normal = t.TransformDirection(new Vector3(n[0], n[1], n[2])), transform = t };
+				_maxDistance = enter;
+			}
+			return (object)_hitInfo.transform != null;
 		}
 		public static bool Raycast(Vector3 _origin, Vector3 _direction, out RaycastHit _hitInfo, float _maxDistance)
 		{
@@ -159,6 +196,15 @@ namespace UnityEngine
 		public static bool Raycast(Ray _ray, out RaycastHit _hitInfo, float _maxDistance, int _layerMask)
 		{
 			return Raycast(_ray.origin, _ray.direction, out _hitInfo, _maxDistance, _layerMask);
+		}
+
+		// the enabled colliders of the scene's active objects
+		internal static List<Collider> Colliders()
+		{
+			List<Collider> list = new List<Collider>();
+			foreach (GameObject root in Engine.Roots)
+				list.AddRange(Array.FindAll(root.GetComponentsInChildren<Collider>(), c => c.enabled));
+			return list;
 		}
 	}
 

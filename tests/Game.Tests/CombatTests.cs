@@ -75,10 +75,10 @@ public class CombatTests
 		Assert.Equal("Piano_G", s.NM.m_MyClient.m_CharPart.m_InstrumentRoot.GetComponent<AudioSource>().clip.name);
 	}
 
-	// a monster (or another player with _pilot 1) of id _id at _x, _z
-	static void Spawn(GameSession _s, int _id, string _name, int _pilot, float _x, float _z)
+	// a monster (or another player with _pilot 1) of id _id at _x, _z, of model _model
+	static void Spawn(GameSession _s, int _id, string _name, int _pilot, float _x, float _z, int _model = 11)
 	{
-		_s.Server("S2CClientIn [{\"UUID\":" + Id(_id) + ",\"NAME\":\"" + _name + "\",\"PILOT\":" + _pilot + ",\"LEVEL\":3,\"MODELIDX\":11,\"RACE\":1,\"GENDER\":1,"
+		_s.Server("S2CClientIn [{\"UUID\":" + Id(_id) + ",\"NAME\":\"" + _name + "\",\"PILOT\":" + _pilot + ",\"LEVEL\":3,\"MODELIDX\":" + _model + ",\"RACE\":1,\"GENDER\":1,"
 			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":100},\"RUNSPEED\":5,\"WALKSPEED\":2},"
 			+ "{\"X\":" + _x + ",\"Y\":175,\"Z\":" + _z + ",\"m_Width\":1,\"m_Height\":2,\"m_Depth\":1},{\"X\":0,\"Y\":0,\"Z\":0},{\"X\":1,\"Y\":1,\"Z\":1}]");
 	}
@@ -128,19 +128,19 @@ public class CombatTests
 		Assert.Contains("< C2SVOTCancel [" + Me + ",13000001]", s.Output);
 	}
 
-	// B5: selecting another character (GamePartyManager.ClickOtherClient), the selection dropped when it leaves, a click on
+	// B5: selecting another character by a touch on it in the world, the selection dropped when it leaves, a click on
 	// the empty background clears the target
 	[Fact]
 	public void SelectsAndClearsATarget()
 	{
 		GameSession s = InWorld();
 		AClient me = s.NM.m_MyClient;
-		Spawn(s, 500, "Wolf", 2, 103, 100);
-		Spawn(s, 501, "Bear", 2, 100, 104);
+		Spawn(s, 500, "Wolf", 2, 103, 100, 2001);
+		Spawn(s, 501, "Bear", 2, 97, 104, 2002);
 		AClient wolf = Client(s, 500), bear = Client(s, 501);
 		Assert.NotNull(wolf);
 
-		PlayerScene.Get<GamePartyManager>().ClickOtherClient(wolf);
+		s.Run("click Monster_Wolf(Clone)");
 		Assert.True(s.Received("C2SClientTargetOn"));
 		Assert.Contains("< C2SClientTargetOn [" + Me + "," + Id(500) + "]", s.Output);
 		Assert.Same(wolf, me.m_Target);
@@ -151,14 +151,14 @@ public class CombatTests
 		Assert.True(s.Received("C2SClientTargetOff"));
 		Assert.Null(me.m_Target);
 
-		PlayerScene.Get<GamePartyManager>().ClickOtherClient(bear);
+		s.Run("click Monster_Boar(Clone)");
 		Assert.Same(bear, me.m_Target);
 		s.Run("click UI/Background");
 		Assert.Null(me.m_Target);
 		Assert.Equal(2, s.Count("C2SClientTargetOff"));
 
 		// out of the 30 m range (and not in my party) the target is dropped
-		PlayerScene.Get<GamePartyManager>().ClickOtherClient(bear);
+		s.Run("click Monster_Boar(Clone)");
 		s.Server("S2CClientMove [" + Id(501) + "," + (int)MoveStatus.MoveStatus_Run + ",{\"X\":100,\"Y\":175,\"Z\":125},{\"X\":0,\"Y\":0,\"Z\":1}]");
 		s.Frames(30);
 		Assert.Same(bear, me.m_Target);

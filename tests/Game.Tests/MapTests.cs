@@ -87,9 +87,9 @@ public class MapTests
 	public void TravelNpcOpensTheWorldMap()
 	{
 		GameSession s = GameSession.InGame();
-		AClient merchant = QuestTests.NpcIn(s, 1001, "&1상인&&2Merchant&");
+		QuestTests.NpcIn(s, 1001, "&1상인&&2Merchant&");
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
-		s.NM.SetTarget(merchant);
+		s.Run("click Npc_Merchant(Clone)");
 		s.Run("call GameNpcTalktManager NpcTalk");
 		Assert.Contains("- 상인 -", s.Show("GameController"));
 		Assert.Contains("m_QuestLavel \"이동\"", s.Show("GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)"));

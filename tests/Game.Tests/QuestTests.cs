@@ -105,7 +105,7 @@ public class QuestTests
 	internal static AClient NpcIn(GameSession _s, int _idx, string _name = "&1경비병&&2Guard&")
 	{
 		Vector3 p = _s.NM.m_MyClient.m_Position;
-		_s.Server("S2CClientIn [{\"UUID\":{\"Data1\":" + _idx + "},\"NAME\":\"" + _name + "\",\"PILOT\":2,\"CAMPKIND\":1,\"RACE\":30,\"LEVEL\":1},"
+		_s.Server("S2CClientIn [{\"UUID\":{\"Data1\":" + _idx + "},\"NAME\":\"" + _name + "\",\"PILOT\":2,\"CAMPKIND\":1,\"RACE\":30,\"LEVEL\":1,\"MODELIDX\":" + _idx + "},"
 			+ "{\"X\":" + (p.x + 1f) + ",\"Y\":" + p.y + ",\"Z\":" + p.z + ",\"m_Width\":1,\"m_Height\":2,\"m_Depth\":1},{\"X\":0,\"Y\":0,\"Z\":0},{\"X\":1,\"Y\":1,\"Z\":1}]");
 		foreach (AClient c in _s.NM.m_Tangibles.Values)
 		{
@@ -127,10 +127,10 @@ public class QuestTests
 		Assert.True(s.Until(() => guard.m_QuestInfo != null), "no quest mark over the NPC");
 		Assert.Equal(NpcTalkStatus.QuestAccept, guard.m_QuestInfo.m_NpcQuestStatus);
 
-		// selecting the NPC in the world (the touch the world's raycast would give), standing still, offers talk and trade;
+		// a touch on the NPC in the world, standing still, selects him and offers talk and trade;
 		// the camera closes up
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
-		s.NM.SetTarget(guard);
+		s.Run("click Npc_Guard(Clone)");
 		Assert.True(npcM.m_Talking);
 		Assert.Equal(4f, npcM.m_MainCamera.GetComponent<CmeraController>().m_Distance);
 		s.Run("call GameNpcTalktManager NpcTalk");
@@ -149,7 +149,7 @@ public class QuestTests
 		// the server: the quest runs and its herbs are gathered
 		s.Server("S2CQuestListDoing [" + Me + ",[{\"QuestIdx\":3,\"DoingIdx\":1,\"isLocked\":0,\"MissionList\":[{\"MissionKind\":2,\"MissionValue\":50001,\"MissionCount\":5,\"MissionDoneCount\":5}]}]]");
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
-		s.NM.SetTarget(guard);
+		s.Run("click Npc_Guard(Clone)");
 		s.Run("call GameNpcTalktManager NpcTalk");
 		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
 		Assert.Contains("m_QuestButtonLabel \"완료하기\"", s.Show("GameController"));
@@ -163,7 +163,7 @@ public class QuestTests
 
 		// with the quest done the guard only trades: his shop opens
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
-		s.NM.SetTarget(guard);
+		s.Run("click Npc_Guard(Clone)");
 		s.Run("call GameNpcTalktManager NpcTalk");
 		Assert.DoesNotContain("약초 모으기", s.Show("GameController/m_TalkMainUI/m_QusetViewobject"));
 		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
@@ -177,9 +177,9 @@ public class QuestTests
 	{
 		// the merchant's rows: travel, his story, his quest, his shop
 		GameSession s = GameSession.InGame();
-		AClient merchant = NpcIn(s, 1001, "&1상인&&2Merchant&");
+		NpcIn(s, 1001, "&1상인&&2Merchant&");
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
-		s.NM.SetTarget(merchant);
+		s.Run("click Npc_Merchant(Clone)");
 		s.Run("call GameNpcTalktManager NpcTalk");
 		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)#2");
 		Assert.Contains("m_QuestInfo \"이 마을은 평화롭다네.", s.Show("GameController"));

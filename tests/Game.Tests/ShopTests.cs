@@ -26,9 +26,9 @@ public class ShopTests
 	{
 		// the merchant's talk list offers his weapon shop
 		GameSession s = GameSession.InGame();
-		AClient merchant = QuestTests.NpcIn(s, 1001);
+		QuestTests.NpcIn(s, 1001);
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
-		s.NM.SetTarget(merchant);
+		s.Run("click Npc_Merchant(Clone)");
 		s.Run("call GameNpcTalktManager NpcTalk");
 		Assert.Contains("m_QuestLavel \"무기 상점\"", s.Show("GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)#4"));
 		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)#4");

@@ -1,8 +1,8 @@
-// 카메라 상태
+// 카메라 상태 (NoneTarget first: a camera starts without a target, and SetTaget starts the chase only from it)
 public enum CameraState
 {
-	Standard = 0,
-	Returning = 1,
-	NoneTarget = 2,
+	NoneTarget = 0,
+	Standard = 1,
+	Returning = 2,
 	Blocked = 3
 }
