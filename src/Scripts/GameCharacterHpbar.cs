@@ -24,7 +24,7 @@ public class GameCharacterHpbar : MonoBehaviour
 			return;
 
 		if (m_NameLabel != null)
-			m_NameLabel.text = _userCon.NAME;
+			m_NameLabel.text = ExtensionTools.MyLanguageString(_userCon.NAME);
 
 		if (m_TitleLabel != null)
 			m_TitleLabel.text = string.IsNullOrEmpty(_userCon.NORMALTITLE) ? string.Empty : ExtensionTools.MyLanguageString(_userCon.NORMALTITLE);

@@ -524,7 +524,7 @@ public class UIManager : MonoBehaviour
 			return;
 
 		if (m_TargetNameLabel != null)
-			m_TargetNameLabel.text = "Lv." + _target.m_UserCon.LEVEL.GetLeftValue() + " " + _target.m_UserCon.NAME;
+			m_TargetNameLabel.text = "Lv." + _target.m_UserCon.LEVEL.GetLeftValue() + " " + ExtensionTools.MyLanguageString(_target.m_UserCon.NAME);
 
 		m_TargetHpPercent = SetHpBar(_target.m_UserCon, m_TargetHpBar, m_TargetHpLabel);
 	}

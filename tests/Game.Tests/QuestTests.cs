@@ -132,6 +132,7 @@ public class QuestTests
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.Run("click Npc_Guard(Clone)");
 		Assert.True(npcM.m_Talking);
+		Assert.DoesNotContain("&1경비병", s.Show());	// his name plate and the target frame in the player's language
 		Assert.Equal(4f, npcM.m_MainCamera.GetComponent<CmeraController>().m_Distance);
 		s.Run("call GameNpcTalktManager NpcTalk");
 		string talk = s.Show("GameController");
