@@ -70,10 +70,12 @@ public class GameSession
 		StandInServer.Pump();
 	}
 
-	// frames until the condition holds (false when it never does)
+	// frames until the condition holds (false when it never does); at least 20 ms of wall time a frame, for what the
+	// downloads and the sockets do on their own threads on a busy machine
 	public bool Until(Func<bool> _condition, int _maxFrames = 600)
 	{
-		for (int i = 0; i < _maxFrames; ++i)
+		DateTime end = DateTime.UtcNow.AddMilliseconds(_maxFrames * 20);
+		for (int i = 0; i < _maxFrames || DateTime.UtcNow < end; ++i)
 		{
 			if (_condition())
 				return true;
