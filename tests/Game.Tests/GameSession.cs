@@ -93,10 +93,12 @@ public class GameSession
 
 	public string Show(string _path = null) { return Player.Show(_path); }
 
-	// a line typed on the stand-in server's input (NAME JSON-ARGUMENTS), then frames until it arrived
+	// a line typed on the stand-in server's input (NAME JSON-ARGUMENTS), sent, then frames until it arrived
 	public void Server(string _line)
 	{
 		StandInServer.Type(_line);
+		StandInServer.Pump();
+		Thread.Sleep(50);  // the client's socket thread takes it in, on a busy machine too
 		Frames(10);
 	}
 
