@@ -129,12 +129,14 @@ public static class ChatScene
 		EventDelegate.Add(chat.m_LabelTween.onFinished, new EventDelegate(chat, "NoticeLabelActionEnd"));
 	}
 
-	// the social window's sub-windows with their inputs' name checks and their buttons
+	// the social window's tabs, its sub-windows with their inputs' name checks and their buttons
 	public static void BuildSocial()
 	{
 		GamePopupSocial social = PlayerScene.Get<GamePopupSocial>();
 		GamePopupManager gpm = PlayerScene.Get<GamePopupManager>();
 		GameObject go = social.gameObject;
+		foreach (string tab in new[] { "Friend", "Guild", "Lover", "Block" })
+			Bind(Child(go, tab + "Tab"), social, tab + "Button");
 
 		PopupFriendInviteBlock add = Filled(social.m_FriendInviteBlockInsertFunc = Child<PopupFriendInviteBlock>(go, "FriendBlockAdd"));
 		EventDelegate.Add(add.m_IDInput.onChange, new EventDelegate(add, "NickNameCheck"));

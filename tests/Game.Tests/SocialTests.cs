@@ -51,7 +51,7 @@ public class SocialTests
 		Assert.DoesNotContain("Pest", shown);
 		Assert.Equal("2", Popup.m_ListCountLabel.text);
 
-		s.Run("call GamePopupSocial BlockButton");
+		s.Run("click " + Social + "BlockTab");
 		shown = s.Show(Social + "m_SocialListGrid");
 		Assert.Contains("Pest", shown);
 		Assert.DoesNotContain("Friend1", shown);
@@ -71,7 +71,7 @@ public class SocialTests
 		Assert.True(s.Received("C2SInsertFriendMember"));
 		Assert.Contains("< C2SInsertFriendMember [" + Me + ",\"Friend2\"]", s.Output);
 
-		s.Run("call GamePopupSocial BlockButton");
+		s.Run("click " + Social + "BlockTab");
 		s.Run("type " + Social + "FriendBlockAdd/m_IDInput Pest");
 		s.Run("click " + Social + "FriendBlockAdd/AddButton");
 		Assert.True(s.Received("C2SInsertBlockMember"));
@@ -112,7 +112,7 @@ public class SocialTests
 		Assert.True(s.Received("C2SDeleteFriendMember"));
 		Assert.Contains("< C2SDeleteFriendMember [" + Me + "," + Id(7) + "]", s.Output);
 
-		s.Run("call GamePopupSocial BlockButton");
+		s.Run("click " + Social + "BlockTab");
 		s.Server("S2CBlockMemberInfo [" + Me + ",[" + Member(9, "Pest") + "]]");
 		s.Run("call GamePopupManager BlockListClick " + Social + "m_SocialListGrid/Pest");
 		Assert.Equal(PopupEnumList.BlockListDelete, Identify);
@@ -219,7 +219,7 @@ public class SocialTests
 	public void CreatingAGuildChecksTheName()
 	{
 		GameSession s = Opened();
-		s.Run("call GamePopupSocial GuildButton");
+		s.Run("click " + Social + "GuildTab");
 		Assert.True(Popup.m_GuildCreatePopupFunc.gameObject.activeSelf);
 		// the scene's limits: level 10, two friends, 10,000 gold; a new character meets none of them
 		Assert.Contains("레벨 10이상\\n친구 2명 이상\\n비용 10,000골드", s.Show(Social + "GuildCreate"));
@@ -227,10 +227,10 @@ public class SocialTests
 		s.Server("S2CClientLevelUp [{\"UUID\":" + Me + ",\"NAME\":\"Tester\",\"PILOT\":1,\"ACLASS\":1,\"RACE\":30,\"GENDER\":1,\"MODELIDX\":301,\"LEVEL\":10}]");
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "," + Member(8, "Friend2") + "]]");
 		s.Server("S2CUserCoin [" + Me + ",0,9999]");
-		s.Run("call GamePopupSocial GuildButton");
+		s.Run("click " + Social + "GuildTab");
 		Assert.False(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
 		s.Server("S2CUserCoin [" + Me + ",0,10000]");
-		s.Run("call GamePopupSocial GuildButton");
+		s.Run("click " + Social + "GuildTab");
 		Assert.True(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
 		s.Run("type " + Social + "GuildCreate/m_IDInput admin");
 		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
@@ -251,7 +251,7 @@ public class SocialTests
 		s.Server("S2CGuildMemberInfo [" + Me + ",[" + Member(1, "Tester", _rank, 1) + "," + Member(7, "Boss", 5) + "," + Member(8, "Worker", 2) + ","
 			+ Member(10, "Newbie", 1) + "," + Member(11, "Elder", 4) + "]]");
 		s.Server("S2CGuildInfo [" + Me + ",{\"GuildIdx\":5,\"Name\":\"Knights\",\"Level\":2,\"CreateTime\":1700049600}]");
-		s.Run("call GamePopupSocial GuildButton");
+		s.Run("click " + Social + "GuildTab");
 		Assert.True(Popup.m_GuildUserInvitePopupFunc.gameObject.activeSelf);
 		return s;
 	}
@@ -351,7 +351,7 @@ public class SocialTests
 	public void SearchingGuildsAndViewingOne()
 	{
 		GameSession s = Opened();
-		s.Run("call GamePopupSocial GuildButton");
+		s.Run("click " + Social + "GuildTab");
 		s.Run("type " + Social + "GuildSearch/m_IDInput Kni");
 		s.Run("click " + Social + "GuildSearch/m_GuildCreateButton");
 		Assert.True(s.Received("C2SFindGuildName"));
@@ -390,6 +390,8 @@ public class SocialTests
 		string shown = s.Show(Social + "m_FamilyInfoFunc");
 		Assert.Contains("m_CenterFamilyLoverPeriod \"진행 : 4일\"", shown);
 		Assert.Contains("m_CenterFamilyStartTime \"시작일 : 2023-11-15\"", shown);
+		s.Run("click " + Social + "LoverTab");
+		Assert.Contains("m_LeftFamilyName \"Lover\"", s.Show(Social + "m_FamilyAvatarFunc"));
 
 		s.Server("S2CRecallAccept [" + Me + "," + Id(9) + ",\"Lover\",false]");
 		Assert.Equal(PopupEnumList.LoverRecall, Identify);

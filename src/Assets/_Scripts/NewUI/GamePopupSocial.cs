@@ -94,6 +94,11 @@ public class GamePopupSocial : MonoBehaviour
 		SetSocialTab(SocialPopupType.Type_Block);
 	}
 
+	public void LoverButton()
+	{
+		SetSocialTab(SocialPopupType.Type_Lover);
+	}
+
 	private void SetSocialTab(SocialPopupType _type)
 	{
 		m_CurrentSocialPopupType = _type;
@@ -127,6 +132,8 @@ public class GamePopupSocial : MonoBehaviour
 
 		if (_type == SocialPopupType.Type_Guild)
 			SetGuildPanel();
+		else if (_type == SocialPopupType.Type_Lover)
+			SetFamilyPanel();
 
 		SetListObjects();
 	}
@@ -138,6 +145,7 @@ public class GamePopupSocial : MonoBehaviour
 		case SocialPopupType.Type_Friend:	return ExtensionTools.MyLanguageString("&1친구&&2Friend&");
 		case SocialPopupType.Type_Guild:	return ExtensionTools.MyLanguageString("&1길드&&2Guild&");
 		case SocialPopupType.Type_Block:	return ExtensionTools.MyLanguageString("&1차단&&2Block&");
+		case SocialPopupType.Type_Lover:	return ExtensionTools.MyLanguageString("&1연인&&2Lover&");
 		}
 		return string.Empty;
 	}
@@ -578,6 +586,10 @@ public class GamePopupSocial : MonoBehaviour
 
 		if (m_FamilyMissionFunc != null)
 			m_FamilyMissionFunc.SetFamilyData(m_MyFamilyInfo, m_MyFamilySocialData);
+
+		// 연인 탭 : 연인의 얼굴, 이름, 위치와 두 사람의 아바타
+		if (m_FamilyAvatarFunc != null && m_CurrentSocialPopupType == SocialPopupType.Type_Lover)
+			m_FamilyAvatarFunc.SetFamilyData(m_MyFamilyInfo, m_MyFamilySocialData, GetWorldPoint(m_MyFamilySocialData), GetMemberList(SocialPopupType.Type_Lover), ExtensionTools.MyLanguageString("&1오프라인&&2Offline&"));
 	}
 
 	public void SetMyFamilyInfoData(AUserConstructor _userCon, List<ACostumeItem> _costumeList)
