@@ -126,10 +126,15 @@ public class CharacterInfoTests
 		AItem sword = InventoryTests.Equip(1, 2);
 		sword.AgingStep = 3;
 		sword.StoragePos = (int)EquipSlotType.EquipSlotType_RightHand;
+		sword.BaseOption = new AItemOption { Type = (int)TOType.TOType_AddDMG, Value = new JInt(12, false) };
 		s.Server("S2CItemList " + GameSession.Json(InventoryTests.Me(s), 2, new List<AItem> { sword }));
 		s.Run("call GamePopupManager MyClientInfoButton");
 		string shown = s.Show("UI/PopupTargetStatus");
 		Assert.Contains("m_LeftStateName \"1레벨 전사\"", shown);
+		// as the character window: health as the server sent it, stats with the gear
+		Assert.Contains("m_StateTopLabel[1] \"100/100\"", shown);
+		Assert.Contains("m_StateLeftLabel[0] \"22.0\"", shown);
+		Assert.Contains("m_StateLeftLabel[7] \"100.0%\"", shown);
 		Assert.Contains("m_AgingStepLabel \"+3\"", shown);
 
 		// the pvp page in place of the status columns

@@ -28,7 +28,6 @@ namespace SyncClient
 		public string NORMALTITLE = "";
 		public JInt LEVEL = new JInt();
 		public JInt EXP = new JInt();
-		public JInt EXPERIENCE = new JInt();
 		public int REBORNCOUNT;
 
 		public new void COPY(AUserConstructor _src)
@@ -36,7 +35,7 @@ namespace SyncClient
 			UUID = _src.UUID; NAME = _src.NAME; ACLASS = _src.ACLASS; RACE = _src.RACE; GENDER = _src.GENDER;
 			PILOT = _src.PILOT; QUALITY = _src.QUALITY; MODELIDX = _src.MODELIDX; CAMPKIND = _src.CAMPKIND;
 			COUNTRYCODE = _src.COUNTRYCODE; NORMALTITLE = _src.NORMALTITLE; LEVEL = _src.LEVEL; EXP = _src.EXP;
-			EXPERIENCE = _src.EXPERIENCE; REBORNCOUNT = _src.REBORNCOUNT;
+			REBORNCOUNT = _src.REBORNCOUNT;
 		}
 	}
 
@@ -47,20 +46,11 @@ namespace SyncClient
 		public int STANCE;
 		public int WEAPONSTANCE;
 		public int FLY;
-		public AHealth HEALTH = new AHealth();
 		public JInt RUNSPEED = new JInt();
 		public JInt WALKSPEED = new JInt();
 		public JInt FLYSPEED = new JInt();
-
-		public new void COPY(AUserConstructor _src)
-		{
-			CSTATUS = _src.CSTATUS; MOVESTATUS = _src.MOVESTATUS; STANCE = _src.STANCE; WEAPONSTANCE = _src.WEAPONSTANCE;
-			FLY = _src.FLY; HEALTH = _src.HEALTH; RUNSPEED = _src.RUNSPEED; WALKSPEED = _src.WALKSPEED; FLYSPEED = _src.FLYSPEED;
-		}
-	}
-
-	public class AUserSTAT : AUserStatus
-	{
+		public JInt EXPERIENCE = new JInt();
+		public JInt GOLD = new JInt();
 		public JInt DMG = new JInt();
 		public JInt DEF = new JInt();
 		public JInt SUBDEF = new JInt();
@@ -86,6 +76,24 @@ namespace SyncClient
 		public JInt PVPRESILIENCE = new JInt();
 		public JInt TENACITYRATING = new JInt();
 		public JInt BASEPRICE = new JInt();
+
+		public new void COPY(AUserConstructor _src)
+		{
+			CSTATUS = _src.CSTATUS; MOVESTATUS = _src.MOVESTATUS; STANCE = _src.STANCE; WEAPONSTANCE = _src.WEAPONSTANCE;
+			FLY = _src.FLY; RUNSPEED = _src.RUNSPEED; WALKSPEED = _src.WALKSPEED; FLYSPEED = _src.FLYSPEED;
+			EXPERIENCE = _src.EXPERIENCE; GOLD = _src.GOLD;
+			DMG = _src.DMG; DEF = _src.DEF; SUBDEF = _src.SUBDEF; ACCURACY = _src.ACCURACY; CRTRATING = _src.CRTRATING;
+			CRTDAMAGE = _src.CRTDAMAGE; ELSRATING = _src.ELSRATING; DODGE = _src.DODGE; BLOCK = _src.BLOCK; PARRY = _src.PARRY;
+			REDUCEALLDMG = _src.REDUCEALLDMG; REDUCECOOLDOWN = _src.REDUCECOOLDOWN; HASTE = _src.HASTE; BASEHEALTH = _src.BASEHEALTH;
+			HPPercent = _src.HPPercent; HPAbsolute = _src.HPAbsolute; MPPercent = _src.MPPercent; MPAbsolute = _src.MPAbsolute;
+			POTION = _src.POTION; ENHHP = _src.ENHHP; ENHSHIELDREDUCE = _src.ENHSHIELDREDUCE; PVPPOWER = _src.PVPPOWER;
+			PVPRESILIENCE = _src.PVPRESILIENCE; TENACITYRATING = _src.TENACITYRATING; BASEPRICE = _src.BASEPRICE;
+		}
+	}
+
+	public class AUserSTAT : AUserStatus
+	{
+		public AHealth HEALTH = new AHealth();
 		public JInt AddSTATCRTR = new JInt();
 		public JInt AddSTATELS = new JInt();
 		public JInt AddSTATACC = new JInt();
@@ -95,14 +103,8 @@ namespace SyncClient
 
 		public new void COPY(AUserConstructor _src)
 		{
-			DMG = _src.DMG; DEF = _src.DEF; SUBDEF = _src.SUBDEF; ACCURACY = _src.ACCURACY; CRTRATING = _src.CRTRATING;
-			CRTDAMAGE = _src.CRTDAMAGE; ELSRATING = _src.ELSRATING; DODGE = _src.DODGE; BLOCK = _src.BLOCK; PARRY = _src.PARRY;
-			REDUCEALLDMG = _src.REDUCEALLDMG; REDUCECOOLDOWN = _src.REDUCECOOLDOWN; HASTE = _src.HASTE; BASEHEALTH = _src.BASEHEALTH;
-			HPPercent = _src.HPPercent; HPAbsolute = _src.HPAbsolute; MPPercent = _src.MPPercent; MPAbsolute = _src.MPAbsolute;
-			POTION = _src.POTION; ENHHP = _src.ENHHP; ENHSHIELDREDUCE = _src.ENHSHIELDREDUCE; PVPPOWER = _src.PVPPOWER;
-			PVPRESILIENCE = _src.PVPRESILIENCE; TENACITYRATING = _src.TENACITYRATING; BASEPRICE = _src.BASEPRICE;
-			AddSTATCRTR = _src.AddSTATCRTR; AddSTATELS = _src.AddSTATELS; AddSTATACC = _src.AddSTATACC; AddSTATCON = _src.AddSTATCON;
-			RemainSTAT = _src.RemainSTAT; RemainSpell = _src.RemainSpell;
+			HEALTH = _src.HEALTH; AddSTATCRTR = _src.AddSTATCRTR; AddSTATELS = _src.AddSTATELS; AddSTATACC = _src.AddSTATACC;
+			AddSTATCON = _src.AddSTATCON; RemainSTAT = _src.RemainSTAT; RemainSpell = _src.RemainSpell;
 		}
 	}
 
@@ -139,7 +141,6 @@ namespace SyncClient
 
 	public class AUserConstructor : AAppearance
 	{
-		public JInt GOLD = new JInt();
 		public JInt USERGOLD = new JInt();
 		public JInt Ruby = new JInt();
 		public JInt Ryugen = new JInt();
@@ -151,7 +152,7 @@ namespace SyncClient
 
 		public new void COPY(AUserConstructor _src)
 		{
-			GOLD = _src.GOLD; USERGOLD = _src.USERGOLD; Ruby = _src.Ruby; Ryugen = _src.Ryugen;
+			USERGOLD = _src.USERGOLD; Ruby = _src.Ruby; Ryugen = _src.Ryugen;
 		}
 	}
 }

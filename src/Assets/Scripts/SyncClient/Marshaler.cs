@@ -214,18 +214,19 @@ namespace SyncClient
 				io.Do(ref v.UUID); io.Do(ref v.NAME); io.Do(ref v.ACLASS); io.Do(ref v.RACE); io.Do(ref v.GENDER);
 				io.Do(ref v.PILOT); io.Do(ref v.QUALITY); io.Do(ref v.MODELIDX); io.Do(ref v.CAMPKIND);
 				io.Do(ref v.COUNTRYCODE); io.Do(ref v.NORMALTITLE); io.Do(ref v.LEVEL); io.Do(ref v.EXP);
-				io.Do(ref v.EXPERIENCE); io.Do(ref v.REBORNCOUNT);
+				io.Do(ref v.REBORNCOUNT);
 				// AUserStatus
 				io.Do(ref v.CSTATUS); io.Do(ref v.MOVESTATUS); io.Do(ref v.STANCE); io.Do(ref v.WEAPONSTANCE);
-				io.Do(ref v.FLY); HealthField(io, ref v.HEALTH); io.Do(ref v.RUNSPEED); io.Do(ref v.WALKSPEED);
-				io.Do(ref v.FLYSPEED);
-				// AUserSTAT
+				io.Do(ref v.FLY); io.Do(ref v.RUNSPEED); io.Do(ref v.WALKSPEED); io.Do(ref v.FLYSPEED);
+				io.Do(ref v.EXPERIENCE); io.Do(ref v.GOLD);
 				io.Do(ref v.DMG); io.Do(ref v.DEF); io.Do(ref v.SUBDEF); io.Do(ref v.ACCURACY); io.Do(ref v.CRTRATING);
 				io.Do(ref v.CRTDAMAGE); io.Do(ref v.ELSRATING); io.Do(ref v.DODGE); io.Do(ref v.BLOCK); io.Do(ref v.PARRY);
 				io.Do(ref v.REDUCEALLDMG); io.Do(ref v.REDUCECOOLDOWN); io.Do(ref v.HASTE); io.Do(ref v.BASEHEALTH);
 				io.Do(ref v.HPPercent); io.Do(ref v.HPAbsolute); io.Do(ref v.MPPercent); io.Do(ref v.MPAbsolute);
 				io.Do(ref v.POTION); io.Do(ref v.ENHHP); io.Do(ref v.ENHSHIELDREDUCE); io.Do(ref v.PVPPOWER);
 				io.Do(ref v.PVPRESILIENCE); io.Do(ref v.TENACITYRATING); io.Do(ref v.BASEPRICE);
+				// AUserSTAT
+				HealthField(io, ref v.HEALTH);
 				io.Do(ref v.AddSTATCRTR); io.Do(ref v.AddSTATELS); io.Do(ref v.AddSTATACC); io.Do(ref v.AddSTATCON);
 				io.Do(ref v.RemainSTAT); io.Do(ref v.RemainSpell);
 				// AUserBattleInfo
@@ -237,7 +238,7 @@ namespace SyncClient
 				// ASummonFriends
 				SummonFriendsParts(io, v);
 				// AUserConstructor
-				io.Do(ref v.GOLD); io.Do(ref v.USERGOLD); io.Do(ref v.Ruby); io.Do(ref v.Ryugen);
+				io.Do(ref v.USERGOLD); io.Do(ref v.Ruby); io.Do(ref v.Ryugen);
 			});
 		}
 
