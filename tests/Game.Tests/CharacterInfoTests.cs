@@ -15,6 +15,7 @@ public class CharacterInfoTests
 		string shown = s.Show("UI/Popup_CharState");
 		Assert.Contains("m_CenterStateName \"Tester\"", shown);
 		Assert.Contains("m_StateTopLabel[1] \"100/100\"", shown);
+		Assert.Contains("m_StateTopLabel[2] \"0/100 (0.00)\"", shown);	// EXP.csv in fixed point
 		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show(InventoryTests.c_RightHand));
 		Assert.Contains("m_EquipScore \"8\"", shown);
 	}

@@ -105,6 +105,7 @@ public partial class NetworkManager
 		m_MyClient.SetTargetScale(_userSca.GetUVector3());
 		m_MyClient.m_StandardSpeed = _userCon.RUNSPEED.GetFloat();
 		SetSpellAnimation(m_MyClient);
+		MyExpRefresh(true);
 
 		// 들어온 캐릭터의 돈, 루비, 류겐 (MyClientCoin 은 더한다 : 인던을 오가도 한 번만) 과 상태창
 		if (m_PopupManager != null)
@@ -120,6 +121,16 @@ public partial class NetworkManager
 		{
 			StartCoroutine(m_CharManager.MyCharacterSelect());
 		}
+	}
+
+	// 다음 레벨까지의 경험치(레벨이 바뀌면)와 경험치 막대
+	private void MyExpRefresh(bool _level)
+	{
+		if (m_CharManager == null)
+			return;
+		if (_level)
+			m_CharManager.LevelRefresh((int)m_MyClient.m_UserCon.LEVEL.GetLeftValue());
+		m_CharManager.EXPRefresh();
 	}
 
 	// 다른 유저, NPC, 몬스터 입장
@@ -687,6 +698,8 @@ public partial class NetworkManager
 			AClient client = GetClient(userID);
 			if (client != null)
 				client.m_UserCon.EXP = client.m_UserCon.EXP + addExp;
+			if (client != null && client == m_MyClient)
+				MyExpRefresh(false);
 			return true;
 		};
 
@@ -697,6 +710,8 @@ public partial class NetworkManager
 				return true;
 			client.m_UserCon = userCon;
 			client.SetStatusUpdate(userCon);
+			if (client == m_MyClient)
+				MyExpRefresh(true);
 			if (m_Effectmanager != null)
 				m_Effectmanager.LevelUpEffect(client);
 			if (client == m_MyClient && m_PopupManager != null)
