@@ -184,6 +184,7 @@ public class ProfessionTests
 		s.Server("S2CProfessionsInfo [" + c_Me + ",3,{\"ProfessionsKind\":3,\"Level\":2,\"ProfessionsExp\":120}]");
 		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab0");
 		Assert.Contains("현재 숙련 : 레벨 2", s.Show("UI/Popup_Making/MasteryLevel2"));
+		Assert.Contains("\"보너스 : 가속도 1%\"", s.Show("UI/Popup_Making/MasteryBonus2"));	// PASSIVE_PROFESSIONS
 		// PROFESSIONS_EXP in fixed point: level 2 runs from 101 to 301
 		Assert.Contains("\"19/200\"", s.Show("UI/Popup_Making/MasteryExp2"));
 		Assert.Contains("\"0/101\"", s.Show("UI/Popup_Making/MasteryExp1"));
