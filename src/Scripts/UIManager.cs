@@ -788,8 +788,8 @@ public class UIManager : MonoBehaviour
 			if (buttons[i] == null || spells[i] == null)
 				continue;
 
-			DB_SpellOption option;
-			if (!gameData.m_SpellOption.TryGetValue(spells[i].SpellIdx, out option))
+			DB_SpellOption option = m_PopupManager.m_GamePopupSkillFunc.GetSpellBaseOptionKind(spells[i].SpellIdx);
+			if (option == null)
 				continue;
 
 			buttons[i].SpellSpriteChange(false, option, 0);

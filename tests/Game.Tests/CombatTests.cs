@@ -305,11 +305,14 @@ public class CombatTests
 		GameSession s = InWorld();
 		AClient me = s.NM.m_MyClient;
 		s.Server("S2CSkillList [" + Me + ",0,[{\"SpellIdx\":111}],[{\"SpellIdx\":121}],[],[],1]");
+		Assert.Equal("Skill_111", PlayerScene.Get<UIManager>().m_MainButton.m_ItemSprite.spriteName);
 		s.Run("key F1");
 		Assert.True(s.Received("C2SChangeStance"));
 		Assert.Contains("< C2SChangeStance [" + Me + ",2]", s.Output);
 		s.Server("S2CChangeStance [" + Me + ",2]");
 		Assert.Equal(2, me.m_UserCon.STANCE);
+		Assert.Equal(ExtensionTools.MyLanguageString("&1공격&&2Offense&"), PlayerScene.Get<UIManager>().m_MyStanceLabel.text);
+		Assert.Equal("Skill_121", PlayerScene.Get<UIManager>().m_MainButton.m_ItemSprite.spriteName);
 		s.Frames(20);
 		s.Run("key Alpha1");
 		Assert.True(s.Received("C2SSpellUse"));
@@ -318,7 +321,7 @@ public class CombatTests
 		Assert.Contains("< C2SChangeStance [" + Me + ",1]", s.Output);
 
 		// C1: the buttons show the list the keys use, the third stance's too (redrawn as fishing ends)
-		s.Server("S2CSkillList [" + Me + ",0,[{\"SpellIdx\":111}],[],[{\"SpellIdx\":1}],[],3]");
+		s.Server("S2CSkillList [" + Me + ",0,[{\"SpellIdx\":111}],[],[{\"SpellIdx\":112}],[],3]");
 		s.Run("call GamePopupManager SetFishingEnd");
 		Assert.Equal("Skill_112", PlayerScene.Get<UIManager>().m_MainButton.m_ItemSprite.spriteName);
 	}
@@ -472,7 +475,7 @@ public class CombatTests
 		GameSession s = InWorld();
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Skill");
 		string window = s.Show("UI/Popup_Skill");
-		Assert.Contains("m_SkillListObject(Clone)", window);
+		Assert.Contains("m_SkillListObject(Clone)#5\n      m_MySprite [Skill_115]", window);
 		Assert.Contains("\"Lv.2\"", window);
 		Assert.Contains("\"Lv.5\"", window);
 

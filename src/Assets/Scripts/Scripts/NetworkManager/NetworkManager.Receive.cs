@@ -255,6 +255,8 @@ public partial class NetworkManager
 				client.m_SkillList3 = skillList3;
 				client.m_SkillList4 = skillList4;
 				client.m_UserCon.STANCE = (byte)stanceType;
+				if (client == m_MyClient && m_UIManager != null)
+					m_UIManager.SkillUISetting(client);
 			}
 			return true;
 		};
@@ -270,6 +272,8 @@ public partial class NetworkManager
 			if (client == m_MyClient && m_PopupManager != null)
 			{
 				m_PopupManager.R_S2CChangeStance((StanceType)changedStance);
+				m_UIManager.CurrentStanceName();
+				m_UIManager.SkillUISetting(client);
 			}
 			return true;
 		};
