@@ -67,6 +67,12 @@ public class UIManager : MonoBehaviour
 	public GameObject m_JumpButton;
 	public GameObject m_MountJumpButton;
 	public GameCasting m_Casting;
+	public MonsterCastingBar m_MonsterCastingBar;	// 타겟의 시전 바
+	public GameUIMonsterSpell m_MonsterSpell;		// 타겟 스펠의 경보와 쿨타임
+
+	[Header("Buff")]
+	public GameUIBuffInfo m_BuffObject;				// 버프 한 칸 (프리팹)
+	public UIGrid m_MyBuffGrid;						// 내 버프 줄
 
 	[Header("Item")]
 	public UIAtlas[] m_ItemAtlas = new UIAtlas[4];	// 아틀라스 번호 순서
@@ -97,6 +103,8 @@ public class UIManager : MonoBehaviour
 
 		if (m_UIPanelPrefab != null && m_UIPanelPrefab.gameObject.activeSelf)
 			m_UIPanelPrefab.gameObject.SetActive(false);
+		if (m_BuffObject != null && m_BuffObject.gameObject.activeSelf)
+			m_BuffObject.gameObject.SetActive(false);
 
 		SetWidgetOnOff(m_SystemMentLabel, m_SystemMentCheck > 0f);
 		SetWidgetOnOff(m_QuestDoingMentLabel, m_QuestDoingMentCheck > 0f);
@@ -706,6 +714,48 @@ public class UIManager : MonoBehaviour
 		Destroy(_buff.gameObject);
 	}
 
+	// 버프 시작 (S2CVOTStart) : 내 것은 HUD 줄에, 남의 것은 이름표에 한 칸. 시간이 없으면 끝날 때까지
+	public void BuffCreate(AClient _client, long _keyIndex, int _votIndex, int _buffType, float _time)
+	{
+		BuffDelete(_client, _keyIndex);
+
+		bool isMyClient = _client == GetMyClient();
+		GameObject parent = isMyClient ? m_MyBuffGrid.gameObject : _client.m_MyUIPanel != null ? _client.m_MyUIPanel.m_BuffListPanel : null;
+		if (m_BuffObject == null || parent == null)
+			return;
+
+		DB_VOTData vot;
+		DB_VotResource resource;
+		BuffAttachType attach = GetGameData().m_VOTData.TryGetValue(_votIndex, out vot) ? (BuffAttachType)vot.AttachKind : BuffAttachType.BUFF_Buff;
+		bool hasResource = GetGameData().m_VotResource.TryGetValue(_votIndex, out resource);
+
+		GameObject obj = NGUITools.AddChild(parent, m_BuffObject.gameObject);
+		obj.SetActive(true);
+		GameUIBuffInfo buff = obj.GetComponent<GameUIBuffInfo>();
+		buff.SetBuffData(this, isMyClient, _client, _keyIndex, _votIndex, (BuffType)_buffType, attach, hasResource ? GetItemAtlase(resource.m_AtlasKind) : null,
+			_time > 0f ? _time : -1f, hasResource ? resource.m_IamgeName : null, hasResource ? resource.m_Info : string.Empty, _time <= 0f);
+
+		if (isMyClient)
+		{
+			_client.m_MyCharacterbuffList.Add(buff);
+			m_MyBuffGrid.Reposition();
+			return;
+		}
+		_client.m_MyUIPanel.m_BuffList.Add(buff);
+		(attach == BuffAttachType.BUFF_DeBuff ? _client.m_DebuffList : _client.m_BuffList).Add(buff);
+	}
+
+	// 버프 끝 (S2CVOTEnd)
+	public void BuffDelete(AClient _client, long _keyIndex)
+	{
+		foreach (List<GameUIBuffInfo> list in new List<GameUIBuffInfo>[] { _client.m_MyCharacterbuffList, _client.m_BuffList, _client.m_DebuffList })
+		{
+			GameUIBuffInfo buff = list.Find(b => b != null && b.m_MyKeyIndex == _keyIndex);
+			if (buff != null)
+				BuffAutoDelete(_client, buff);
+		}
+	}
+
 	// 이름표가 꺼져 있는 캐릭터 : 버프 시간만 흘려 끝난 것을 지운다
 	public void MyAttackuserBuffListTimeCheck(AClient _client)
 	{
@@ -797,6 +847,41 @@ public class UIManager : MonoBehaviour
 			if (buttons[i].m_ItemSprite != null)
 				buttons[i].m_ItemSprite.atlas = GetItemAtlase(option.AtlasKind);
 		}
+	}
+
+	// 타겟(몬스터)의 스펠 : 시전 시간이 있으면 시전 바, 아이콘이 있으면 경보와 쿨타임
+	public void MonsterSkillUse(AClient _client, int _skillIdx, JInt _castingTime)
+	{
+		DB_SpellData spell;
+		AClient myClient = GetMyClient();
+		if (myClient == null || myClient.m_Target != _client || !GetGameData().m_SpellData.TryGetValue(_skillIdx, out spell))
+			return;
+
+		float castingTime = _castingTime != null ? _castingTime.GetFloat() : 0f;
+		if (castingTime > 0f && m_MonsterCastingBar != null)
+		{
+			m_MonsterCastingBar.gameObject.SetActive(true);
+			m_MonsterCastingBar.MonsterCastingData(_client, _skillIdx, ExtensionTools.MyLanguageString(spell.Name), castingTime);
+		}
+
+		DB_SpellOption option = m_PopupManager.m_GamePopupSkillFunc.GetSpellBaseOptionKind(_skillIdx);
+		if (option == null || spell.CastedCooldown <= 0 || m_MonsterSpell == null)
+			return;
+
+		MonsterSpellData data = new MonsterSpellData();
+		data.m_IsUpdate = true;
+		data.m_Cooldown = spell.CastedCooldown / 1000f;
+		data.m_EventStartTime = Time.time;
+		data.m_UiManager = this;
+		data.m_SpellOptionData = option;
+		m_MonsterSpell.SpellData(data);
+	}
+
+	// 타겟의 시전이 끝나거나 취소됐다
+	public void MonsterCastingEnd(AClient _client, SkillUseType _type)
+	{
+		if (m_MonsterCastingBar != null && m_MonsterCastingBar.m_Update && m_MonsterCastingBar.m_UseClient == _client)
+			m_MonsterCastingBar.MonsterCastingEnd(_type);
 	}
 
 	// 낚시 등에서 돌아올 때 스킬 버튼을 다시

@@ -335,15 +335,24 @@ public class CombatTests
 	static string CombatText(GameSession _s) { return _s.Show("UI/CombatText"); }
 
 	// C7: hits show floating numbers of each kind (white on others, red on me, critical, dodge, parry, block, immune, miss),
-	// a stun holds the character, a buff (VOT) raises the stat until it ends, a level-up updates the character
+	// a stun holds the character, a buff (VOT) raises the stat and shows its icon (mine on the HUD, others on their name plate)
+	// until it ends, a level-up updates the character
 	[Fact]
 	public void ShowsHitsDamageKindsCcBuffsAndLevelUp()
 	{
 		GameSession s = InWorld();
 		CharacterManager cm = PlayerScene.Get<CharacterManager>();
-		Spawn(s, 500, "Wolf", 2, 103, 100);
+		Spawn(s, 500, "Wolf", 2, 103, 100, 2001);
 		AClient wolf = Client(s, 500);
 		Assert.True(s.Until(() => wolf.m_Avatar != null), "no avatar");
+
+		// the targeted monster's cast: its casting bar and its spell's alert, the bar cancelled with the cast
+		s.Run("click Monster_Wolf(Clone)");
+		s.Server("S2CSkillUse [1," + Id(500) + "," + Me + ",{\"X\":103,\"Y\":175,\"Z\":100},{\"X\":0,\"Y\":0,\"Z\":0},112,20000,{\"X\":100,\"Y\":175,\"Z\":100}]");
+		Assert.Contains("m_SpellNameLabel \"" + ExtensionTools.MyLanguageString("&1전사 일격&&2Warrior Strike&"), s.Show("GameController/m_MonsterCastingBar"));
+		Assert.Contains("m_SpellImageSprite [Skill_112]", s.Show("GameController/m_MonsterSpell"));
+		s.Server("S2CSkillCancel [1," + Id(500) + ",112]");
+		Assert.Contains(ExtensionTools.MyLanguageString("&1취소&&2Cancel&"), s.Show("GameController/m_MonsterCastingBar"));
 
 		s.Server(Fight(1, 500, 58, AttackType.AttackType_Attack, DefenceType.DefenceType_Defence, 42));
 		Assert.Equal(58, wolf.m_UserCon.HEALTH.AbsoluteValue.GetLeftValue());
@@ -380,8 +389,12 @@ public class CombatTests
 		long dmg = cm.GetOptionValue(TOType.TOType_AddDMG).GetRealValue();
 		s.Server("S2CVOTStart [" + Me + "," + Id(500) + ",7,2,1,30,1,5,0,0]");
 		Assert.Equal(dmg + 50000, cm.GetOptionValue(TOType.TOType_AddDMG).GetRealValue());
+		Assert.Contains("[Buff_Strength]", s.Show("GameController/m_MyBuffGrid"));
+		s.Server("S2CVOTStart [" + Id(500) + "," + Me + ",8,1,1,30,0,0,0,0]");
+		Assert.Contains("[Debuff_Bleed]", s.Show("UI/UserToPanel"));
 		s.Server("S2CVOTEnd [" + Me + ",7]");
 		Assert.Equal(dmg, cm.GetOptionValue(TOType.TOType_AddDMG).GetRealValue());
+		Assert.DoesNotContain("[Buff_Strength]", s.Show("GameController/m_MyBuffGrid"));
 
 		s.Server("S2CClientLevelUp [{\"UUID\":" + Me + ",\"NAME\":\"Tester\",\"PILOT\":1,\"ACLASS\":1,\"RACE\":30,\"GENDER\":1,\"MODELIDX\":301,\"STANCE\":1,\"LEVEL\":2,"
 			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":120},\"RUNSPEED\":5,\"WALKSPEED\":2}]");

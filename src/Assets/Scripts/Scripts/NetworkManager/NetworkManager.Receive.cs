@@ -552,6 +552,8 @@ public partial class NetworkManager
 			client.SkillUse(skillIdx);
 			if (client == m_MyClient)
 				MySkillUse(skillIdx, castingTime);
+			else if (m_UIManager != null)
+				m_UIManager.MonsterSkillUse(client, skillIdx, castingTime);
 			// 낚시 시전 시작
 			if (client == m_MyClient && skillIdx == (int)SkillIndex.Fishing && m_PopupManager != null)
 				m_PopupManager.SetFishingState(FishingState.FISHING_Fishing);
@@ -570,6 +572,8 @@ public partial class NetworkManager
 				client.WorkCancel(skillIdx, true);
 			if (client != null && client == m_MyClient)
 				MyCastingEnd(SkillUseType.SkillUse_Cancel);
+			else if (client != null && m_UIManager != null)
+				m_UIManager.MonsterCastingEnd(client, SkillUseType.SkillUse_Cancel);
 			// 낚싯줄이 끊겼다
 			if (client != null && client == m_MyClient && skillIdx == (int)SkillIndex.Fishing && m_PopupManager != null)
 				m_PopupManager.SetFishingState(FishingState.FISHING_Stop);
@@ -585,6 +589,8 @@ public partial class NetworkManager
 				client.WorkCancel(skillIdx);
 			if (client != null && client == m_MyClient)
 				MyCastingEnd(SkillUseType.SkillUse_End);
+			else if (client != null && m_UIManager != null)
+				m_UIManager.MonsterCastingEnd(client, SkillUseType.SkillUse_End);
 			// 낚시 끝, 제작 한 번 끝 (제작 스펠 10000001~3 : GetMakeSkillIndex) : 자동이면 다시
 			if (client != null && client == m_MyClient && m_PopupManager != null)
 			{
@@ -639,6 +645,9 @@ public partial class NetworkManager
 		{
 			if (CheckMyClientByUuid(userID) && m_CharManager != null)
 				m_CharManager.SetVotTypeOptionAdd(keyIdx, votIdx, traitType1, traitValue1, traitType2, traitValue2);
+			AClient client = GetClient(userID);
+			if (client != null && m_UIManager != null)
+				m_UIManager.BuffCreate(client, keyIdx, votIdx, buffType, applyTime.GetFloat());
 			return true;
 		};
 
@@ -646,6 +655,9 @@ public partial class NetworkManager
 		{
 			if (CheckMyClientByUuid(userID) && m_CharManager != null)
 				m_CharManager.SetVotTypeOptionDelete(votIdx);
+			AClient client = GetClient(userID);
+			if (client != null && m_UIManager != null)
+				m_UIManager.BuffDelete(client, votIdx);
 			return true;
 		};
 
