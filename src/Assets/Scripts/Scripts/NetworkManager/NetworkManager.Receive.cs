@@ -835,6 +835,7 @@ public partial class NetworkManager
 		{
 			if (m_QuestManager != null)
 				m_QuestManager.SetMyDoingQuest(doingList);
+			NpcQuestMarkUpdate();
 			return true;
 		};
 
@@ -854,6 +855,7 @@ public partial class NetworkManager
 				m_QuestManager.SetMyQuestEnd(questIdx);
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CQuestEnd(questIdx);
+			NpcQuestMarkUpdate();
 			return true;
 		};
 
@@ -868,6 +870,7 @@ public partial class NetworkManager
 			}
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CQuestCancel(questIdx);
+			NpcQuestMarkUpdate();
 			return true;
 		};
 

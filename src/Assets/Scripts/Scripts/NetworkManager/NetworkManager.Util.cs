@@ -51,6 +51,18 @@ public partial class NetworkManager
 		return status.ParchmentIdx > 0;
 	}
 
+	// 보이는 퀘스트 NPC 의 머리 위 마크를 다시 그린다 (퀘스트 시작, 진행, 완료, 취소 후)
+	public void NpcQuestMarkUpdate()
+	{
+		if (m_QuestManager == null || m_QuestManager.m_CompleteQuestList == null)
+			return;
+		foreach (AClient client in m_Tangibles.Values)
+		{
+			if (client.m_MyUIPanel != null && CheckNpc(client))
+				m_QuestManager.SetNpcQuestCheck(client);
+		}
+	}
+
 	// 모델과 UI 를 지운다
 	public void DestroyModelNUI(AClient _client)
 	{
