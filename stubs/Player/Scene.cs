@@ -226,6 +226,11 @@ public static class PlayerScene
 		quest.m_ButtonObject = ListRows<GameObject>(quest, "Tab", 4);
 		quest.m_ButtonSprite = ListRows<GameObject>(quest, "TabSprite", 4);
 		quest.m_ButtonLabel = ListRows<UILabel>(quest, "TabLabel", 4);
+		// the detail pane holds the quest's texts and button, the region map its sprite (hidden with them)
+		Holds(quest, quest.gameObject, "m_QuestDeTailObject", "m_QuestPositionMapObject");
+		Holds(quest, quest.m_QuestDeTailObject, "m_DeTailNameLabel", "m_DeTailInfoLabel", "m_DeTailReWardLabel", "m_DeTailReWardInfoLabel", "m_DeTailMainButton");
+		Holds(quest, quest.m_DeTailMainButton, "m_DeTailMainButtonLabel");
+		Holds(quest, quest.m_QuestPositionMapObject, "m_QusetPositionMapSprite");
 
 		// the dialogue window (closed until an NPC talks): the NPC's name, the list of talks and quests, the quest's texts, its button
 		GameNpcTalktManager npcM = Get<GameNpcTalktManager>();
