@@ -182,6 +182,7 @@ public class InstanceTests
 			+ "{\"MemberUuid\":" + c_Me + ",\"MemberName\":\"Tester\",\"AttackDamageValue\":300}]}]");
 		Assert.True(party.m_InstancePvpPopupObject.activeSelf);
 		Assert.Equal(2, party.m_InstanceResultList.Count);
+		Assert.Equal("Tester", party.m_InstanceResultList[0].GetComponent<GamePartyInstanceResult>().m_NameLabel.text);
 		Assert.Equal(Color.green, party.m_InstanceResultList[0].GetComponent<GamePartyInstanceResult>().m_NameLabel.color);
 		Assert.Equal(Color.red, party.m_InstanceResultList[1].GetComponent<GamePartyInstanceResult>().m_NameLabel.color);
 		s.Run("call GamePartyManager GameResultEnd");

@@ -147,12 +147,28 @@ public class QuestTests
 		Assert.EndsWith("{\"Data1\":1002,\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"},3]", Line(s, "C2SQuestStart"));
 		Assert.False(npcM.m_TalkMainUI.activeSelf);
 
-		// the server: the quest runs and its herbs are gathered
-		s.Server("S2CQuestListDoing [" + Me + ",[{\"QuestIdx\":3,\"DoingIdx\":1,\"isLocked\":0,\"MissionList\":[{\"MissionKind\":2,\"MissionValue\":50001,\"MissionCount\":5,\"MissionDoneCount\":5}]}]]");
+		// the server: the quest runs (his mark says so), two herbs of five: his page asks for the rest
+		const string herbs = "S2CQuestListDoing [" + Me + ",[{\"QuestIdx\":3,\"DoingIdx\":1,\"isLocked\":0,\"MissionList\":[{\"MissionKind\":2,\"MissionValue\":50001,\"MissionCount\":5,\"MissionDoneCount\":%D}]}]]";
+		s.Server(herbs.Replace("%D", "2"));
+		Assert.Equal(NpcTalkStatus.QuestDoing, guard.m_QuestInfo.m_NpcQuestStatus);
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
 		s.Run("click Npc_Guard(Clone)");
 		s.Run("call GameNpcTalktManager NpcTalk");
 		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
+		string page = s.Show("GameController");
+		Assert.Contains("m_QuestName \"약초 모으기\"", page);
+		Assert.Contains("m_QuestInfo \"약초는 모아 왔나?", page);
+		Assert.Contains("m_QuestButtonLabel \"포기하기\"", page);
+		s.Run("call GameNpcTalktManager SetNpcTalkCancel false");
+
+		// all five gathered: his mark and page say done
+		s.Server(herbs.Replace("%D", "5"));
+		Assert.Contains("[ui_main_npcmark2]", s.Show("UI/UserToPanel"));
+		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
+		s.Run("click Npc_Guard(Clone)");
+		s.Run("call GameNpcTalktManager NpcTalk");
+		s.Run("click GameController/m_TalkMainUI/m_QusetViewobject/m_QusetListItem(Clone)");
+		Assert.Contains("m_QuestInfo \"훌륭하네.", s.Show("GameController"));
 		Assert.Contains("m_QuestButtonLabel \"완료하기\"", s.Show("GameController"));
 		s.Run("call GameNpcTalktManager NpcMainButton");
 		Assert.True(s.Received("C2SQuestEnd"));
@@ -161,6 +177,7 @@ public class QuestTests
 		Assert.True(npcM.isQuestComplete(3));
 		Assert.Null(npcM.GetNormalDoingQuest(3));
 		Assert.False(npcM.m_TalkMainUI.activeSelf);
+		Assert.DoesNotContain("npcmark", s.Show("UI/UserToPanel"));	// nothing more to offer
 
 		// with the quest done the guard only trades: his shop opens
 		Assert.True(s.Until(() => !PlayerScene.Get<CharacterManager>().m_PostMoveState));
@@ -228,7 +245,7 @@ public class QuestTests
 		Assert.True(s.Received("C2SQuestCancel"));
 		s.Server("S2CQuestCancel [" + Me + "," + Me + ",1]");
 		Assert.Null(npcM.GetNormalDoingQuest(1));
-		Assert.DoesNotContain("늑대 사냥", s.Show("UI/Popup_Quest/m_Grid"));
+		Assert.DoesNotContain("늑대", s.Show("UI/Popup_Quest"));	// the list and the detail pane
 		Assert.DoesNotContain("늑대 사냥", s.Show("GameController/m_LockedUITable"));
 	}
 
