@@ -866,6 +866,7 @@ public partial class NetworkManager
 		{
 			if (m_QuestManager != null)
 				m_QuestManager.SetMyDoingQuest(doingList);
+			NpcQuestMarkUpdate();
 			return true;
 		};
 
@@ -885,6 +886,7 @@ public partial class NetworkManager
 				m_QuestManager.SetMyQuestEnd(questIdx);
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CQuestEnd(questIdx);
+			NpcQuestMarkUpdate();
 			return true;
 		};
 
@@ -899,6 +901,7 @@ public partial class NetworkManager
 			}
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CQuestCancel(questIdx);
+			NpcQuestMarkUpdate();
 			return true;
 		};
 
