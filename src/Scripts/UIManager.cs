@@ -323,13 +323,10 @@ public class UIManager : MonoBehaviour
 			m_MainUI.SetActive(false);
 	}
 
-	// 팝업이나 대화가 끝났을 때 : 열린 것이 없으면 메인 UI 를 돌려 놓는다
+	// 팝업이나 대화가 끝났을 때 메인 UI 를 돌려 놓는다 (ClosePopup 은 m_OpenPopup 을 비우기 전에 부른다)
 	public void UpdateFuncCheck()
 	{
 		SetManagers();
-
-		if (m_PopupManager != null && m_PopupManager.m_OpenPopup != null)
-			return;
 
 		if (m_CharacterManager != null && m_CharacterManager.m_UIBackground != null && m_CharacterManager.m_UIBackground.m_ForcedMainOff && !m_FishingOnOff)
 			m_CharacterManager.m_UIBackground.m_ForcedMainOff = false;

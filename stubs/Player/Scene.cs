@@ -355,8 +355,27 @@ public static class PlayerScene
 			"m_GamePushList", "m_BackSoundTextLabel", "m_EffectSoundTextLabel", "m_TraderRequestTextLabel", "m_PartyRequestTextLabel",
 			"m_DuelRequestTextLabel", "m_GuildRequestTextLabel", "m_CoupleRequestTextLabel", "m_MiddleMapTextLabel", "m_AutoPotionTextLabel",
 			"m_CameraFixTextLabel", "m_SubjugationPushTextLabel", "m_GamePushTextLabel");
-		Holds(om, om.m_GraphicSetupObjects, "m_SightList", "m_DetailList", "m_ShadowList", "m_WaterList", "m_FPSList", "m_QualityList",
-			"m_ModeList", "m_EffectQualityList", "m_ScreenResolutionList", "m_TODspeedList");
+		// the graphics page: a row per option, a button per choice calling its method (its caption the choice), holding the
+		// choice's mark, which the option lights; three shadow choices
+		om.m_ShadowList = new GameObject[3];
+		foreach ((string row, GameObject[] marks, string[] methods) in new[] { ("Sight", om.m_SightList, new[] { "LowSight", "MediumSight", "HighSight" }),
+			("DetailDistance", om.m_DetailList, new[] { "ShortDetailDistance", "MiddleDetailDistance", "LongDetailDistance" }),
+			("Shadow", om.m_ShadowList, new[] { "OffShadow", "LowShadow", "HighShadow" }), ("Water", om.m_WaterList, new[] { "LowWater", "HighWater" }),
+			("FPS", om.m_FPSList, new[] { "LowFPS", "MediumFPS", "HighFPS" }),
+			("EffectQuality", om.m_EffectQualityList, new[] { "LowEffectQuality", "MiddleEffectQuality", "HighEffectQuality" }),
+			("TOD", om.m_TODspeedList, new[] { "TODOff", "TODstop", "TODrealtime" }), ("Mode", om.m_ModeList, new[] { "SaveMode", "StandardMode", "HyperMode" }) })
+		{
+			GameObject line = Child(om.m_GraphicSetupObjects, row);
+			for (int i = 0; i < methods.Length; ++i)
+			{
+				GameObject button = Bind(Child(line, methods[i]), om, methods[i]);
+				button.AddComponent<UILabel>().text = methods[i].Replace(row, "");
+				marks[i] = Child(button, "On");
+				marks[i].AddComponent<UISprite>().spriteName = "Check";
+				marks[i].SetActive(false);
+			}
+		}
+		Holds(om, om.m_GraphicSetupObjects, "m_QualityList", "m_ScreenResolutionList");
 		Holds(om, om.m_AccountObjects, "m_LanguageChangeTextLabel", "m_CountrySprite");
 	}
 
@@ -395,6 +414,9 @@ public static class PlayerScene
 		tutorial.m_LevelUpEventObject = section.m_LevelUpEventObject = Hidden("LevelUpEvent");
 		tutorial.m_SectionEventObject = section.m_MyObject = Hidden("SectionEvent");
 		tutorial.m_LoadingEventObject = section.m_LoadingPopupObject = Get<GameLoadingPopup>().gameObject;
+		// the start popup's question; the tutorial screen's texts and its clipping panel
+		Holds(tutorial, tutorial.m_TutorialStartPopup, "m_TutorialStartLabel");
+		Holds(tutorial, tutorial.m_TutorialObject, "m_ClippingPanel", "m_MainMentLabel", "m_NormalMentEventLabel", "m_NormalMentBackGroundLabel", "m_TipMentLabel");
 		tutorial.m_HandPoints = ListRows<GameObject>(tutorial, "HandPoint", 4);
 		foreach (GameObject hand in tutorial.m_HandPoints)
 			hand.transform.SetParent(tutorial.m_TutorialObject.transform, false);
@@ -423,6 +445,42 @@ public static class PlayerScene
 		section.m_LevelUpListObject.transform.SetParent(templates.transform, false);
 		section.m_QuestListObject = Toast("QuestToast", false).gameObject;
 		section.m_SubjugationListObject = Toast("SubjugationToast", false).gameObject;
+	}
+
+	// the HUD (UIManager.m_MainUI, off while a popup is open or the background turns it off): my status, the target frame
+	// (m_TargetInfoObject, shown while there is a target) with its labels, potions, the quest and party counts, gold and
+	// experience, the minimap, the pinned quests; the emote list (closed) with a button per emote; the popups' coin bar
+	// (GamePopupPoints) with each coin's label in the object it shows
+	static void HudScene()
+	{
+		UIManager uim = Get<UIManager>();
+		Holds(uim, uim.gameObject, "m_MainUI");
+		GameObject hud = uim.m_MainUI;
+		Holds(uim, hud, "m_MyNameLabel", "m_MyLevelLabel", "m_MyStanceLabel", "m_MyFaceSprite", "m_MyClassSprite", "m_MyHpBar", "m_MyHpLabel",
+			"m_TargetInfoObject", "m_PotionSprite", "m_PotionCountLabel", "m_AutoPotionSprite", "m_MainQuestInfoObject", "m_MainPartyInfoObject",
+			"m_MainQuestCountLabel", "m_MainPartyCountLabel");
+		Holds(uim, uim.m_TargetInfoObject, "m_TargetNameLabel", "m_TargetHpBar", "m_TargetHpLabel", "m_TargetDisTance");
+		uim.m_TargetInfoObject.SetActive(false);
+		Holds(Get<CharacterManager>(), hud, "m_MyGoldLabel", "m_EXPLabel", "m_EXPbar");
+		Holds(Get<GameMapManager>(), hud, "m_MiniMapObject", "m_MiniMapImage", "m_MapViewPoint", "m_UiCompassSprite", "m_NiniMapName", "m_MyPosLabel",
+			"m_MainMiniMapNameFunc");
+		Holds(Get<GameNpcTalktManager>(), hud, "m_LockedLevelTypeCount", "m_LockedSubTypeCount", "m_LockedHuntTypeCount", "m_LockedScrollPanel",
+			"m_LockedScrollView", "m_LockedUITable");
+
+		GamePopupManager gpm = Get<GamePopupManager>();
+		CharacterManager cm = Get<CharacterManager>();
+		Holds(gpm, gpm.gameObject, "m_MotionList");
+		foreach ((string method, string caption) in new[] { ("SayHiButton", "Hello"), ("SitDownButton", "Sit"), ("TalkButton", "Talk"),
+			("CharmingButton", "Charming"), ("angerButton", "Anger"), ("DanceButton", "Dance") })
+			Bind(Child(gpm.m_MotionList, method), cm, method).AddComponent<UILabel>().text = caption;
+		gpm.m_MotionList.SetActive(false);
+
+		Holds(gpm, gpm.gameObject, "m_PopupPointFunc");
+		GamePopupPoints points = gpm.m_PopupPointFunc;
+		Holds(gpm, points.m_RyugenObject, "m_Ryugen");
+		Holds(gpm, points.m_RubyObject, "m_Ruby");
+		Holds(gpm, points.m_MoneyLabelObject, "m_MoneyLabel");
+		points.SetPointActivity(TopPointViewType.View_None);
 	}
 
 	public static void Build(PlayerSettings _settings)
@@ -489,6 +547,7 @@ public static class PlayerScene
 		GameObject plate = new GameObject("UIPanelPrefab");
 		plate.transform.SetParent(ui.transform, false);
 		UIPanelPoll poll = plate.AddComponent<UIPanelPoll>();
+		poll.m_ThisObject = plate;	// the plate itself, which PollingDataDelete and the distance check hide
 		Engine.FillPlaceholders(poll);
 		Engine.FillPlaceholders(poll.m_StatusUI.AddComponent<GameCharacterHpbar>());
 		Get<UIManager>().m_UIPanelPrefab = poll;
@@ -499,6 +558,7 @@ public static class PlayerScene
 		CombatScene.Build(ui);
 		OptionTabs(Get<GamePopupManager>().GetPopupObject(PopupType.Popup_System));
 		TutorialAndSectionEvents(ui.transform);
+		HudScene();
 		LibraryAndHelpTabs();
 		// the frame counter on the HUD
 		GameObject fps = new GameObject("FPS");

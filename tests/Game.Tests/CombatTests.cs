@@ -63,7 +63,9 @@ public class CombatTests
 	public void EmotesAndPlaysAnInstrument()
 	{
 		GameSession s = InWorld();
-		s.Run("call CharacterManager DanceButton");
+		s.Run("call GamePopupManager SetMotionButton");
+		Assert.Contains("DanceButton \"Dance\"", s.Show("GameController/m_MotionList"));
+		s.Run("click GameController/m_MotionList/DanceButton");
 		Assert.True(s.Received("C2SEmotion"));
 		Assert.Contains("< C2SEmotion [" + Me + "," + (int)EmotionType.EmotionType_Dance + "]", s.Output);
 		s.Run("call CharacterManager ScaleTypeG");
@@ -146,10 +148,13 @@ public class CombatTests
 		Assert.Same(wolf, me.m_Target);
 		s.Frames(3);
 		Assert.True(PlayerScene.Get<UIManager>().m_TargetInfoObject.activeSelf);
+		Assert.Contains("m_NameLabel \"Wolf\"", s.Show("UI/UserToPanel"));
 
 		s.Server("S2CClientOut [" + Id(500) + "]");
 		Assert.True(s.Received("C2SClientTargetOff"));
 		Assert.Null(me.m_Target);
+		Assert.DoesNotContain("Wolf", s.Show("UI/UserToPanel"));
+		Assert.DoesNotContain("Wolf", s.Show("GameController"));
 
 		s.Run("click Monster_Boar(Clone)");
 		Assert.Same(bear, me.m_Target);
@@ -202,10 +207,15 @@ public class CombatTests
 
 		s.Run("call UIBackground MainOff");
 		Assert.False(uim.m_MainUIOnOff);
-		Assert.False(uim.m_MainUI.activeSelf);
+		Assert.DoesNotContain("m_MyNameLabel", s.Show("GameController"));
 		s.Run("click UI/Background");
 		Assert.True(uim.m_MainUIOnOff);
 		Assert.True(uim.m_MainUI.activeSelf);
+		// a popup hides the HUD, its closing brings it back
+		s.Run("call GamePopupManager OpenPopup UI/Popup_System");
+		Assert.False(uim.m_MainUI.activeSelf);
+		s.Run("call GamePopupManager ClosePopup");
+		Assert.Contains("m_MyNameLabel", s.Show("GameController"));
 
 		// a close-up (NPC talk, crafting) holds the camera and gives it back as it was
 		float distance = camera.m_Distance;

@@ -234,6 +234,9 @@ public class OptionTests
 		Assert.False(om.m_OptionList[0].activeSelf);
 		Assert.Equal(Color.white, om.m_OptionListLabel[1].color);
 		Assert.NotEqual(Color.white, om.m_OptionListLabel[0].color);
+		s.Run("click UI/Popup_System/m_GraphicSetupObjects/Sight/LowSight");
+		Assert.Contains("On [Check]", s.Show("UI/Popup_System/m_GraphicSetupObjects/Sight/LowSight"));
+		Assert.DoesNotContain("On [Check]", s.Show("UI/Popup_System/m_GraphicSetupObjects/Sight/HighSight"));
 
 		s.Run("click UI/Popup_System/AccountTab");
 		Assert.Contains("m_LanguageChangeTextLabel \"한국어\"", s.Show("UI/Popup_System"));

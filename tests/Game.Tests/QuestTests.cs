@@ -219,9 +219,9 @@ public class QuestTests
 		Assert.True(s.Received("C2SQuestLock"));
 		Assert.EndsWith("},1,1]", Line(s, "C2SQuestLock"));
 		s.Server("S2CQuestListDoing [" + Me + ",[" + WolfHunt.Replace("%L", "1") + "]]");
-		Assert.DoesNotContain("늑대 사냥", s.Show("GameController/m_LockedUITable"));	// the HUD shows the daily tab
+		Assert.DoesNotContain("늑대 사냥", s.Show("GameController/m_MainUI/m_LockedUITable"));	// the HUD shows the daily tab
 		s.Run("call GameNpcTalktManager MainUILevelTypeButton");
-		Assert.Contains("m_NameLabel \"늑대 사냥\"", s.Show("GameController/m_LockedUITable"));
+		Assert.Contains("m_NameLabel \"늑대 사냥\"", s.Show("GameController/m_MainUI/m_LockedUITable"));
 
 		// given up from the log: the server confirms, the quest leaves the log and the HUD
 		s.Run("call GamePopupManager QuestStartEndClose");
@@ -229,7 +229,7 @@ public class QuestTests
 		s.Server("S2CQuestCancel [" + Me + "," + Me + ",1]");
 		Assert.Null(npcM.GetNormalDoingQuest(1));
 		Assert.DoesNotContain("늑대 사냥", s.Show("UI/Popup_Quest/m_Grid"));
-		Assert.DoesNotContain("늑대 사냥", s.Show("GameController/m_LockedUITable"));
+		Assert.DoesNotContain("늑대 사냥", s.Show("GameController/m_MainUI/m_LockedUITable"));
 	}
 
 	[Fact]

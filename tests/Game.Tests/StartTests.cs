@@ -261,9 +261,11 @@ public class StartTests : IDisposable
 		Assert.True(s.Received("C2SClientOut"));
 		Assert.True(s.Until(() => PlayerScene.Get<GameCharacterListManager>().gameObject.activeSelf && s.NM.m_MyClient == null), "not at the list");
 		Assert.NotEqual(ClientOrderType.Order_Game, s.NM.m_OrderType);
+		Assert.DoesNotContain("Tester", s.Show("GameController") + s.Show("UI/UserToPanel"));
 
 		s.Run("call GameCharacterListManager GameStart");
 		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Game, 1200), "not back in game");
+		Assert.Contains("m_MyNameLabel \"Tester\"", s.Show("GameController"));
 		int joins = s.Output.Split("< C2SCharacterJoin").Length;
 		s.Run("call GamePopupManager GameReconnection");
 		s.Run("call GamePopupManager IdentifyPopUpOk");

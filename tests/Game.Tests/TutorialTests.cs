@@ -44,6 +44,8 @@ public class TutorialTests
 		s.Run("call TutorialManager TutorialStartOk");
 		Assert.False(tm.m_TutorialStartPopup.activeSelf);
 		Assert.True(s.Until(() => tm.m_TutorialObject.activeSelf), "first step not shown");
+		Assert.DoesNotContain("튜토리얼을 보시겠습니까?", s.Show());
+		Assert.Contains("m_MainMentLabel \"설정 창을 열어 보세요.\"", s.Show("UI/Tutorial"));
 		Assert.Equal("설정 창을 열어 보세요.", tm.m_MainMentLabel.text);
 		Assert.True(tm.m_HandPoints[0].activeSelf);
 		Assert.Equal(new Vector3(300f, -200f, 0f), tm.m_HandPoints[0].transform.localPosition);

@@ -402,6 +402,8 @@ public partial class NetworkManager : MonoBehaviour
 		}
 		yield return null;
 		m_isWorldLoading = true;
+		// 월드에 들어오면 메인 UI 를 켠다 (나갈 때 ClearPlayData 가 끈다)
+		if (m_UIManager != null) m_UIManager.TurnOnMain();
 	}
 
 	//==========================================================
@@ -438,6 +440,7 @@ public partial class NetworkManager : MonoBehaviour
 			m_ChatManager.MessageServerDisConnect();
 		}
 		if (m_PopupManager != null) m_PopupManager.PopupDataInit();
+		if (m_UIManager != null) m_UIManager.TurnOffMain();
 		if (m_CharManager != null) m_CharManager.ClearCurrentPlayData();
 		if (m_MapManager != null) m_MapManager.MapDataInit();
 		if (m_Effectmanager != null) m_Effectmanager.ClearEffectData();
