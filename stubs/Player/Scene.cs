@@ -466,6 +466,14 @@ public static class PlayerScene
 			"m_MainQuestCountLabel", "m_MainPartyCountLabel");
 		Holds(uim, uim.m_TargetInfoObject, "m_TargetNameLabel", "m_TargetHpBar", "m_TargetHpLabel", "m_TargetDisTance");
 		uim.m_TargetInfoObject.SetActive(false);
+		// the skill buttons (fishing hides their row), the casting bars and my buffs
+		Holds(uim, hud, "m_SkillButtonsObject", "m_PotionButton", "m_MountButton", "m_StanceButton", "m_MonsterCastingBar", "m_MonsterSpell", "m_MyBuffGrid");
+		Holds(uim, uim.m_SkillButtonsObject, "m_MainButton", "m_SkillButton1", "m_SkillButton2", "m_SkillButton3", "m_SkillButton4");
+		GameCasting casting = uim.m_Casting = Child(hud, "m_Casting").AddComponent<GameCasting>();
+		Holds(casting, casting.gameObject, "m_ThisObject");
+		Holds(casting, casting.m_ThisObject, "m_ThisBackGround", "m_ThisSprite", "m_ThisLabel", "m_MakeCountLabel", "m_MakeCancelButton");
+		Engine.FillPlaceholders(casting);
+		casting.m_ThisObject.SetActive(false);
 		Holds(Get<CharacterManager>(), hud, "m_MyGoldLabel", "m_EXPLabel", "m_EXPbar");
 		Holds(Get<GameMapManager>(), hud, "m_MiniMapObject", "m_MiniMapImage", "m_MapViewPoint", "m_UiCompassSprite", "m_NiniMapName", "m_MyPosLabel",
 			"m_MainMiniMapNameFunc");

@@ -1,23 +1,40 @@
 // The player's part of the scene for the start screens (character list, character creation), as the real scene held them:
-// the creation screen's camp, race, class and gender buttons, and the popups that start closed. Built by PlayerScene.Build.
+// the creation screen's camp, race, class and gender buttons with their marks, and the popups that start closed. Built by
+// PlayerScene.Build.
 using System.Collections.Generic;
 using UnityEngine;
 using static PlayerScene;
 
 public static class StartScene
 {
+	// a row of choice buttons NAME0.. (a click passes its mark), each with its mark On (a check) that the screen lights for the chosen one
+	static List<GameObject> Choices(GameCharacterCreateManager _create, string _name, int _count, string _method)
+	{
+		List<GameObject> marks = new List<GameObject>();
+		for (int i = 0; i < _count; ++i)
+		{
+			GameObject button = Child(_create.gameObject, _name + i);
+			GameObject on = Child(button, "On");
+			on.AddComponent<UISprite>().spriteName = "Check";
+			if (_method != null)
+				Bind(button, _create, _method, on);
+			marks.Add(on);
+		}
+		return marks;
+	}
+
 	public static void Build(GameObject _ui)
 	{
 		// the creation screen: camps (Birr, Phemina), races (Human, Haroo, Turk), the six classes with their icons, genders
 		GameCharacterCreateManager create = Get<GameCharacterCreateManager>();
 		GameObject screen = create.gameObject;
-		create.m_blocButtons = ListRows<GameObject>(create, "Camp", 2);
-		create.m_TribeButtons = ListRows<GameObject>(create, "Race", 3);
-		create.m_JobButtons = ListRows<GameObject>(create, "Class", 6);
+		create.m_blocButtons = Choices(create, "Camp", 2, "SetBlocButtons");
+		create.m_TribeButtons = Choices(create, "Race", 3, "SetTribeButtons");
+		create.m_JobButtons = Choices(create, "Class", 6, "SetJobButtons");
 		create.m_JobButtonSprite = new List<UISprite>();
 		foreach (GameObject job in create.m_JobButtons)
-			create.m_JobButtonSprite.Add(Child(job, "Icon").AddComponent<UISprite>());
-		create.m_GenderButtons = ListRows<GameObject>(create, "Gender", 2);
+			create.m_JobButtonSprite.Add(Child(job.transform.parent.gameObject, "Icon").AddComponent<UISprite>());
+		create.m_GenderButtons = Choices(create, "Gender", 2, null);
 		create.m_NickNameInput = Child(screen, "NickName").AddComponent<UIInput>();
 		EventDelegate.Add(create.m_NickNameInput.onChange, new EventDelegate(create, "NickNameUIInput"));
 		create.m_CharacterCreatePopup = Child(screen, "CreatePopup");

@@ -270,6 +270,7 @@ public class CombatTests
 		Assert.Equal(3, s.Count("C2SSpellUse"));
 		s.Server("S2CSkillEnd [1," + Me + ",112]");
 		Assert.False(cm.m_IsCasting);
+		Assert.True(s.Until(() => !s.Show("GameController/m_MainUI/m_Casting").Contains("m_ThisLabel")), "the casting bar stays");
 
 		s.Server("S2CSkillUse [1," + Me + "," + Me + "," + pos + "," + pos + ",112,2," + pos + "]");
 		s.Server("S2CSkillCancel [1," + Me + ",112]");
@@ -359,10 +360,10 @@ public class CombatTests
 		// the targeted monster's cast: its casting bar and its spell's alert, the bar cancelled with the cast
 		s.Run("click Monster_Wolf(Clone)");
 		s.Server("S2CSkillUse [1," + Id(500) + "," + Me + ",{\"X\":103,\"Y\":175,\"Z\":100},{\"X\":0,\"Y\":0,\"Z\":0},112,20000,{\"X\":100,\"Y\":175,\"Z\":100}]");
-		Assert.Contains("m_SpellNameLabel \"" + ExtensionTools.MyLanguageString("&1전사 일격&&2Warrior Strike&"), s.Show("GameController/m_MonsterCastingBar"));
-		Assert.Contains("m_SpellImageSprite [Skill_112]", s.Show("GameController/m_MonsterSpell"));
+		Assert.Contains("m_SpellNameLabel \"" + ExtensionTools.MyLanguageString("&1전사 일격&&2Warrior Strike&"), s.Show("GameController/m_MainUI/m_MonsterCastingBar"));
+		Assert.Contains("m_SpellImageSprite [Skill_112]", s.Show("GameController/m_MainUI/m_MonsterSpell"));
 		s.Server("S2CSkillCancel [1," + Id(500) + ",112]");
-		Assert.Contains(ExtensionTools.MyLanguageString("&1취소&&2Cancel&"), s.Show("GameController/m_MonsterCastingBar"));
+		Assert.Contains(ExtensionTools.MyLanguageString("&1취소&&2Cancel&"), s.Show("GameController/m_MainUI/m_MonsterCastingBar"));
 
 		s.Server(Fight(1, 500, 58, AttackType.AttackType_Attack, DefenceType.DefenceType_Defence, 42));
 		Assert.Equal(58, wolf.m_UserCon.HEALTH.AbsoluteValue.GetLeftValue());
@@ -399,12 +400,12 @@ public class CombatTests
 		long dmg = cm.GetOptionValue(TOType.TOType_AddDMG).GetRealValue();
 		s.Server("S2CVOTStart [" + Me + "," + Id(500) + ",7,2,1,30,1,5,0,0]");
 		Assert.Equal(dmg + 50000, cm.GetOptionValue(TOType.TOType_AddDMG).GetRealValue());
-		Assert.Contains("[Buff_Strength]", s.Show("GameController/m_MyBuffGrid"));
+		Assert.Contains("[Buff_Strength]", s.Show("GameController/m_MainUI/m_MyBuffGrid"));
 		s.Server("S2CVOTStart [" + Id(500) + "," + Me + ",8,1,1,30,0,0,0,0]");
 		Assert.Contains("[Debuff_Bleed]", s.Show("UI/UserToPanel"));
 		s.Server("S2CVOTEnd [" + Me + ",7]");
 		Assert.Equal(dmg, cm.GetOptionValue(TOType.TOType_AddDMG).GetRealValue());
-		Assert.DoesNotContain("[Buff_Strength]", s.Show("GameController/m_MyBuffGrid"));
+		Assert.DoesNotContain("[Buff_Strength]", s.Show("GameController/m_MainUI/m_MyBuffGrid"));
 
 		s.Server("S2CClientLevelUp [{\"UUID\":" + Me + ",\"NAME\":\"Tester\",\"PILOT\":1,\"ACLASS\":1,\"RACE\":30,\"GENDER\":1,\"MODELIDX\":301,\"STANCE\":1,\"LEVEL\":2,"
 			+ "\"HEALTH\":{\"AbsoluteValue\":100,\"AbsoluteMax\":120},\"RUNSPEED\":5,\"WALKSPEED\":2}]");

@@ -166,11 +166,11 @@ public class StartTests : IDisposable
 		GameSession s = AtCharacterList();
 		s.Run("call GameCharacterListManager SetCharacterCreate");
 		Assert.True(PlayerScene.Get<GameCharacterCreateManager>().gameObject.activeSelf);
-		s.Run("call GameCharacterCreateManager SetBlocButtons " + Create + "Camp0");
-		s.Run("call GameCharacterCreateManager SetJobButtons " + Create + "Class3");
+		s.Run("click " + Create + "Camp0");
+		s.Run("click " + Create + "Class3");
 		Assert.Equal(PlayerScene.Get<UIManager>().GetClientLogMessage(ClientLogType.Type_CampNotjob), PlayerScene.Get<UIManager>().m_SystemMentLabel.text);
-		s.Run("call GameCharacterCreateManager SetTribeButtons " + Create + "Race2");
-		s.Run("call GameCharacterCreateManager SetJobButtons " + Create + "Class4");
+		s.Run("click " + Create + "Race2");
+		s.Run("click " + Create + "Class4");
 		Assert.Contains("\"암살자\"", s.Show("UI/CharacterCreate"));
 
 		foreach ((string name, ClientLogType log) in new[] { ("", ClientLogType.Type_NotInNickName), ("Abc", ClientLogType.Type_NickNameCharactersError),
