@@ -288,6 +288,14 @@ public static class PlayerScene
 		gpm.m_UseItemPopupInfo = popups[3].gameObject;
 		gpm.m_IdentifyPopup = Get<GameIdentifyPopup>().gameObject;
 		Get<GameIdentifyPopup>().m_AutoExitTime = 3f;	// an automatic notice closes after 3 s
+		// the polish result (closed): what a success shows sits in its success group, which a destroyed item hides
+		GameItemAgingPopup aging = gpm.m_ItemAgingPopup = Child(gpm.gameObject, "m_ItemAgingPopup").AddComponent<GameItemAgingPopup>();
+		Holds(aging, aging.gameObject, "m_AgingItemResultSuccessObjects");
+		Holds(aging, aging.m_AgingItemResultSuccessObjects, "m_AgingItemQuality", "m_AgingItemImage", "m_BaseOptionName", "m_BaseOptionChangeInfo",
+			"m_PrevAgingItemInfo", "m_UpdateAgingItemInfo", "m_EquipScoreMent");
+		Holds(aging, aging.m_EquipScoreMent, "m_EquipScoreLabel");
+		Engine.FillPlaceholders(aging);
+		aging.gameObject.SetActive(false);
 		// the book page window: the object it opens is its own
 		GameObject bookPage = new GameObject("IllustratedBook");
 		bookPage.transform.SetParent(_ui, false);

@@ -373,6 +373,13 @@ public class InventoryTests
 		string shown = s.Show("GameController/m_ItemAgingPopup");
 		Assert.Contains("m_AgingResultMent", shown);
 		Assert.Contains("견습 한손검", shown);
+
+		// destroyed on the next step: the success lines go
+		s.Server("S2CItemRemove " + Json(Me(s), 1, aged[0]));
+		s.Server("S2CItemWorkResult " + Json(Me(s), (int)ItemWorkType.ItemWorkType_Aging, 3, new List<AItem>()));
+		shown = s.Show("GameController/m_ItemAgingPopup");
+		Assert.Contains("파괴", shown);
+		Assert.DoesNotContain("견습 한손검", shown);
 	}
 
 	[Fact]
