@@ -485,6 +485,13 @@ public static class PlayerScene
 		Holds(Get<CharacterManager>(), hud, "m_MyGoldLabel", "m_EXPLabel", "m_EXPbar");
 		Holds(Get<GameMapManager>(), hud, "m_MiniMapObject", "m_MiniMapImage", "m_MapViewPoint", "m_UiCompassSprite", "m_NiniMapName", "m_MyPosLabel",
 			"m_MainMiniMapNameFunc");
+		// the area-name toast fades (3 s), then lets the next area's name show
+		GameMapManager map = Get<GameMapManager>();
+		TweenAlpha fade = map.m_MainMiniMapNameFunc.gameObject.AddComponent<TweenAlpha>();
+		fade.duration = 3f;
+		fade.enabled = false;
+		EventDelegate.Add(fade.onFinished, new EventDelegate(map, "MainMapNameEnd"));
+		map.m_MainMiniMapNameFunc.m_MainMiniMapTweenEvent = new List<TweenAlpha> { fade };
 		Holds(Get<GameNpcTalktManager>(), hud, "m_LockedLevelTypeCount", "m_LockedSubTypeCount", "m_LockedHuntTypeCount", "m_LockedScrollPanel",
 			"m_LockedScrollView", "m_LockedUITable");
 

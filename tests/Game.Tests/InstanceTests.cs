@@ -166,9 +166,17 @@ public class InstanceTests
 		s.Run("call GamePartyManager CurrentInstanceOut");
 		s.Frames(20);
 		Assert.Equal(0, s.Count("C2SOutGameRoom"));
-		s.NM.m_OrderType = ClientOrderType.Order_Instance;
+		// the room starts and brings me in again (the server's S2CMyClientIn as it came), out of it, back in the village
+		string line = s.Output.Split('\n').First(l => l.Contains("> S2CMyClientIn "));
+		s.Server("S2CStartGameRoom [" + c_Me + "]");
+		s.Server("S2CMyClientIn " + line.Substring(line.IndexOf('[')).TrimEnd('\r'));
+		s.Server("S2CSkillList [" + c_Me + ",0,[],[],[],[],1]");
+		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Instance), "not in the room");
 		s.Run("call GamePartyManager CurrentInstanceOut");
 		Assert.True(s.Received("C2SOutGameRoom"));
+		s.Server("S2CReconnection [1]");
+		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Game, 1200), "not back");
+		Assert.True(s.Until(() => PlayerScene.Get<GameMapManager>().m_NiniMapName.text == "시작의 마을"), "the minimap names the room");
 	}
 
 	// K8: the arena result ranks my team (a win) above the others; flag domination scores name my team

@@ -1144,6 +1144,8 @@ public partial class NetworkManager
 		}
 		m_MyClient = null;
 		m_isWorldLoading = false;
+		if (m_MapManager != null)
+			m_MapManager.MapDataInit();
 	}
 
 	private void SetSocialPacketWorkFunc()
