@@ -129,7 +129,8 @@ public static class ChatScene
 		EventDelegate.Add(chat.m_LabelTween.onFinished, new EventDelegate(chat, "NoticeLabelActionEnd"));
 	}
 
-	// the social window's tabs, its sub-windows with their inputs' name checks and their buttons
+	// the social window's tabs, the guild's and the lover's pages (m_TabPopupObjects, by SocialPopupType), its sub-windows with
+	// their inputs' name checks and their buttons; the list, the user panel and the friend/block add panel shared by the other tabs
 	public static void BuildSocial()
 	{
 		GamePopupSocial social = PlayerScene.Get<GamePopupSocial>();
@@ -137,15 +138,21 @@ public static class ChatScene
 		GameObject go = social.gameObject;
 		foreach (string tab in new[] { "Friend", "Guild", "Lover", "Block" })
 			Bind(Child(go, tab + "Tab"), social, tab + "Button");
+		GameObject guildPage = social.m_TabPopupObjects[(int)SocialPopupType.Type_Guild] = Child(go, "GuildPage");
+		GameObject loverPage = social.m_TabPopupObjects[(int)SocialPopupType.Type_Lover] = Child(go, "LoverPage");
+		Holds(social, guildPage, "m_GuildNoticePopupFunc", "m_SearchGuildInfoFunc", "m_GuildSearchGrid", "m_GuildSearchListPrefab");
+		Holds(social, loverPage, "m_FamilyInfoFunc", "m_FamilyAvatarFunc", "m_FamilyMissionFunc");
+		guildPage.SetActive(false);
+		loverPage.SetActive(false);
+		// a found guild's row passes itself
+		Bind(social.m_GuildSearchListPrefab.gameObject, gpm, "GuildFindListClick", social.m_GuildSearchListPrefab.gameObject);
 
 		PopupFriendInviteBlock add = Filled(social.m_FriendInviteBlockInsertFunc = Child<PopupFriendInviteBlock>(go, "FriendBlockAdd"));
 		EventDelegate.Add(add.m_IDInput.onChange, new EventDelegate(add, "NickNameCheck"));
 		Bind(Child(add.gameObject, "AddButton"), gpm, "FriendInviteBlockButton");
 
-		PopupGuildCreateFunc create = Filled(social.m_GuildCreatePopupFunc = Child<PopupGuildCreateFunc>(go, "GuildCreate"));
-		create.GuildCreateLevelLimit = 10;
-		create.GuildCreateFriendCountLimit = 2;
-		create.GuildCreateGoldLimit = 10000;
+		PopupGuildCreateFunc create = Filled(social.m_GuildCreatePopupFunc = Child<PopupGuildCreateFunc>(guildPage, "GuildCreate"));
+		GuildLimits(create);
 		EventDelegate.Add(create.m_IDInput.onChange, new EventDelegate(create, "GuildNameCheck"));
 		Bind(create.m_GuildCreateButton, gpm, "SocialPopupGuildCreate");
 
@@ -156,15 +163,25 @@ public static class ChatScene
 		user.m_StateLeftLabel = new UILabel[11];
 		user.m_StateRightLabel = new UILabel[12];
 		user.m_StatePvpLabel = new UILabel[10];
+		// its buttons (hidden on my own info): whisper, party, delete or promote (its label), demote, banish
+		Holds(user, user.gameObject, "m_PopupButtons");
+		Bind(Child(user.m_PopupButtons, "Whisper"), gpm, "SocialUserInfoPopupClickLeft");
+		Bind(Child(user.m_PopupButtons, "Party"), gpm, "SocialUserInfoPopupClickCenter");
+		Holds(user, Bind(Child(user.m_PopupButtons, "Right"), gpm, "SocialUserInfoPopupClickRight"), "m_CommomRightLabel");
+		Holds(user, user.m_PopupButtons, "m_GuildRankDownButton", "m_GuildMeberBanishButton");
+		Bind(user.m_GuildRankDownButton, gpm, "SocialPopupUserInfoRankDownButton");
+		Bind(user.m_GuildMeberBanishButton, gpm, "UnConnectUserButton");
 		Filled(user);
 
-		PopupGuildInviteFunc guild = Filled(social.m_GuildUserInvitePopupFunc = Child<PopupGuildInviteFunc>(go, "GuildInfo"));
+		PopupGuildInviteFunc guild = Filled(social.m_GuildUserInvitePopupFunc = Child<PopupGuildInviteFunc>(guildPage, "GuildInfo"));
 		EventDelegate.Add(guild.m_IDInput.onChange, new EventDelegate(guild, "GuildInviteNameCheck"));
 		Bind(guild.m_InviteButton, gpm, "SocialPopupGuildInvite");
 		Bind(guild.m_GuildExitButton, gpm, "SocialPopupGuildExit");
 		Bind(guild.m_GuildDissolutionButton, gpm, "SocialPopupGuildDissolution");
 
-		PopupGuildCreateFunc search = Filled(social.m_GuildSearchPopupFunc = Child<PopupGuildCreateFunc>(go, "GuildSearch"));
+		// the search panel is a creation panel (GamePopupManager.SocialPopupGuildFind refills its texts): the same limits
+		PopupGuildCreateFunc search = Filled(social.m_GuildSearchPopupFunc = Child<PopupGuildCreateFunc>(guildPage, "GuildSearch"));
+		GuildLimits(search);
 		EventDelegate.Add(search.m_IDInput.onChange, new EventDelegate(search, "GuildNameCheck"));
 		Bind(search.m_GuildCreateButton, gpm, "SocialPopupGuildFind");
 	}
@@ -182,6 +199,18 @@ public static class ChatScene
 			Bind(tab, party, "MainUITabButton", on);
 			party.m_MainUiTabList.Add(on);
 		}
+		// the leave button with its label
+		Holds(party, party.gameObject, "m_PartyOutButton");
+		Holds(party, party.m_PartyOutButton, "m_PartyOutButtonLabel");
+		Bind(party.m_PartyOutButton, party, "PartyQuit");
+	}
+
+	// the guild creation's terms: level 10, two friends, 10,000 gold
+	static void GuildLimits(PopupGuildCreateFunc _func)
+	{
+		_func.GuildCreateLevelLimit = 10;
+		_func.GuildCreateFriendCountLimit = 2;
+		_func.GuildCreateGoldLimit = 10000;
 	}
 
 	static T Filled<T>(T _component) where T : Component

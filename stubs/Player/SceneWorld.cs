@@ -1,7 +1,8 @@
 // The player's part of the scene for the field world, as the real scene and its art held them: the ground (a box on the
 // Ground layer 10, above the sea at CharacterManager.m_WaterHeight) where the server puts the character, two field dungeon
 // gates on it (layer 16, their rooms in their ObjectTag), the map-name texture of GameMapManager coloured by the areas of
-// the WORLD_POINT table, and the model prefabs' bones, centre, collider and equipment part. Built by PlayerScene.Build.
+// the WORLD_POINT table, and the model prefabs' bones, centre, collider and equipment part; the world map's guide
+// button. Built by PlayerScene.Build.
 using System.IO;
 using System.Linq;
 using StandIn;
@@ -74,5 +75,12 @@ public static class WorldScene
 			if (!raceModels.Contains(_path))
 				Engine.Lacks(_go, typeof(CharacterPart));
 		};
+
+		// the world map's guide button (its label under it): the option flips, then the map shows it
+		GamePopupWayPoint wayPoint = Get<GamePopupWayPoint>();
+		GameObject guide = Child(wayPoint, "GuideButton");
+		Holds(wayPoint, guide, "m_GuideLineOnOffLabel");
+		Bind(guide, Get<OptionManager>(), "QuestGuideLineOnOff");
+		Bind(guide, wayPoint, "GuideLineOnOff");
 	}
 }

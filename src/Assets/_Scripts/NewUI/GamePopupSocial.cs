@@ -119,6 +119,11 @@ public class GamePopupSocial : MonoBehaviour
 
 		if (m_FriendInviteBlockInsertFunc != null)
 		{
+			// 친구/차단 탭이 함께 쓰는 추가 창
+			bool add = _type == SocialPopupType.Type_Friend || _type == SocialPopupType.Type_Block;
+			if (m_FriendInviteBlockInsertFunc.gameObject.activeSelf != add)
+				m_FriendInviteBlockInsertFunc.gameObject.SetActive(add);
+
 			switch (_type)
 			{
 			case SocialPopupType.Type_Friend:
@@ -213,10 +218,24 @@ public class GamePopupSocial : MonoBehaviour
 			string rank = m_CurrentSocialPopupType == SocialPopupType.Type_Guild ? GetGuildRankName(list[i].GuildRank) : string.Empty;
 			listFunc.SetListData(m_CurrentSocialPopupType, list[i], GetWorldPoint(list[i]), rank, ExtensionTools.MyLanguageString("&1오프라인&&2Offline&"));
 			listFunc.ListClickOnOff(false);
+			SetListClick(obj);
 			m_SocialListObjects.Add(listFunc);
 		}
 
 		m_SocialListGrid.Reposition();
+	}
+
+	// 줄을 누르면 탭에 맞는 GamePopupManager 함수가 그 줄을 받는다
+	private void SetListClick(GameObject _obj)
+	{
+		string func = m_CurrentSocialPopupType == SocialPopupType.Type_Guild ? "GuildListClick"
+			: m_CurrentSocialPopupType == SocialPopupType.Type_Block ? "BlockListClick" : "FriendListClick";
+		EventDelegate click = new EventDelegate(m_NetworkManager.m_PopupManager, func);
+		EventDelegate.Parameter parm = new EventDelegate.Parameter();
+		parm.obj = _obj;
+		parm.expectedType = typeof(GameObject);
+		click.parameters[0] = parm;
+		EventDelegate.Add(_obj.GetComponent<UIButton>().onClick, click);
 	}
 
 	// 보이는 유저(나 포함)는 서 있는 곳의 지역 (지역 이름 텍스처의 색), 아니면 알 수 없는 곳
@@ -278,6 +297,9 @@ public class GamePopupSocial : MonoBehaviour
 		m_ListUserInfoFunc.m_AUserConstr = AUserConstructor.NEW();
 		m_ListUserInfoFunc.m_AUserConstr.NAME = _social.NAME;
 		m_ListUserInfoFunc.m_AUserConstr.LEVEL = _social.Level;
+		// 길드 탭의 유저는 내 길드원
+		if (m_CurrentSocialPopupType == SocialPopupType.Type_Guild && m_MyGuildData != null)
+			m_ListUserInfoFunc.m_AUserConstr.NORMALTITLE = m_MyGuildData.Name;
 		m_ListUserInfoFunc.SetASocialInfoData(m_CurrentClickUser);
 	}
 
@@ -387,6 +409,11 @@ public class GamePopupSocial : MonoBehaviour
 				create.GuildCreateButtonOnOff(create.GuildCreateLevelLimit, create.GuildCreateFriendCountLimit, create.GuildCreateGoldLimit, meets);
 			}
 		}
+
+		// 검색 창은 생성 창을 그대로 쓴다 (검색 버튼은 늘 켜 둔다)
+		PopupGuildCreateFunc search = m_GuildSearchPopupFunc;
+		if (search != null && !hasGuild)
+			search.GuildCreateButtonOnOff(search.GuildCreateLevelLimit, search.GuildCreateFriendCountLimit, search.GuildCreateGoldLimit, true);
 
 		if (m_GuildUserInvitePopupFunc == null)
 			return;
