@@ -321,6 +321,10 @@ public class UIManager : MonoBehaviour
 
 		if (m_MainUI != null && !m_MainUI.activeSelf)
 			m_MainUI.SetActive(true);
+
+		// 파티 창 (나가기 버튼과 그 글) 도 지금 있는 곳 (필드, 인던) 에 맞춘다
+		if (m_PartyManager != null)
+			m_PartyManager.SetMainViewCheck();
 	}
 
 	public void TurnOffMain()

@@ -172,7 +172,7 @@ public class CharacterInfoTests
 		string member = "{\"UUID\":" + GameSession.Json(friend).Trim('[', ']') + ",\"NAME\":\"Friend1\",\"Level\":5,\"IsLogIn\":1,\"GuildRank\":0}";
 		s.Server("S2CFriendMemberInfo [" + GameSession.Json(InventoryTests.Me(s)).Trim('[', ']') + ",[" + member + "]]");
 		string storage = "[" + (int)StorageType.StorageType_User + "," + GameSession.Json(friend).Trim('[', ']') + "]";
-		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "call GamePopupManager FriendListClick UI/Popup_Social/m_SocialListGrid/Friend1"));
+		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "click UI/Popup_Social/m_SocialListGrid/Friend1"));
 		Assert.Contains("< C2SUserInfo [" + GameSession.Json(friend).Trim('[', ']') + "]", s.Output);
 
 		AUserConstructor user = new AUserConstructor { UUID = friend, NAME = "Friend1", ACLASS = (int)Class.Class_Warrior, PILOT = 1, STANCE = 1 };

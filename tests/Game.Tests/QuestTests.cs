@@ -283,13 +283,13 @@ public class QuestTests
 		}
 		Assert.NotNull(mark);
 
-		s.Run("call OptionManager QuestGuideLineOnOff");
-		s.Run("call GamePopupWayPoint GuideLineOnOff");
+		// the world map's guide button
+		s.Run("call GamePopupManager WayPointPopupOpen");
+		s.Run("click UI/PopupWayPoint/GuideButton");
 		Assert.False(mark.m_DistanceLine.gameObject.activeSelf);
 		Assert.Equal(1, ((SystemData)new GameData().readStringFromFile(new SystemData(), "Data1.bin")).QuestGuideLine);
 
-		s.Run("call OptionManager QuestGuideLineOnOff");
-		s.Run("call GamePopupWayPoint GuideLineOnOff");
+		s.Run("click UI/PopupWayPoint/GuideButton");
 		Assert.True(mark.m_DistanceLine.gameObject.activeSelf);
 	}
 

@@ -10,11 +10,13 @@ using static GameSession;
 public class SocialTests
 {
 	const string Social = "UI/Popup_Social/";
+	const string Guild = Social + "GuildPage/";
+	const string Buttons = Social + "m_ListUserInfoFunc/m_PopupButtons/";
 	const string Me = "{\"Data1\":1,\"Data2\":0,\"Data3\":0,\"Data4\":\"AAAAAAAAAAA=\"}";
 
 	static string Member(int _id, string _name, int _rank = 0, int _logIn = 0)
 	{
-		return "{\"UUID\":" + Id(_id) + ",\"NAME\":\"" + _name + "\",\"Level\":5,\"IsLogIn\":" + _logIn + ",\"GuildRank\":" + _rank + "}";
+		return "{\"UUID\":" + Id(_id) + ",\"NAME\":\"" + _name + "\",\"RACE\":30,\"Gender\":1,\"Level\":5,\"IsLogIn\":" + _logIn + ",\"GuildRank\":" + _rank + "}";
 	}
 
 	static GamePopupSocial Popup { get { return PlayerScene.Get<GamePopupSocial>(); } }
@@ -79,6 +81,10 @@ public class SocialTests
 		// no name: asked for one
 		s.Run("click " + Social + "FriendBlockAdd/AddButton");
 		Assert.Equal(Ment(ClientLogType.Type_CheckNiname), SystemLine);
+		// the guild tab has its own page
+		s.Run("click " + Social + "GuildTab");
+		Assert.DoesNotContain("FriendBlockAdd", s.Show(Social));
+		Assert.Contains("GuildCreate", s.Show(Social));
 	}
 
 	[Fact]
@@ -102,19 +108,19 @@ public class SocialTests
 	{
 		GameSession s = Opened();
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "]]");
-		s.Run("call GamePopupManager FriendListClick " + Social + "m_SocialListGrid/Friend1");
+		s.Run("click " + Social + "m_SocialListGrid/Friend1");
 		Assert.Equal(Ment(ClientLogType.Type_UnconnectedUser), SystemLine);
 		// no user info comes for an offline friend: the panel shows the list's name and level
 		string shown = s.Show(Social + "m_ListUserInfoFunc");
 		Assert.Contains("m_UserName \"Friend1\"", shown);
 		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
-		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		s.Run("click " + Buttons + "Right");
 		Assert.True(s.Received("C2SDeleteFriendMember"));
 		Assert.Contains("< C2SDeleteFriendMember [" + Me + "," + Id(7) + "]", s.Output);
 
 		s.Run("click " + Social + "BlockTab");
 		s.Server("S2CBlockMemberInfo [" + Me + ",[" + Member(9, "Pest") + "]]");
-		s.Run("call GamePopupManager BlockListClick " + Social + "m_SocialListGrid/Pest");
+		s.Run("click " + Social + "m_SocialListGrid/Pest");
 		Assert.Equal(PopupEnumList.BlockListDelete, Identify);
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Received("C2SDeleteBlockMember"));
@@ -126,8 +132,9 @@ public class SocialTests
 	{
 		GameSession s = Opened();
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1", 0, 1) + "]]");
-		s.Run("call GamePopupManager FriendListClick " + Social + "m_SocialListGrid/Friend1");
-		s.Run("call GamePopupManager SocialUserInfoPopupClickCenter");
+		s.Run("click " + Social + "m_SocialListGrid/Friend1");
+		Assert.True(s.Received("C2SUserInfo"));
+		s.Run("click " + Buttons + "Party");
 		Assert.True(s.Received("C2SCreateParty"));
 		Assert.Contains("< C2SCreateParty [" + Me + "," + Id(7) + "]", s.Output);
 
@@ -185,7 +192,7 @@ public class SocialTests
 		GamePartyManager party = PlayerScene.Get<GamePartyManager>();
 		Assert.NotNull(party.m_MyInParty);
 		Assert.True(s.Until(() => s.Printed("< C2MChangeIndex [" + Me + ",1,3]")));
-		Assert.True(party.m_PartyOutButton.activeSelf);
+		Assert.Contains("m_PartyOutButtonLabel \"파티 나가기\"", s.Show("GameController/m_PartyOutButton"));
 
 		// the party frame: a row for the member, its click targets them; the damage view hides the leave button
 		Assert.Contains("m_PartyNickName \"Friend1\"", s.Show("GameController/m_PartyListPanel/m_PartyListObject(Clone)#2"));
@@ -208,7 +215,7 @@ public class SocialTests
 		s.Run("type UI/Chat/Full/InputZone/Input party hi");
 		Assert.True(s.Until(() => s.Printed("C2MMessengerChat [3,")));
 
-		s.Run("call GamePartyManager PartyQuit");
+		s.Run("click GameController/m_PartyOutButton");
 		Assert.True(s.Received("C2SOutParty"));
 		s.Server("S2CDeleteParty [3]");
 		Assert.Null(party.m_MyInParty);
@@ -222,7 +229,7 @@ public class SocialTests
 		s.Run("click " + Social + "GuildTab");
 		Assert.True(Popup.m_GuildCreatePopupFunc.gameObject.activeSelf);
 		// the scene's limits: level 10, two friends, 10,000 gold; a new character meets none of them
-		Assert.Contains("레벨 10이상\\n친구 2명 이상\\n비용 10,000골드", s.Show(Social + "GuildCreate"));
+		Assert.Contains("레벨 10이상\\n친구 2명 이상\\n비용 10,000골드", s.Show(Guild + "GuildCreate"));
 		Assert.False(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
 		s.Server("S2CClientLevelUp [{\"UUID\":" + Me + ",\"NAME\":\"Tester\",\"PILOT\":1,\"ACLASS\":1,\"RACE\":30,\"GENDER\":1,\"MODELIDX\":301,\"LEVEL\":10}]");
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "," + Member(8, "Friend2") + "]]");
@@ -232,12 +239,12 @@ public class SocialTests
 		s.Server("S2CUserCoin [" + Me + ",0,10000]");
 		s.Run("click " + Social + "GuildTab");
 		Assert.True(Popup.m_GuildCreatePopupFunc.m_GuildCreateButton.activeSelf);
-		s.Run("type " + Social + "GuildCreate/m_IDInput admin");
-		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
+		s.Run("type " + Guild + "GuildCreate/m_IDInput admin");
+		s.Run("click " + Guild + "GuildCreate/m_GuildCreateButton");
 		Assert.Equal(Ment(ClientLogType.Type_NotCharacterused), SystemLine);
-		s.Run("type " + Social + "GuildCreate/m_IDInput Knights!");
+		s.Run("type " + Guild + "GuildCreate/m_IDInput Knights!");
 		Assert.Equal("Knights", Popup.m_GuildCreatePopupFunc.GetIDInputValue());
-		s.Run("click " + Social + "GuildCreate/m_GuildCreateButton");
+		s.Run("click " + Guild + "GuildCreate/m_GuildCreateButton");
 		Assert.True(s.Received("C2SCreateGuild"));
 		Assert.Contains("< C2SCreateGuild [" + Me + ",\"Knights\"]", s.Output);
 		Assert.Equal(1, s.Count("C2SCreateGuild"));
@@ -260,11 +267,11 @@ public class SocialTests
 	public void TheGuildShowsItsCreationDateAndMeWhereIStand()
 	{
 		GameSession s = InGuild(3);
-		Assert.Contains("m_GuildCreateTimeLabel \"길드 생성일 : 2023-11-15\"", s.Show(Social + "GuildInfo"));
+		Assert.Contains("m_GuildCreateTimeLabel \"길드 생성일 : 2023-11-15\"", s.Show(Guild + "GuildInfo"));
 
 		// I stand in the village: my row and my panel name it
 		Assert.Contains("m_CharacterPosIsJoinLabel \"시작의 마을\"", s.Show(Social + "m_SocialListGrid/Tester"));
-		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Tester");
+		s.Run("click " + Social + "m_SocialListGrid/Tester");
 		string shown = s.Show(Social + "m_ListUserInfoFunc");
 		Assert.Contains("m_UserPosLabel \"위치 : 시작의 마을\"", shown);
 		Assert.Contains("m_StateTopLabel[1] \"100/100\"", shown);
@@ -274,8 +281,8 @@ public class SocialTests
 	public void InvitingToAGuildAndAnsweringAnInvitation()
 	{
 		GameSession s = InGuild(3);
-		s.Run("type " + Social + "GuildInfo/m_IDInput New#bie");
-		s.Run("click " + Social + "GuildInfo/m_InviteButton");
+		s.Run("type " + Guild + "GuildInfo/m_IDInput New#bie");
+		s.Run("click " + Guild + "GuildInfo/m_InviteButton");
 		Assert.True(s.Received("C2SDoGuildAuthority"));
 		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",2,\"Newbie\",0]", s.Output);
 
@@ -298,12 +305,14 @@ public class SocialTests
 		Assert.False(social.m_GuildUserInvitePopupFunc.m_InviteButton.activeSelf);
 		Assert.True(social.m_GuildUserInvitePopupFunc.m_GuildExitButton.activeSelf);
 		Assert.False(social.m_GuildUserInvitePopupFunc.m_GuildDissolutionButton.activeSelf);
-		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Worker");
-		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		s.Run("click " + Social + "m_SocialListGrid/Worker");
+		// offline: the panel names my guild
+		Assert.Contains("m_UserGuildLabel \"길드 : Knights\"", s.Show(Social + "m_ListUserInfoFunc"));
+		s.Run("click " + Buttons + "Right");
 		Assert.Equal(Ment(ClientLogType.Type_NotPermission), SystemLine);
-		s.Run("call GamePopupManager UnConnectUserButton");
+		s.Run("click " + Buttons + "m_GuildMeberBanishButton");
 		Assert.Equal(0, s.Count("C2SDoGuildAuthority"));
-		s.Run("click " + Social + "GuildInfo/m_GuildExitButton");
+		s.Run("click " + Guild + "GuildInfo/m_GuildExitButton");
 		Assert.True(s.Received("C2SDoGuildAuthority"));
 		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",1,\"Tester\",0]", s.Output);
 
@@ -316,22 +325,22 @@ public class SocialTests
 
 		// artisan: promotes, demotes and banishes, within the ranks' bounds
 		s = InGuild((int)GuildRankType.GuildRankType_Artisan);
-		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Worker");
-		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		s.Run("click " + Social + "m_SocialListGrid/Worker");
+		s.Run("click " + Buttons + "Right");
 		Assert.Equal(PopupEnumList.GuildUserRankUp, Identify);
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Received("C2SDoGuildAuthority"));
 		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",5,\"Worker\",3]", s.Output);
-		s.Run("call GamePopupManager SocialPopupUserInfoRankDownButton");
+		s.Run("click " + Buttons + "m_GuildRankDownButton");
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",5,\"Worker\",1]")));
-		s.Run("call GamePopupManager UnConnectUserButton");
+		s.Run("click " + Buttons + "m_GuildMeberBanishButton");
 		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",3,\"Worker\",0]")));
-		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Boss");
-		s.Run("call GamePopupManager SocialUserInfoPopupClickRight");
+		s.Run("click " + Social + "m_SocialListGrid/Boss");
+		s.Run("click " + Buttons + "Right");
 		Assert.Equal(Ment(ClientLogType.Type_CanNotUpgradeRank), SystemLine);
-		s.Run("call GamePopupManager GuildListClick " + Social + "m_SocialListGrid/Newbie");
-		s.Run("call GamePopupManager SocialPopupUserInfoRankDownButton");
+		s.Run("click " + Social + "m_SocialListGrid/Newbie");
+		s.Run("click " + Buttons + "m_GuildRankDownButton");
 		Assert.Equal(Ment(ClientLogType.Type_CanNotDownRank), SystemLine);
 		Assert.False(Popup.GetAuthorityList(GuildRankAuthorityType.GuildRankAuthorityType_GuildDissolution));
 
@@ -339,11 +348,11 @@ public class SocialTests
 		s = InGuild((int)GuildRankType.GuildRankType_Master);
 		Assert.False(Popup.m_GuildUserInvitePopupFunc.m_GuildExitButton.activeSelf);
 		Assert.True(Popup.m_GuildUserInvitePopupFunc.m_GuildDissolutionButton.activeSelf);
-		s.Run("type " + Social + "m_GuildNoticePopupFunc/m_NoticeInput Raid at nine");
+		s.Run("type " + Guild + "m_GuildNoticePopupFunc/m_NoticeInput Raid at nine");
 		s.Run("call GamePopupManager SocialPopupGuildChangeNotice");
 		Assert.True(s.Received("C2SDoGuildAuthority"));
 		Assert.Contains("< C2SDoGuildAuthority [" + Me + "," + Me + ",4,\"Raid at nine\",0]", s.Output);
-		s.Run("click " + Social + "GuildInfo/m_GuildDissolutionButton");
+		s.Run("click " + Guild + "GuildInfo/m_GuildDissolutionButton");
 		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Me + ",7,\"Tester\",0]")));
 	}
 
@@ -352,20 +361,22 @@ public class SocialTests
 	{
 		GameSession s = Opened();
 		s.Run("click " + Social + "GuildTab");
-		s.Run("type " + Social + "GuildSearch/m_IDInput Kni");
-		s.Run("click " + Social + "GuildSearch/m_GuildCreateButton");
+		s.Run("type " + Guild + "GuildSearch/m_IDInput Kni");
+		s.Run("click " + Guild + "GuildSearch/m_GuildCreateButton");
 		Assert.True(s.Received("C2SFindGuildName"));
 		Assert.Contains("< C2SFindGuildName [" + Me + ",\"Kni\"]", s.Output);
+		// the search panel is a creation panel: its terms as the creation's
+		Assert.Contains("레벨 10이상", s.Show(Guild + "GuildSearch"));
 
 		s.Server("S2CFindGuildName [" + Me + ",[{\"Columns\":[\"5\",\"Knights\"]},{\"Columns\":[\"6\",\"Knaves\"]}]]");
-		Assert.Contains("Knights", s.Show(Social + "m_GuildSearchGrid"));
-		s.Run("call GamePopupManager GuildFindListClick " + Social + "m_GuildSearchGrid/Knaves");
+		Assert.Contains("Knights", s.Show(Guild + "m_GuildSearchGrid"));
+		s.Run("click " + Guild + "m_GuildSearchGrid/Knaves");
 		Assert.True(s.Received("C2SGuildInfoByIdx"));
 		Assert.Contains("< C2SGuildInfoByIdx [" + Me + ",6]", s.Output);
 
 		s.Server("S2CGuildInfoByIdx [" + Me + ",{\"Name\":\"Knaves\",\"Master\":\"Rogue\",\"Level\":3,\"Score\":120,\"MemberCount\":9}]");
 		Assert.True(Popup.m_SearchGuildInfoFunc.gameObject.activeSelf);
-		Assert.Contains("Rogue", s.Show(Social + "m_SearchGuildInfoFunc"));
+		Assert.Contains("Rogue", s.Show(Guild + "m_SearchGuildInfoFunc"));
 	}
 
 	[Fact]
@@ -387,11 +398,13 @@ public class SocialTests
 		s.Server("S2CFamilyInfo [" + Me + ",{\"Exp\":10,\"CreateTime\":1700049600}]");
 		s.Server("S2CFamilyMemberInfo [" + Me + ",[" + Member(1, "Tester", 0, 1) + "," + Member(9, "Lover", 0, 1) + "]]");
 		Assert.Equal("Lover", Popup.m_MyFamilySocialData.NAME);
-		string shown = s.Show(Social + "m_FamilyInfoFunc");
+		Assert.DoesNotContain("m_FamilyInfoFunc", s.Show(Social));
+		s.Run("click " + Social + "LoverTab");
+		string shown = s.Show(Social + "LoverPage/m_FamilyInfoFunc");
 		Assert.Contains("m_CenterFamilyLoverPeriod \"진행 : 4일\"", shown);
 		Assert.Contains("m_CenterFamilyStartTime \"시작일 : 2023-11-15\"", shown);
-		s.Run("click " + Social + "LoverTab");
-		Assert.Contains("m_LeftFamilyName \"Lover\"", s.Show(Social + "m_FamilyAvatarFunc"));
+		Assert.Contains("m_LeftFamilyName \"Lover\"", s.Show(Social + "LoverPage/m_FamilyAvatarFunc"));
+		Assert.DoesNotContain("error:", s.Output);
 
 		s.Server("S2CRecallAccept [" + Me + "," + Id(9) + ",\"Lover\",false]");
 		Assert.Equal(PopupEnumList.LoverRecall, Identify);
