@@ -35,7 +35,7 @@ public static class WorldScene
 		GameObject world = new GameObject("World");
 		Box(world, "Ground", 10, new Vector3(512f, 175.5f, 512f), new Vector3(1024f, 1f, 1024f));
 		Gate(world, "CaveGate", new Vector3(100f, 177f, 106f), (GameRoomMinorType)400);
-		Gate(world, "MineGate", new Vector3(100f, 177f, 94f), GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan);
+		Gate(world, "MineGate", new Vector3(100f, 177f, 80f), GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan);
 
 		// the field's map-name texture: one pixel per 8 units of the 4096-unit field; each area of the field (WORLD_POINT rows of
 		// Antark) in its colour over its rectangle (Position, SIze: on the minimap, at its half scale)

@@ -85,7 +85,7 @@ public class InstanceTests
 		Assert.True(s.Until(() => me.position.z < 104.5f, 2400), "not out of the cave's gate");
 		if (gpm.m_IndunRequestPopup.activeSelf)
 			s.Run("call GamePopupManager FieldIndunGateInNo");  // asked again while still in it
-		Assert.True(s.Until(() => me.position.z < 95f, 2400), "not at the mine");
+		Assert.True(s.Until(() => me.position.z < 81f, 2400), "not at the mine");
 		s.Run("key Mouse2");
 		Assert.True(s.Until(() => gpm.m_UIManager.m_SystemMentLabel.text == "레벨이 부족합니다.", 200), "no level refusal");
 		Assert.False(gpm.m_IndunRequestPopup.activeSelf);
