@@ -197,7 +197,8 @@ public class GamePopupSocial : MonoBehaviour
 		m_SocialListObjects.Clear();
 		m_CurrentClickUser = null;
 
-		List<ASocial> list = GetMemberList(m_CurrentSocialPopupType);
+		// 연인 탭의 두 사람은 목록이 아니라 가문 창(얼굴, 아바타)에 선다
+		List<ASocial> list = m_CurrentSocialPopupType == SocialPopupType.Type_Lover ? new List<ASocial>() : GetMemberList(m_CurrentSocialPopupType);
 
 		if (m_ListCountLabel != null)
 			m_ListCountLabel.text = list.Count.ToString();
