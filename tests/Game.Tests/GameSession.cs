@@ -20,8 +20,9 @@ public class GameSession
 
 	public NetworkManager NM { get { return PlayerScene.Get<NetworkManager>(); } }
 
-	// a new scene, its data folder emptied, the stand-in server started once for the run
-	public static GameSession Start()
+	// a new scene, its data folder emptied (kept when _restart: the player started again), the stand-in server started once
+	// for the run
+	public static GameSession Start(bool _restart = false)
 	{
 		lock (s_Lock)
 		{
@@ -35,7 +36,7 @@ public class GameSession
 		}
 		PlayerSettings settings = PlayerSettings.Load();
 		settings.DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
-		if (Directory.Exists(settings.DataPath))
+		if (!_restart && Directory.Exists(settings.DataPath))
 			Directory.Delete(settings.DataPath, true);
 		lock (Console.Out)
 			s_Out.GetStringBuilder().Clear();
@@ -44,9 +45,9 @@ public class GameSession
 	}
 
 	// a session logged in and standing in the world with the first character
-	public static GameSession InGame()
+	public static GameSession InGame(bool _restart = false)
 	{
-		GameSession s = Start();
+		GameSession s = Start(_restart);
 		Assert.True(s.Until(() => s.Printed("L2CServerList")), "no server list");
 		Assert.True(s.Until(() => PlayerScene.Get<GameServerListManager>().m_ServerList[0].activeSelf), "no server row");
 		s.Run("call GameServerListManager ChoiceServer UI/ServerList/Server0");

@@ -125,13 +125,37 @@ public class MapTests
 		OptionManager optM = PlayerScene.Get<OptionManager>();
 		Assert.False(optM.GetMyConcealmentMapData(1));
 
-		// the village, where I stand: its name, and its fog lifted
+		// the village, where I stand: its name, and its fog lifted; the forest's still there
 		Assert.True(s.Until(() => map.m_NiniMapName.text == "시작의 마을"), "no area name");
 		Assert.True(optM.GetMyConcealmentMapData(1));
+		string fog = s.Show("GameController/m_ConcealmentMap");
+		Assert.Contains("m_MyMapSprite [Map_Forest]", fog);
+		Assert.DoesNotContain("[Map_Village]", fog);
+
+		// east into the forest: found, its fog lifted
+		RunEastInto(s, "푸른 숲");
+		Assert.Contains("m_TextLabel \"푸른 숲 지역을 발견했습니다.\"", s.Show("UI/Chat/Base"));
+		Assert.True(optM.GetMyConcealmentMapData(2));
 		Assert.DoesNotContain("m_MyMapSprite", s.Show("GameController/m_ConcealmentMap"));
-		optM.GetCharacterDataList();
-		optM.GetMyCharacterDataFile(s.NM.m_MyClient);
-		Assert.True(optM.GetMyConcealmentMapData(1));
+
+		// the player started again: both areas explored, the forest named but not found anew
+		s = GameSession.InGame(true);
+		map = PlayerScene.Get<GameMapManager>();
+		Assert.True(s.Until(() => map.m_NiniMapName.text == "시작의 마을"), "no area name after the restart");
+		Assert.DoesNotContain("m_MyMapSprite", s.Show("GameController/m_ConcealmentMap"));
+		RunEastInto(s, "푸른 숲");
+		Assert.DoesNotContain("발견", s.Show("UI/Chat/Base"));
+	}
+
+	// D turns the landed character east, the middle button runs it on until the minimap names _area, then stops it
+	static void RunEastInto(GameSession _s, string _area)
+	{
+		GameMapManager map = PlayerScene.Get<GameMapManager>();
+		Assert.True(_s.Until(() => _s.NM.m_MyClient.m_Avatar != null && !PlayerScene.Get<CharacterManager>().m_PostMoveState), "not landed");
+		Assert.True(_s.Until(() => { _s.Run("key D"); return _s.NM.m_MyClient.m_Direction.x > 0.9f; }, 100), "not turned");
+		_s.Run("key Mouse2");
+		Assert.True(_s.Until(() => map.m_NiniMapName.text == _area, 3000), "not in " + _area);
+		_s.Run("key Mouse2");
 	}
 
 	[Fact]

@@ -247,6 +247,19 @@ public class QuestTests
 		Assert.Null(npcM.GetNormalDoingQuest(1));
 		Assert.DoesNotContain("늑대", s.Show("UI/Popup_Quest"));	// the list and the detail pane
 		Assert.DoesNotContain("늑대 사냥", s.Show("GameController/m_MainUI/m_LockedUITable"));
+
+		// no End from the log (README, Jobs limits): finished, a quest ended at an NPC is still only given up there; one with
+		// no end NPC (the wolves' area quest 4) the client ends by itself
+		s.Server("S2CQuestListDoing [" + Me + ",[" + WolfHunt.Replace("%L", "0").Replace("\"MissionDoneCount\":1", "\"MissionDoneCount\":3") + "]]");
+		s.Run("call GamePopupManager ClosePopup");
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Quest");
+		s.Run("click UI/Popup_Quest/m_Grid/m_QuestListObject(Clone)");
+		page = s.Show("UI/Popup_Quest");
+		Assert.Contains("m_QuestFinish \"[완료]\"", page);
+		Assert.Contains("m_DeTailMainButtonLabel \"포기하기\"", page);
+		s.Server("S2CQuestListDoing [" + Me + ",[{\"QuestIdx\":4,\"DoingIdx\":2,\"isLocked\":0,\"MissionList\":[{\"MissionKind\":1,\"MissionValue\":2001,\"MissionCount\":5,\"MissionDoneCount\":5}]}]]");
+		Assert.EndsWith("},4]", s.Sent("C2SQuestEnd"));
+		Assert.Null(npcM.GetAreaDoingQuest(4));
 	}
 
 	[Fact]
