@@ -230,6 +230,7 @@ public static class PlayerScene
 		Holds(quest, quest.gameObject, "m_QuestDeTailObject", "m_QuestPositionMapObject");
 		Holds(quest, quest.m_QuestDeTailObject, "m_DeTailNameLabel", "m_DeTailInfoLabel", "m_DeTailReWardLabel", "m_DeTailReWardInfoLabel", "m_DeTailMainButton");
 		Holds(quest, quest.m_DeTailMainButton, "m_DeTailMainButtonLabel");
+		Bind(quest.m_DeTailMainButton, Get<GamePopupManager>(), "QuestStartEndClose");
 		Holds(quest, quest.m_QuestPositionMapObject, "m_QusetPositionMapSprite");
 
 		// the dialogue window (closed until an NPC talks): the NPC's name, the list of talks and quests, the quest's texts, its button

@@ -241,7 +241,7 @@ public class QuestTests
 		Assert.Contains("m_NameLabel \"늑대 사냥\"", s.Show("GameController/m_MainUI/m_LockedUITable"));
 
 		// given up from the log: the server confirms, the quest leaves the log and the HUD
-		s.Run("call GamePopupManager QuestStartEndClose");
+		s.Run("click UI/Popup_Quest/m_QuestDeTailObject/m_DeTailMainButton");
 		Assert.True(s.Received("C2SQuestCancel"));
 		s.Server("S2CQuestCancel [" + Me + "," + Me + ",1]");
 		Assert.Null(npcM.GetNormalDoingQuest(1));
