@@ -260,6 +260,13 @@ public class QuestTests
 		s.Server("S2CQuestListDoing [" + Me + ",[{\"QuestIdx\":4,\"DoingIdx\":2,\"isLocked\":0,\"MissionList\":[{\"MissionKind\":1,\"MissionValue\":2001,\"MissionCount\":5,\"MissionDoneCount\":5}]}]]");
 		Assert.EndsWith("},4]", s.Sent("C2SQuestEnd"));
 		Assert.Null(npcM.GetAreaDoingQuest(4));
+
+		// a pinned daily quest (kind 2) clicked on the HUD's daily tab opens the log at the daily tab, which lists it
+		s.Server("S2CQuestListDoing [" + Me + ",[{\"QuestIdx\":3,\"DoingIdx\":2,\"isLocked\":1,\"MissionList\":[{\"MissionKind\":2,\"MissionValue\":50001,\"MissionCount\":5,\"MissionDoneCount\":2}]}]]");
+		s.Run("call GamePopupManager ClosePopup");
+		s.Run("call GameNpcTalktManager MainUISubTypeButton");
+		s.Run("click GameController/m_MainUI/m_LockedUITable/LockedQuest(Clone)");
+		Assert.Contains("m_TitleName \"약초 모으기\"", s.Show("UI/Popup_Quest/m_Grid"));
 	}
 
 	[Fact]
