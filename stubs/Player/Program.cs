@@ -5,16 +5,19 @@
 //                                   (UIBackground: no widget covers the world), which gets the click at that screen point
 //   call [PATH:]COMPONENT METHOD [ARGS]  a scene button's inspector binding: the public METHOD of the COMPONENT on the object
 //                                   at PATH (without PATH: the scene's first COMPONENT), with its arguments
+//   drag PATH DX DY                 a drag on the object by (DX, DY) screen points (OnPress, OnDrag, release): turns a
+//                                   character preview, the camera (UI/Background), moves the world map
 //   type PATH TEXT                  the UIInput at PATH takes TEXT and submits it
 //   key KEYCODE                     the key goes down and up
 //   wait N                          N frames
-//   show [PATH]                     the active objects under PATH with their label texts and sprite names
+//   show [PATH]                     the active objects under PATH with their label texts, sprite names and sound clips
 //   quit
 // A PATH is "root/child/grandchild"; a segment NAME#N is the N-th child named NAME (from 1; NAME alone is the first),
 // as show writes the second and later of same-named children.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -81,6 +84,9 @@ public static class Player
 				return 0;
 			case "call":
 				Call(w[1], w[2], w.Skip(3).ToArray());
+				return 0;
+			case "drag":
+				UICamera.Drag(Need(w[1]), new Vector2(float.Parse(w[2], CultureInfo.InvariantCulture), float.Parse(w[3], CultureInfo.InvariantCulture)));
 				return 0;
 			case "type":
 				Need(w[1]).GetComponent<UIInput>().Type(string.Join(" ", w.Skip(2)));
@@ -202,6 +208,12 @@ public static class Player
 		if (input != null && !string.IsNullOrEmpty(input.value))
 		{
 			line.Append(" <" + input.value + ">");
+			shows = true;
+		}
+		AudioSource audio = _go.GetComponents<AudioSource>().FirstOrDefault(); // no blank added to a placeholder
+		if (audio != null && audio.clip != null)
+		{
+			line.Append(" (" + (audio.isPlaying ? "playing" : "stopped") + " \"" + audio.clip.name + "\")");
 			shows = true;
 		}
 		StringBuilder children = new StringBuilder();

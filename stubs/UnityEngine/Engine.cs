@@ -5,8 +5,10 @@
 //   Engine.Frame()                  run one frame: Time advances by DeltaTime; pending Start; FixedUpdate (then coroutines
 //                                   waiting on WaitForFixedUpdate); Update; due Invokes; coroutines; LateUpdate; due Destroys.
 //   Engine.Frames(n)                run n frames.
-//   Engine.DeltaTime                seconds per frame (Time.deltaTime and Time.fixedDeltaTime), default 1/30.
-//   Engine.Reset()                  forget every object, coroutine, invoke, key, loaded resource; Time back to 0 (tests).
+//   Engine.DeltaTime                seconds per frame (Time.deltaTime and Time.fixedDeltaTime): 1/Application.targetFrameRate
+//                                   where the game sets it, else 1/30.
+//   Engine.Reset()                  forget every object, coroutine, invoke, key, loaded resource; Time back to 0, no target
+//                                   frame rate (tests).
 //   Engine.BeginScene()/EndScene()  build a scene in between: Awake/OnEnable wait until EndScene, as in a scene load.
 //   Engine.FillPlaceholders(c)      c's serialized fields (public or [SerializeField]) as a scene would hold them: a null
 //                                   GameObject or Component field gets a blank child named after the field carrying that type
@@ -61,7 +63,7 @@ namespace StandIn
 		static Dictionary<Type, Dictionary<string, MethodInfo>> s_Methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		static bool s_Loading;
 
-		public static float DeltaTime { get { return Time.s_DeltaTime; } set { Time.s_DeltaTime = value; } }
+		public static float DeltaTime { get { return Time.s_DeltaTime; } }
 		const int c_PlaceholderDepth = 2;	// how deep blanks fill the blanks' own fields
 		public static Func<Type, Component> Shared;
 		public static Action<string, GameObject> Prefab;
@@ -83,6 +85,7 @@ namespace StandIn
 			QuitRequested = false;
 			Time.s_Time = 0f;
 			Time.s_FrameCount = 0;
+			Application.targetFrameRate = -1;
 			Input.s_Held.Clear();
 			Input.s_Down.Clear();
 			Input.s_Up.Clear();
@@ -148,6 +151,7 @@ namespace StandIn
 			s_PressedKeys.Clear();
 
 			Time.s_FrameCount++;
+			Time.s_DeltaTime = Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 30f;
 			Time.s_Time += Time.s_DeltaTime;
 
 			foreach (MonoBehaviour mb in s_Behaviours.ToArray())

@@ -30,7 +30,7 @@ public class CombatTests
 		GameSession s = InWorld();
 		CharacterManager cm = PlayerScene.Get<CharacterManager>();
 		AClient me = s.NM.m_MyClient;
-		Assert.True(s.Until(() => !cm.m_PostMoveState && cm.m_TransState == TransState.Land), "not landed");
+		Assert.True(s.Until(() => !cm.m_PostMoveState && cm.m_TransState == TransState.Land && me.m_Position.y < 176.01f), "not landed");
 		int idle = s.Count("C2SClientMove");
 		s.Frames(60);
 		Assert.Equal(idle, s.Count("C2SClientMove"));
@@ -172,8 +172,8 @@ public class CombatTests
 		Assert.Equal(3, s.Count("C2SClientTargetOff"));
 	}
 
-	// B6: zoom, the 3D / fixed quarter view, a close-up, the HUD off and back on by a touch, the sight saved in Data1.bin;
-	// a drag (UIBackground.OnDrag) is the camera's AddHorizontal, called here as the player has no drag line
+	// B6: zoom, the 3D / fixed quarter view turned by a drag, a close-up, the HUD off and back on by a touch, the sight saved
+	// in Data1.bin
 	[Fact]
 	public void CameraZoomViewHudAndSavedSight()
 	{
@@ -195,14 +195,14 @@ public class CombatTests
 		s.Run("call OptionManager CameraSightButton");
 		Assert.Equal(CameraFixFree.Free, PlayerScene.Get<OptionManager>().m_CameraSight);
 		float horizontal = camera.m_HorizontalAngle;
-		camera.AddHorizontal(20f);
+		s.Run("drag UI/Background -50 0");
 		Assert.Equal(horizontal + 20f, camera.m_HorizontalAngle, 3);
 		s.Run("call OptionManager CameraSightButton");
 		Assert.Equal(CameraFixFree.Fix, PlayerScene.Get<OptionManager>().m_CameraSight);
 		Assert.False(camera.m_Full3D);
 		Assert.Equal(camera.m_OriginVerticalAngle, camera.m_VerticalAngle);
 		horizontal = camera.m_HorizontalAngle;
-		camera.AddHorizontal(20f);
+		s.Run("drag UI/Background -50 0");
 		Assert.Equal(horizontal, camera.m_HorizontalAngle);
 
 		s.Run("call UIBackground MainOff");
@@ -251,10 +251,10 @@ public class CombatTests
 		Assert.Contains(",111,", s.Output);
 		s.Server("S2CSkillUse [1," + Me + "," + Me + "," + pos + "," + pos + ",111,0," + pos + "]");
 		s.Run("key Alpha1");
-		s.Frames(20);										// the common wait (0.5 s) is over, the slot's 1.5 s not
+		s.Seconds(0.67f);									// the common wait (0.5 s) is over, the slot's 1.5 s not
 		s.Run("key Alpha1");
 		Assert.Equal(1, s.Count("C2SSpellUse"));
-		s.Frames(30);
+		s.Seconds(1f);
 		s.Run("key Alpha1");
 		Assert.True(s.Until(() => s.Count("C2SSpellUse") == 2), "no second attack after the cooldown");
 
@@ -280,7 +280,7 @@ public class CombatTests
 		s.Run("call CharacterManager AutoAttackOnOff");
 		Assert.True(cm.m_AttacTweenRotation.activeSelf);
 		int before = s.Count("C2SSpellUse");
-		s.Frames(120);
+		s.Seconds(4f);
 		Assert.True(s.Count("C2SSpellUse") >= before + 2, "auto-attack did not repeat");
 		s.Run("call CharacterManager AutoAttackOnOff");
 		s.Run("call CharacterManager TargetingOnOff");
@@ -626,15 +626,15 @@ public class CombatTests
 		Assert.Equal(ClientReviveType.Type_NowPos, die.m_LeftButtonType);
 		Assert.Equal(ClientReviveType.Type_StartPosition, die.m_RightButtonType);
 		Assert.Contains("700", die.m_LeftButtonLabel.text);
-		s.Frames(200);
+		s.Seconds(6.67f);
 		Assert.False(die.m_LeftReviveButton.activeSelf);
 
 		s.NM.m_InstanceType = default(GameRoomMinorType);
 		die.SetRevivePopupOpen(30f, 7);
 		Assert.False(die.m_LeftReviveButton.activeSelf || die.m_RightReviveButton.activeSelf);
-		s.Frames(140);
+		s.Seconds(4.67f);
 		Assert.False(die.m_LeftReviveButton.activeSelf);
-		s.Frames(30);
+		s.Seconds(1f);
 		Assert.True(die.m_LeftReviveButton.activeSelf);
 		Assert.False(die.m_RightReviveButton.activeSelf);
 

@@ -43,10 +43,10 @@ public class GameSession
 		return new GameSession();
 	}
 
-	// a session logged in and standing in the world with the first character
-	public static GameSession InGame()
+	// a session (a new one, or the one given) logged in and standing in the world with the first character
+	public static GameSession InGame(GameSession _s = null)
 	{
-		GameSession s = Start();
+		GameSession s = _s ?? Start();
 		Assert.True(s.Until(() => s.Printed("L2CServerList")), "no server list");
 		Assert.True(s.Until(() => PlayerScene.Get<GameServerListManager>().m_ServerList[0].activeSelf), "no server row");
 		s.Run("call GameServerListManager ChoiceServer UI/ServerList/Server0");
@@ -61,6 +61,9 @@ public class GameSession
 		for (int i = 0; i < _n; ++i)
 			Frame();
 	}
+
+	// frames for that much game time (a frame lasts Engine.DeltaTime, as the frame-rate option sets it)
+	public void Seconds(float _seconds) { Frames((int)Math.Round(_seconds / Engine.DeltaTime)); }
 
 	void Frame()
 	{

@@ -61,7 +61,7 @@ public class MapTests
 		// dragged, and the other world's map border switched
 		GamePopupWayPoint wayPoint = PlayerScene.Get<GamePopupWayPoint>();
 		Vector3 before = wayPoint.m_MovePopup.transform.localPosition;
-		UICamera.Drag(wayPoint.gameObject, new Vector2(-40f, -30f));
+		s.Run("drag UI/PopupWayPoint -40 -30");
 		Assert.Equal(before + new Vector3(-40f, -30f, 0f), wayPoint.m_MovePopup.transform.localPosition);
 		s.Run("call GamePopupWayPoint SetCurrentWorld");
 		Assert.False(wayPoint.m_AntarkMapBoxCollider.enabled);

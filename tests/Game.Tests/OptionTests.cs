@@ -316,41 +316,44 @@ public class OptionTests
 		Assert.Equal(7, ownBack.Keyboard2);
 	}
 
-	// L10: the title music fades in; entering an area with its own music fades it out and the area's in; muted, nothing plays;
-	// an effect sound plays once at full volume, silent with the effects off
+	// L10: the title music fades in; entering the world's village fades it out and the village's (WORLD_POINT) in, moving into
+	// the forest the forest's, `show` writing the clip playing; out of every area it fades out and stays silent; muted,
+	// nothing plays; an effect sound plays once at full volume, silent with the effects off
 	[Fact]
 	public void AreaMusicCrossFadesAndTheSoundButtonsSilenceIt()
 	{
 		GameSession s;
 		Started(out s);
 		SoundManager sound = PlayerScene.Get<SoundManager>();
-		Assert.True(s.Until(() => sound.m_BGM.isPlaying && sound.m_BGM.volume >= 0.7f, 400), "title music not up");
-		Assert.Equal("Battle Theme 1 (Looped)", sound.m_BGM.clip.name);
+		Assert.True(s.Until(() => sound.m_BGM.isPlaying && sound.m_BGM.volume >= 0.7f, 900), "title music not up");
+		Assert.Contains("m_BGM (playing \"Battle Theme 1 (Looped)\")", s.Show("GameController"));
+		GameSession.InGame(s);
+		Assert.True(s.Until(() => sound.m_BGM.clip.name == "BGM_Village" && sound.m_BGM.volume >= 0.7f, 900), "village music not up");
+		Assert.Contains("m_BGM (playing \"BGM_Village\")", s.Show("GameController"));
 
-		// as GameMapManager does on entering the Emerald coast
-		sound.m_BGMName = "EmeraldCoast";
-		sound.m_ChangeBGM = (int)BGMtype.에메랄드해안;
+		// moved by the server into the forest: the village's music fades out, the forest's in
+		s.Server("S2CForceMovePosition [" + GameSession.Id(1) + ",{\"X\":1100,\"Y\":177,\"Z\":100}]");
 		s.Frames(30);
 		Assert.True(sound.m_BGM.volume < 0.7f);
-		Assert.Equal("Battle Theme 1 (Looped)", sound.m_BGM.clip.name);
-		Assert.True(s.Until(() => sound.m_BGM.clip.name == "EmeraldCoast", 400), "area music not loaded");
-		Assert.True(s.Until(() => sound.m_BGM.volume >= 0.7f, 400), "area music not up");
+		Assert.Equal("BGM_Village", sound.m_BGM.clip.name);
+		Assert.True(s.Until(() => sound.m_BGM.clip.name == "BGM_Forest", 900), "forest music not loaded");
+		Assert.True(s.Until(() => sound.m_BGM.volume >= 0.7f, 900), "forest music not up");
+		Assert.Contains("m_BGM (playing \"BGM_Forest\")", s.Show("GameController"));
 
-		// no music for an unknown area (0): it fades out and stays silent
-		sound.m_ChangeBGM = 0;
-		Assert.True(s.Until(() => sound.m_BGM.volume == 0f, 400), "music not faded out");
+		// no music out of every area: it fades out and stays silent
+		s.Server("S2CForceMovePosition [" + GameSession.Id(1) + ",{\"X\":100,\"Y\":177,\"Z\":2100}]");
+		Assert.True(s.Until(() => sound.m_BGM.volume == 0f, 900), "music not faded out");
 		s.Frames(30);
 		Assert.Equal(0f, sound.m_BGM.volume);
 
-		// muted (once → repeat → mute): stopped, and a new area starts nothing
+		// muted (once → repeat → mute): stopped, and the village starts nothing
 		s.Run("call OptionManager BackGroundSoundButton UI/Popup_System/m_GameSetupObjects/m_BackSoundTextLabel");
 		s.Run("call OptionManager BackGroundSoundButton UI/Popup_System/m_GameSetupObjects/m_BackSoundTextLabel");
 		Assert.False(sound.m_BGM.isPlaying);
-		sound.m_BGMName = "MoonlightCoast";
-		sound.m_ChangeBGM = (int)BGMtype.달빛해안;
-		s.Frames(200);
+		s.Server("S2CForceMovePosition [" + GameSession.Id(1) + ",{\"X\":100,\"Y\":177,\"Z\":100}]");
+		s.Frames(300);
 		Assert.False(sound.m_BGM.isPlaying);
-		Assert.NotEqual("MoonlightCoast", sound.m_BGM.clip.name);
+		Assert.Contains("m_BGM (stopped \"BGM_Forest\")", s.Show("GameController"));
 
 		// effects: played where asked at full volume, removed when done; silent when off
 		GameObject at = new GameObject("Here");
@@ -368,12 +371,17 @@ public class OptionTests
 		Assert.Equal(0f, at.GetComponentInChildren<AudioSource>().volume);
 	}
 
-	// L11: the frame counter shows the frames of the last second
+	// L11: the frame counter shows the frames of the last second, as many as the frame-rate option asks for
 	[Fact]
 	public void FrameCounterShowsTheFramesPerSecond()
 	{
-		GameSession s = GameSession.Start();
-		s.Frames((int)(1f / Engine.DeltaTime) + 2);
-		Assert.Equal("Frame " + Mathf.Round(1f / Engine.DeltaTime), s.Show("UI/FPS").Split('"')[1]);
+		GameSession s;
+		Started(out s);
+		s.Run("call OptionManager LowFPS");
+		s.Frames(70);
+		Assert.Equal("Frame 30", s.Show("UI/FPS").Split('"')[1]);
+		s.Run("call OptionManager HighFPS");
+		s.Frames(130);
+		Assert.Equal("Frame 60", s.Show("UI/FPS").Split('"')[1]);
 	}
 }

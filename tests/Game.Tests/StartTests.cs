@@ -152,9 +152,9 @@ public class StartTests : IDisposable
 
 		// a drag turns the preview against the drag, at most 30 degrees a move
 		Transform avatar = list.m_CharacterAnchor.transform.GetChild(list.m_CharacterAnchor.transform.childCount - 1);
-		UICamera.Drag(list.gameObject, new Vector2(10f, 0f));
+		s.Run("drag UI/CharacterList 10 0");
 		Assert.Equal(350f, avatar.eulerAngles.y, 1);
-		UICamera.Drag(list.gameObject, new Vector2(-100f, 0f));
+		s.Run("drag UI/CharacterList -100 0");
 		Assert.Equal(20f, avatar.eulerAngles.y, 1);
 	}
 
@@ -193,6 +193,10 @@ public class StartTests : IDisposable
 		// a second hair style, hair colour and face (MODEL_COSTUMIZE)
 		foreach (string press in new[] { "ChangeAvatarHairStyle", "ChangeAvatarHairColor", "ChangeAvatarFace" })
 			s.Run("call GameCharacterCreateManager " + press);
+		// a drag turns the preview against the drag
+		Transform preview = PlayerScene.Get<GameCharacterCreateManager>().m_CharacterAnchor.GetComponentsInChildren<BasicPart>().Single().transform;
+		s.Run("drag " + Create.TrimEnd('/') + " -20 0");
+		Assert.Equal(20f, preview.eulerAngles.y, 1);
 		s.Run("type " + Create + "NickName Rogue#1");
 		Assert.Equal("Rogue1", PlayerScene.Get<GameCharacterCreateManager>().m_NickNameInput.value);
 		s.Run("call GameCharacterCreateManager CharacterCreateOk");
