@@ -61,7 +61,7 @@ public class MapTests
 		// dragged, and the other world's map border switched
 		GamePopupWayPoint wayPoint = PlayerScene.Get<GamePopupWayPoint>();
 		Vector3 before = wayPoint.m_MovePopup.transform.localPosition;
-		UICamera.Drag(wayPoint.gameObject, new Vector2(-40f, -30f));
+		s.Run("drag UI/PopupWayPoint -40 -30");
 		Assert.Equal(before + new Vector3(-40f, -30f, 0f), wayPoint.m_MovePopup.transform.localPosition);
 		s.Run("call GamePopupWayPoint SetCurrentWorld");
 		Assert.False(wayPoint.m_AntarkMapBoxCollider.enabled);
@@ -139,7 +139,7 @@ public class MapTests
 		Assert.DoesNotContain("m_MyMapSprite", s.Show("GameController/m_ConcealmentMap"));
 
 		// the player started again: both areas explored, the forest named but not found anew
-		s = GameSession.InGame(true);
+		s = GameSession.InGame(GameSession.Start(true));
 		map = PlayerScene.Get<GameMapManager>();
 		Assert.True(s.Until(() => map.m_NiniMapName.text == "시작의 마을"), "no area name after the restart");
 		Assert.DoesNotContain("m_MyMapSprite", s.Show("GameController/m_ConcealmentMap"));
