@@ -115,12 +115,12 @@ public static class PlayerScene
 
 	internal static T Child<T>(Component _parent, string _name) where T : Component { return Child(_parent.gameObject, _name).AddComponent<T>(); }
 
-	// a button whose click calls _method of _target, with _param (a GameObject) when given
-	internal static GameObject Bind(GameObject _button, MonoBehaviour _target, string _method, GameObject _param = null)
+	// a button whose click calls _method of _target, with _param (a GameObject or a component) when given
+	internal static GameObject Bind(GameObject _button, MonoBehaviour _target, string _method, Object _param = null)
 	{
 		EventDelegate del = new EventDelegate(_target, _method);
 		if (_param != null)
-			del.parameters[0] = new EventDelegate.Parameter { obj = _param, expectedType = typeof(GameObject) };
+			del.parameters[0] = new EventDelegate.Parameter { obj = _param, expectedType = _param.GetType() };
 		EventDelegate.Add((_button.GetComponent<UIButton>() ?? _button.AddComponent<UIButton>()).onClick, del);
 		return _button;
 	}
@@ -218,6 +218,20 @@ public static class PlayerScene
 		return list;
 	}
 
+	// a window's quick-slot list (closed until its keyboard button opens it): eight rows, each a button putting the window's
+	// item on its slot (_register of GamePopupManager)
+	static List<GameKeyboardSlot> KeyboardRows(MonoBehaviour _window, string _register)
+	{
+		GameObject Field(string _name) { return (GameObject)_window.GetType().GetField(_name).GetValue(_window); }
+		Holds(_window, _window.gameObject, "m_KeyBoardButton", "m_KeyboardListObject");
+		Bind(Field("m_KeyBoardButton"), _window, "KeyBoardButton");
+		Field("m_KeyboardListObject").SetActive(false);
+		List<GameKeyboardSlot> rows = ListRows<GameKeyboardSlot>(Field("m_KeyboardListObject").transform, "Keyboard", 8);
+		foreach (GameKeyboardSlot row in rows)
+			Bind(row.gameObject, Get<GamePopupManager>(), _register, row);
+		return rows;
+	}
+
 	// the quest log's four tabs (button, lit sprite, label), the HUD's pinned quest slot (name, four mission
 	// lines), its count and its three type labels, the distance an NPC answers from
 	static void QuestScene()
@@ -277,7 +291,7 @@ public static class PlayerScene
 			popups[i] = go.AddComponent<GameItemPopup>();
 			popups[i].m_ThisObject = go;
 			popups[i].m_PopupManager = gpm;
-			popups[i].m_KeyboardList = ListRows<GameKeyboardSlot>(popups[i], "Keyboard", 8);
+			popups[i].m_KeyboardList = KeyboardRows(popups[i], "GameItemKeyboardRegisterButton");
 			popups[i].m_ItemLevelMax = 60;	// the top level (EXP.csv): no level limit shown above it
 			Engine.FillPlaceholders(popups[i]);
 			go.SetActive(false);
@@ -287,7 +301,13 @@ public static class PlayerScene
 		gpm.m_MasicScrollPopup = popups[2].gameObject;
 		gpm.m_UseItemPopupInfo = popups[3].gameObject;
 		gpm.m_IdentifyPopup = Get<GameIdentifyPopup>().gameObject;
-		Get<GameIdentifyPopup>().m_AutoExitTime = 3f;	// an automatic notice closes after 3 s
+		// the question is the popup itself, closed until asked; its two buttons answer it; an automatic notice closes after 3 s
+		GameIdentifyPopup identify = Get<GameIdentifyPopup>();
+		identify.m_MyObject = gpm.m_IdentifyPopup;
+		foreach ((int i, string name) in new[] { (0, "Ok"), (1, "No") })
+			(identify.m_ObjectButton[i] = Bind(Child(identify, name), gpm, "IdentifyPopUp" + name)).AddComponent<UILabel>().text = name;
+		identify.m_AutoExitTime = 3f;
+		gpm.m_IdentifyPopup.SetActive(false);
 		// the polish result (closed): what a success shows sits in its success group, which a destroyed item hides
 		GameItemAgingPopup aging = gpm.m_ItemAgingPopup = Child(gpm.gameObject, "m_ItemAgingPopup").AddComponent<GameItemAgingPopup>();
 		Holds(aging, aging.gameObject, "m_AgingItemResultSuccessObjects");
@@ -301,7 +321,7 @@ public static class PlayerScene
 		bookPage.transform.SetParent(_ui, false);
 		IllustratedBookModelFunc bookFunc = bookPage.AddComponent<IllustratedBookModelFunc>();
 		bookFunc.m_IllustratedBookObject = bookPage;
-		bookFunc.m_KeyboardList = ListRows<GameKeyboardSlot>(bookFunc, "Keyboard", 8);
+		bookFunc.m_KeyboardList = KeyboardRows(bookFunc, "PetEndScrollKeyboardRegisterButton");
 		Engine.FillPlaceholders(bookFunc);
 		bookPage.SetActive(false);
 		gpm.m_IllustratedBookAvatarFunc = bookFunc;
@@ -462,8 +482,8 @@ public static class PlayerScene
 
 	// the HUD (UIManager.m_MainUI, off while a popup is open or the background turns it off): my status, the target frame
 	// (m_TargetInfoObject, shown while there is a target) with its labels, potions, the quest and party counts, gold and
-	// experience, the minimap, the pinned quests; the emote list (closed) with a button per emote; the popups' coin bar
-	// (GamePopupPoints) with each coin's label in the object it shows
+	// experience, the minimap, the pinned quests; the emote list (closed) with a button per emote and the quick slots; the
+	// popups' coin bar (GamePopupPoints) with each coin's label in the object it shows
 	static void HudScene()
 	{
 		UIManager uim = Get<UIManager>();
@@ -501,7 +521,12 @@ public static class PlayerScene
 		foreach ((string method, string caption) in new[] { ("SayHiButton", "Hello"), ("SitDownButton", "Sit"), ("TalkButton", "Talk"),
 			("CharmingButton", "Charming"), ("angerButton", "Anger"), ("DanceButton", "Dance") })
 			Bind(Child(gpm.m_MotionList, method), cm, method).AddComponent<UILabel>().text = caption;
+		// the quick slots sit in the emote list, which fills them as it opens
+		uim.m_KeyboardSlots = ListRows<GameKeyboardSlot>(gpm.m_MotionList.transform, "Keyboard", 8).ToArray();
 		gpm.m_MotionList.SetActive(false);
+		// the keyboard list, closed until its button opens it (Escape stops there while it is open)
+		Holds(gpm, gpm.gameObject, "m_KeyboardListButton");
+		gpm.m_KeyboardListButton.SetActive(false);
 
 		Holds(gpm, gpm.gameObject, "m_PopupPointFunc");
 		GamePopupPoints points = gpm.m_PopupPointFunc;

@@ -97,6 +97,15 @@ public static class CombatScene
 		row.SetActive(false);
 		GamePopupSkill skill = Get<GamePopupSkill>();
 		skill.m_SkillTreeObject = row;
+		// the list row (a spell of the stance: icon, name, level, click mark), active as its copies are, in a hidden holder
+		GameObject listRows = Child(prefabs, "SkillListRows");
+		listRows.SetActive(false);
+		GameSkillIconInfo spell = Child<GameSkillIconInfo>(listRows, "SkillListRow");
+		spell.m_MyObject = spell.gameObject;
+		spell.gameObject.AddComponent<UIButton>();
+		Holds(spell, spell.gameObject, "m_MySprite", "m_ListClickSprite", "m_MyNameLabel", "m_MyUseLevelLabel");
+		spell.m_ListClickSprite.SetActive(false);
+		skill.m_SkillListObject = spell.gameObject;
 		// the labels and lit marks of the two stance tabs on each side
 		skill.m_LeftStanceChangeLabels = new List<UILabel> { Child<UILabel>(skill, "LeftStanceLabel0"), Child<UILabel>(skill, "LeftStanceLabel1") };
 		skill.m_RightStanceChangeLabels = new List<UILabel> { Child<UILabel>(skill, "RightStanceLabel0"), Child<UILabel>(skill, "RightStanceLabel1") };

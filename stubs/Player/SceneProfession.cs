@@ -55,6 +55,21 @@ public static class ProfessionScene
 		// the flag domination score line of each team
 		GamePartyManager party = PlayerScene.Get<GamePartyManager>();
 		party.m_FlagDominationScoreLabel = PlayerScene.ListRows<UILabel>(party, "FlagScore", 2);
+		// the arena and flag domination results (closed): each panel's scroll view holds the grid its rows go into, copies of
+		// the row templates (active, as their copies are, in a hidden holder)
+		PlayerScene.Holds(party, party.gameObject, "m_InstancePvpPopupObject", "m_InstanceFlagDominationPopupObject");
+		PlayerScene.Holds(party, party.m_InstancePvpPopupObject, "m_PvpReSultScrollView");
+		PlayerScene.Holds(party, party.m_InstanceFlagDominationPopupObject, "m_FlagDominationReSultScrollView");
+		party.m_PvpResultAnchor = PlayerScene.Child<UIGrid>(party.m_PvpReSultScrollView.AddComponent<UIScrollView>(), "m_PvpResultAnchor").gameObject;
+		party.m_FlagDominationResultAnchor = PlayerScene.Child<UIGrid>(party.m_FlagDominationReSultScrollView.AddComponent<UIScrollView>(),
+			"m_FlagDominationResultAnchor").gameObject;
+		party.m_InstancePvpPopupObject.SetActive(false);
+		party.m_InstanceFlagDominationPopupObject.SetActive(false);
+		GameObject results = PlayerScene.Child(party, "ResultRows");
+		results.SetActive(false);
+		PlayerScene.Holds(party, results, "m_InstancePvpResultObject", "m_FlagDominationResultObject");
+		Engine.FillPlaceholders(party.m_InstancePvpResultObject.AddComponent<GamePartyInstanceResult>());
+		Engine.FillPlaceholders(party.m_FlagDominationResultObject.AddComponent<GameFlagDominationResult>());
 
 		// the subjugation window looks for contracts to start or end on their own every few seconds; its row prefab has no
 		// monster avatar until a contract makes one

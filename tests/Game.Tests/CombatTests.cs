@@ -499,9 +499,25 @@ public class CombatTests
 		GameSession s = InWorld();
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Skill");
 		string window = s.Show("UI/Popup_Skill");
-		Assert.Contains("m_SkillListObject(Clone)#5\n      m_MySprite [Skill_115]", window);
+		Assert.Contains("SkillListRow(Clone)#5\n      m_MySprite [Skill_115]", window);
+		Assert.DoesNotContain("SkillListRow(Clone)#6", window);
 		Assert.Contains("\"Lv.2\"", window);
 		Assert.Contains("\"Lv.5\"", window);
+		s.Run("click UI/Popup_Skill/m_Grid/SkillListRow(Clone)#2");
+		Assert.Contains("m_SpellNameLabel \"피해\"", s.Show("UI/Popup_Skill"));
+
+		// the other stance's list replaces this one; back, and after reopening, one row per spell of the stance
+		s.Run("call GamePopupSkill StanceMenuSecond");
+		string grid = s.Show("UI/Popup_Skill/m_Grid");
+		Assert.Contains("[Skill_121]", grid);
+		Assert.DoesNotContain("[Skill_111]", grid);
+		s.Run("call GamePopupSkill StanceMenuFirst");
+		s.Run("call GamePopupManager ClosePopup");
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Skill");
+		grid = s.Show("UI/Popup_Skill/m_Grid");
+		Assert.Contains("SkillListRow(Clone)#5\n    m_MySprite [Skill_115]", grid);
+		Assert.DoesNotContain("SkillListRow(Clone)#6", grid);
+		Assert.DoesNotContain("[Skill_121]", grid);
 
 		s.Run("click UI/Popup_Skill/m_TreeGrid/SkillTreeRow(Clone)/Slot0");
 		GamePopupSkill skill = PlayerScene.Get<GamePopupSkill>();

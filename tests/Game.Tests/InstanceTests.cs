@@ -193,13 +193,26 @@ public class InstanceTests
 		Assert.Equal("Tester", party.m_InstanceResultList[0].GetComponent<GamePartyInstanceResult>().m_NameLabel.text);
 		Assert.Equal(Color.green, party.m_InstanceResultList[0].GetComponent<GamePartyInstanceResult>().m_NameLabel.color);
 		Assert.Equal(Color.red, party.m_InstanceResultList[1].GetComponent<GamePartyInstanceResult>().m_NameLabel.color);
+		string panel = s.Show("GameController/m_InstancePvpPopupObject");
+		Assert.Contains("m_PvpResultAnchor\n      m_InstancePvpResultObject(Clone)\n        m_WinLoseLabel \"승리\"\n        m_NameLabel \"Tester\"", panel);
+		Assert.Contains("m_InstancePvpResultObject(Clone)#2\n        m_WinLoseLabel \"패배\"\n        m_NameLabel \"Foe\"", panel);
 		s.Run("call GamePartyManager GameResultEnd");
 		Assert.False(party.m_InstancePvpPopupObject.activeSelf);
 		Assert.Empty(party.m_InstanceResultList);
+		Assert.DoesNotContain("ResultObject", s.Show("GameController"));
 
 		s.Server("S2CFlagDominationScore [" + c_Me + ",[{\"TeamKind\":1,\"Score\":1200,\"FlagCount\":2},{\"TeamKind\":2,\"Score\":800,\"FlagCount\":1}]]");
 		Assert.Equal("내 팀 (A) : 1,200", party.m_FlagDominationScoreLabel[0].text);
 		Assert.Equal("상대 팀 (B) : 800", party.m_FlagDominationScoreLabel[1].text);
+		// the result lists each team's flags and score in its panel, my team marked
+		s.Server("S2CFlagDominationResult [" + c_Me + ",{\"ScoreList\":[{\"TeamKind\":2,\"Score\":900,\"FlagCount\":1},{\"TeamKind\":1,\"Score\":1500,\"FlagCount\":3}]}]");
+		Assert.Contains("m_FlagDominationResultAnchor\n      m_FlagDominationResultObject(Clone)\n        m_TeamKindLabel \"B\"\n        m_FlagCountLabel \"1\"\n"
+			+ "        m_ScoreLabel \"900\"\n      m_FlagDominationResultObject(Clone)#2\n        m_TeamKindLabel \"A\"\n        m_FlagCountLabel \"3\"\n"
+			+ "        m_ScoreLabel \"1,500\"", s.Show("GameController/m_InstanceFlagDominationPopupObject"));
+		Assert.True(party.m_InstanceResultList[1].GetComponent<GameFlagDominationResult>().m_MyTeamLabel.activeSelf);
+		Assert.False(party.m_InstanceResultList[0].GetComponent<GameFlagDominationResult>().m_MyTeamLabel.activeSelf);
+		s.Run("call GamePartyManager GameResultEnd");
+		Assert.Equal("", s.Show("GameController/m_InstanceFlagDominationPopupObject"));
 	}
 
 	// K9: the contracts the server lists; one started by hand, a finished one ended on its own

@@ -498,17 +498,31 @@ public class InventoryTests
 		Assert.Equal("[1,5]", Sent(s, "C2SItemUse", "call GamePopupManager IdentifyPopUpOk"));
 	}
 
+	// D14: bread put on the third quick slot from the item window's keyboard list (which its button opens and closes) is kept
+	// in the character's file and shows on the HUD's slot, in the emote list
 	[Fact]
 	public void AnItemOnAQuickSlotIsKeptInTheCharactersFile()
 	{
 		GameSession s = Bag();
+		s.Server("S2CItemList " + Json(Me(s), 1, new List<AItem> { new AItem { Index = 10003, ItemKind = 1, MajorKind = 2,
+			MinorKind = (int)ItemMinorType.ItemMinorType_Food, Count = 2, StoragePos = 8, State = 1, Identified = 1 } }));
 		s.Run("call GamePopupInventory InvenMenuTwo");
-		s.Run("click " + c_FirstSlot);
-		s.Run("call GamePopupManager GameItemKeyboardRegisterButton UI/ItemInfo/Keyboard2");
+		s.Run("click " + c_FirstSlot + "#2");
+		Assert.Contains("m_ItemNameLabel \"빵\"", s.Show("UI/ItemInfo"));
+		s.Run("click UI/ItemInfo/m_KeyBoardButton");
+		s.Run("click UI/ItemInfo/m_KeyboardListObject/Keyboard2");
 		OptionManager options = PlayerScene.Get<OptionManager>();
-		Assert.Equal(10001, options.m_MyDataFile.Keyboard3);
+		Assert.Equal(10003, options.m_MyDataFile.Keyboard3);
 		UIManager uim = PlayerScene.Get<UIManager>();
 		Assert.Equal(uim.GetClientLogMessage(ClientLogType.Type_Hotkeys), uim.m_SystemMentLabel.text);
+		s.Run("click UI/ItemInfo/m_KeyBoardButton");
+		Assert.Contains("m_KeyboardListObject\n    Keyboard2\n      m_ItemSprite [icon_10003]", s.Show("UI/ItemInfo"));
+		s.Run("click UI/ItemInfo/m_KeyBoardButton");
+		Assert.DoesNotContain("Keyboard", s.Show("UI/ItemInfo"));
+
+		s.Run("call GamePopupManager ClosePopup");
+		s.Run("call GamePopupManager SetMotionButton");
+		Assert.Contains("Keyboard2\n    m_ItemSprite [icon_10003]\n    m_CountLabel \"2\"", s.Show("GameController/m_MotionList"));
 	}
 
 	[Fact]

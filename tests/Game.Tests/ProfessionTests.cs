@@ -159,6 +159,10 @@ public class ProfessionTests
 		Assert.Contains("m_NeedItemCountLabel \"5/2\"", s.Show("UI/Popup_Making/MakeInfoPopup"));
 		s.Run("click UI/Popup_Making/MakeInfoPopup/NeedItem0");
 		Assert.Contains("m_ItemNameLabel \"약초\"", s.Show("UI/ItemInfo"));
+		// the material's own close button (ClosePopup would close the whole window) brings the recipe back
+		s.Run("click UI/ItemInfo/m_PopupExitButton");
+		Assert.Equal("", s.Show("UI/ItemInfo"));
+		Assert.Contains("m_NameLabel \"체력 물약\"", s.Show("UI/Popup_Making"));
 		s.Run("call GamePopupManager MakeMainButton");
 		Assert.EndsWith(",3,1,4,-1,-1,-1]", s.Sent("C2SItemMake"));
 
@@ -171,6 +175,17 @@ public class ProfessionTests
 		s.Server("S2CSkillEnd [0," + c_Me + ",10000003]");
 		s.Frames(60);
 		Assert.Equal(3, s.Count("C2SItemMake"));
+
+		// then the mastery rises and flour comes: the energy potion's row opens its recipe, which is the one made
+		s.Server("S2CProfessionsInfo [" + c_Me + ",3,{\"ProfessionsKind\":3,\"Level\":2,\"ProfessionsExp\":120}]");
+		s.Server("S2CItemList [" + c_Me + ",1,[{\"Index\":50002,\"Count\":7,\"MajorKind\":3,\"State\":1,\"StoragePos\":5}]]");
+		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab0");
+		s.Run("call GamePopupManager MakeTopButtonClick UI/Popup_Making/Tab3");
+		s.Run("click UI/Popup_Making/m_ListItemPos/m_ListItem(Clone)#2");
+		Assert.Contains("m_NameLabel \"기력 물약\"", s.Show("UI/Popup_Making"));
+		s.Run("call GamePopupManager MakeMainButton");
+		Assert.True(s.Until(() => s.Count("C2SItemMake") == 4), "no craft");
+		Assert.EndsWith(",3,3,4,5,-1,-1]", s.Args("C2SItemMake"));
 	}
 
 	// J3: the server's mastery list and a level up show in the overview

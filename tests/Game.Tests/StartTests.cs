@@ -250,11 +250,23 @@ public class StartTests : IDisposable
 		Assert.DoesNotContain("Tester", s.Show("UI/CharacterList"));
 	}
 
-	// A15: from the world back to the character list, a reconnect, a log-out to the login, and the quit that saves the camera
+	// A15: Escape asks to quit (again closes the question, its Ok quits); from the world back to the character list, a
+	// reconnect, a log-out to the login, and the quit that saves the camera
 	[Fact]
 	public void LeavingGoesBackToTheListReconnectsLogsOutOrQuits()
 	{
 		GameSession s = GameSession.InGame();
+		Engine.QuitRequested = false;
+		Assert.Equal("", s.Show("UI/Identify"));
+		s.Run("key Escape");
+		Assert.Contains("게임을 종료하시겠습니까?", s.Show("UI/Identify"));
+		s.Run("key Escape");
+		Assert.Equal("", s.Show("UI/Identify"));
+		s.Run("key Escape");
+		s.Run("click UI/Identify/Ok");
+		Assert.True(Engine.QuitRequested);
+		Engine.QuitRequested = false;
+
 		s.Run("call GamePopupManager GameQuitToCharacterList");
 		Assert.Contains("캐릭터 선택 창으로 이동하시겠습니까?", s.Show("UI/Identify"));
 		s.Run("call GamePopupManager IdentifyPopUpOk");
