@@ -38,6 +38,10 @@ public static class Player
 			lines.CompleteAdding();
 		}) { IsBackground = true }.Start();
 
+		// a frame every DeltaTime of real time, as the engine's fixed steps come (after a stall, on from then): the game's
+		// mover measures the real time between them (JTimer) and steps its fall by Time.fixedDeltaTime, which must agree
+		System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+		double due = 0;
 		int wait = 0;
 		while (true)
 		{
@@ -56,7 +60,8 @@ public static class Player
 			else
 				--wait;
 			Engine.Frame();
-			Thread.Sleep((int)(Engine.DeltaTime * 1000));
+			due = Math.Max(due + Engine.DeltaTime * 1000, clock.ElapsedMilliseconds);
+			Thread.Sleep(Math.Max(0, (int)(due - clock.ElapsedMilliseconds)));
 		}
 	}
 

@@ -1,5 +1,6 @@
 // Jobs B1–B8 and C1–C9: moving, jumping, mounts, targeting, camera, emotes, music; skills, stances, combat feedback, death
 // and revive, auto-potion; through the player's scene with the stand-in server, and the combat rules they rest on.
+using System.Linq;
 using SyncClient;
 using UnityEngine;
 using Xunit;
@@ -22,8 +23,9 @@ public class CombatTests
 
 	// ---- the jobs ----
 
-	// B1, B2, B4: standing on the ground the character sends no move; the arrow keys run it, Space jumps, the middle button runs
-	// on by itself; a fall from high up hurts, and off the island it swims
+	// B1, B2, B4: standing on the ground the character sends no move; the arrow keys run it, step after step with the position
+	// label following, Space jumps off the ground and back onto it, the middle button runs on by itself; a fall from high up
+	// hurts, and off the island it swims, and bobs no more once settled; all on a server clock far from this machine's
 	[Fact]
 	public void RunsJumpsAutoRunsFallsAndSwims()
 	{
@@ -31,16 +33,34 @@ public class CombatTests
 		CharacterManager cm = PlayerScene.Get<CharacterManager>();
 		AClient me = s.NM.m_MyClient;
 		Assert.True(s.Until(() => !cm.m_PostMoveState && cm.m_TransState == TransState.Land), "not landed");
+		s.Server("S2CNowServerTime [1700000000]");
 		int idle = s.Count("C2SClientMove");
 		s.Frames(60);
 		Assert.Equal(idle, s.Count("C2SClientMove"));
-		Vector3 start = me.m_Position;
+		string run = "< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Run + ",";
+		string label = "GameController/m_MainUI/m_MyPosLabel";
+		string shown = s.Show(label);
 
-		Assert.True(s.Until(() => { s.Run("key W"); return (me.m_Position - start).sqrMagnitude > 0.0001f; }, 200), "no move");
-		Assert.True(s.Received("C2SClientMove"));
-		Assert.Contains("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Run + ",", s.Output);
+		// W, then D, pressed on: a running move per step, on the ground, and the label shows where
+		foreach (string key in new[] { "W", "D" })
+		{
+			Vector3 at = me.m_Position;
+			int steps = s.Output.Split('\n').Count(l => l.Contains(run));
+			Assert.True(s.Until(() => { s.Run("key " + key); return (me.m_Position - at).magnitude > 2f; }, 600), "no walk on " + key);
+			Assert.True(s.Output.Split('\n').Count(l => l.Contains(run)) >= steps + 8, "not a move per step on " + key);
+			Assert.Equal(176f, me.m_Position.y, 3);
+			Assert.Contains(string.Format("m_MyPosLabel \"( {0:n0} / {1:n0} )\"", (int)me.m_Position.x, (int)me.m_Position.z), s.Show(label));
+		}
+		Assert.NotEqual(shown, s.Show(label));
 
+		// a jump rises from the ground and lands back on it, running, not swimming
+		s.Frames(10);
+		int jumped = s.Output.Length;
 		Assert.True(s.Until(() => { s.Run("key Space"); return s.Printed("< C2SClientJump "); }, 300), "no jump");
+		float top = 0f;
+		Assert.True(s.Until(() => { top = Mathf.Max(top, me.m_Position.y); return top > 176.05f && cm.m_TransState == TransState.Land && Mathf.Abs(me.m_Position.y - 176f) < 0.001f; }, 600), "no landing");
+		Assert.DoesNotContain("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Swim + ",", s.Output.Substring(jumped));
+		Assert.Equal(MoveStatus.MoveStatus_Run, cm.m_MoveStatusSet);
 
 		s.Run("key Mouse2");
 		Assert.True(cm.m_AutoRun);
@@ -55,6 +75,12 @@ public class CombatTests
 		Assert.True(s.Received("C2SCharacterFall", 1500), "no fall damage");
 		s.Server("S2CForceMovePosition [" + Me + ",{\"X\":2000,\"Y\":176,\"Z\":100}]");
 		Assert.True(s.Until(() => { s.Run("key W"); return s.Printed("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Swim + ","); }, 300), "no swim");
+		Assert.True(s.Until(() => { int n = s.Count("C2SClientMove"); s.Frames(30); return cm.m_TransState == TransState.Swim && n == s.Count("C2SClientMove"); }, 40),
+			"not settled in the sea");
+		idle = s.Count("C2SClientMove");
+		s.Frames(100);
+		Assert.Equal(idle, s.Count("C2SClientMove"));
+		Assert.Equal(175f, me.m_Position.y, 2);
 	}
 
 	// B7, B8: an emote goes to the server; notes of the instrument (octave, note) go to the server, the server's note plays
@@ -107,7 +133,10 @@ public class CombatTests
 		s.Server("S2CChangeStance [" + Me + ",3]");
 		Assert.True(s.Until(() => me.m_MountChar != null), "no mount");
 
+		s.Server("S2CNowServerTime [1700000000]");
+		int ground = s.Output.Length;
 		Assert.True(s.Until(() => { s.Run("key F5"); return s.Printed("< C2SClientFly [" + Me + ",true]"); }, 300), "no take-off");
+		Assert.True(s.Until(() => s.Printed("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Fly + ",") && me.m_Position.y > 176.3f), "not flying up");
 		s.Server("S2CClientFly [" + Me + ",true,1]");
 		Assert.True(s.Until(() => me.m_State.m_IsFly && cm.m_TransState == TransState.Hover), "not hovering");
 		s.Run("call CharacterManager LiftButton");
@@ -120,6 +149,9 @@ public class CombatTests
 		s.Run("key F5");
 		Assert.Equal(TransState.Drop, cm.m_TransState);
 		Assert.True(s.Until(() => s.Printed("< C2SClientFly [" + Me + ",false]"), 600), "did not land");
+		Assert.Equal(TransState.Land, cm.m_TransState);
+		Assert.Equal(176f, me.m_Position.y, 3);
+		Assert.DoesNotContain("< C2SClientMove [" + Me + "," + (int)MoveStatus.MoveStatus_Swim + ",", s.Output.Substring(ground));
 
 		s.Server("S2CChangeStance [" + Me + ",1]");
 		Assert.True(s.Until(() => me.m_MountChar == null), "still mounted");

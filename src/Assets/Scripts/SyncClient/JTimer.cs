@@ -5,9 +5,12 @@ namespace SyncClient
 		// the server's clock less this machine's (S2CNowServerTime): times compare with the server's (subjugation, cooldowns)
 		static double s_ServerOffset;
 
-		public static void SetServerTime(double _serverTime)
+		// the clock's step (seconds, back when negative)
+		public static double SetServerTime(double _serverTime)
 		{
-			s_ServerOffset = _serverTime - System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0;
+			double step = _serverTime - GetNowMeleeTime();
+			s_ServerOffset += step;
+			return step;
 		}
 
 		// Seconds since 1970 (UTC), on the server's clock.

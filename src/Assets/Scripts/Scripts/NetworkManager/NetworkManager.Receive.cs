@@ -446,7 +446,17 @@ public partial class NetworkManager
 		m_S2CStub.S2CNowServerTime = (HostID remote, RmiContext rmiContext, double nowServerTime) =>
 		{
 			m_ServerTime = nowServerTime;
-			JTimer.SetServerTime(nowServerTime);
+			// the characters' last frame times (CharacterManager's clock is JTimer's) step with the clock, so the next frame
+			// is a frame long, not the step: my character would stand still after a step back, or jump through the ground
+			double step = JTimer.SetServerTime(nowServerTime);
+			foreach (AClient client in new List<AClient>(m_Tangibles.Values) { m_MyClient })
+			{
+				if (client == null)
+					continue;
+				client.m_LastMoveTime += step;
+				client.m_LastestCharmingTime += step;
+				client.m_LastPetCharmTime += step;
+			}
 			return true;
 		};
 
