@@ -158,6 +158,7 @@ public static class ChatScene
 
 		// the user panel: its armour and hand slots, its status labels as many as it reads
 		PopupSocialUserInfoFunc user = social.m_ListUserInfoFunc = Child<PopupSocialUserInfoFunc>(go, "m_ListUserInfoFunc");
+		user.m_Object = user.gameObject;	// the panel SetUserInfoData opens, GamePopupSocial.UserInfoFuncOnOff closes
 		EquipSlots(user.gameObject, user.gameObject, user.m_UseItemsPos, user.m_WarriorInfo, user.m_HunterInfo, user.m_WarlockInfo, user.m_PaladinInfo, user.m_RougeInfo, user.m_MageInfo);
 		user.m_StateTopLabel = new UILabel[5];
 		user.m_StateLeftLabel = new UILabel[11];

@@ -26,6 +26,13 @@ public class CharacterInfoTests
 		GameSession s = InventoryTests.Equipped(out AItem sword);
 		Assert.Equal("[2,1]", InventoryTests.Sent(s, "C2SAddStatPoint", "call GamePopupManager SetStatButtonClick UI/Popup_CharState/m_StatObject[1]"));
 		Assert.True(s.Received("C2SUserInfo"));
+		// the server's answer for me redraws the open window at once
+		AUserConstructor me = System.Text.Json.JsonSerializer.Deserialize<AUserConstructor>(StandInRmi.ToJson(s.NM.m_MyClient.m_UserCon), StandInRmi.s_Json);
+		me.RemainSTAT.SetValue(2);
+		me.AddSTATELS.SetValue(1);
+		s.Server("S2CUserInfo " + GameSession.Json(me, new List<ACostumeItem>()));
+		Assert.Equal("m_StatPoint \"2\"", s.Show("UI/Popup_CharState/m_StatPoint").Trim());
+		Assert.Equal("m_StatInfo[1] \"1\"", s.Show("UI/Popup_CharState/m_StatInfo[1]").Trim());
 		Assert.Equal("[]", InventoryTests.Sent(s, "C2SResetStatPoint", "call GamePopupManager SetStatReSet"));
 	}
 
@@ -170,7 +177,8 @@ public class CharacterInfoTests
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
 		Uuid friend = new Uuid { Data1 = 7 };
 		string member = "{\"UUID\":" + GameSession.Json(friend).Trim('[', ']') + ",\"NAME\":\"Friend1\",\"Level\":5,\"IsLogIn\":1,\"GuildRank\":0}";
-		s.Server("S2CFriendMemberInfo [" + GameSession.Json(InventoryTests.Me(s)).Trim('[', ']') + ",[" + member + "]]");
+		string offline = "{\"UUID\":" + GameSession.Id(21) + ",\"NAME\":\"Sleepy\",\"Level\":9,\"IsLogIn\":0,\"GuildRank\":0}";
+		s.Server("S2CFriendMemberInfo [" + GameSession.Json(InventoryTests.Me(s)).Trim('[', ']') + ",[" + member + "," + offline + "]]");
 		string storage = "[" + (int)StorageType.StorageType_User + "," + GameSession.Json(friend).Trim('[', ']') + "]";
 		Assert.Equal(storage, InventoryTests.Sent(s, "C2SStorageList", "click UI/Popup_Social/m_SocialListGrid/Friend1"));
 		Assert.Contains("< C2SUserInfo [" + GameSession.Json(friend).Trim('[', ']') + "]", s.Output);
@@ -188,10 +196,21 @@ public class CharacterInfoTests
 		sword.StoragePos = (int)EquipSlotType.EquipSlotType_RightHand;
 		s.Server("S2CItemList " + GameSession.Json(friend, 2, new List<AItem> { sword }));
 		Assert.Contains("m_AgingStepLabel \"+3\"", s.Show("UI/Popup_Social/m_ListUserInfoFunc/WarriorInfo0/WarriorInfo1"));
+		Assert.Contains("m_EquipScore \"8\"", s.Show("UI/Popup_Social/m_ListUserInfoFunc"));
 
 		// the whisper button: the window closes, the whisper goes to the friend
 		s.Run("call GamePopupManager SocialUserInfoPopupClickLeft");
 		Assert.Equal("Friend1", PlayerScene.Get<ChattingManager>().m_WhisperUIInput.value);
+
+		// an offline friend: the list's name and level, none of Friend1's gear, stats or score
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");
+		s.Run("click UI/Popup_Social/m_SocialListGrid/Sleepy");
+		shown = s.Show("UI/Popup_Social/m_ListUserInfoFunc");
+		Assert.Contains("m_UserName \"Sleepy\"", shown);
+		Assert.Contains("m_UserLevelLabel \"레벨 : 9\"", shown);
+		Assert.DoesNotContain("+3", shown);
+		Assert.DoesNotContain("5 전사", shown);
+		Assert.Contains("m_EquipScore \"0\"", shown);
 	}
 
 	[Fact]

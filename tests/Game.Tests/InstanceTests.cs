@@ -105,7 +105,7 @@ public class InstanceTests
 		Assert.EndsWith(",7]", s.Sent("C2SCancelSignUpGameRoom"));
 	}
 
-	// K6: a matched room asks to accept; yes and no answer 1 and 2
+	// K6: a matched room asks to accept; yes and no answer 1 and 2; the room kept is the accepted one
 	[Fact]
 	public void MatchedRoomAcceptOrDecline()
 	{
@@ -114,9 +114,12 @@ public class InstanceTests
 		Assert.Contains("코발란 광산", s.Show("UI/Identify"));
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.EndsWith(",9,1]", s.Sent("C2SAcceptGameRoom"));
-		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":10,\"RoomMinorKind\":301}]");
+		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":10,\"RoomMinorKind\":220}]");
+		Assert.Contains("깃발 점령전", s.Show("UI/Identify"));
 		s.Run("call GamePopupManager IdentifyPopUpNo");
 		Assert.True(s.Until(() => s.Sent("C2SAcceptGameRoom").EndsWith(",10,2]")));
+		Assert.Equal(GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan, s.NM.m_InstanceType);
+		Assert.Equal(9, s.NM.m_GameRoomBase.Idx);
 	}
 
 	// K10: the leaderboard asks for page 1 on opening; full pages go forward, never back past page 1
@@ -168,10 +171,15 @@ public class InstanceTests
 		Assert.Equal(0, s.Count("C2SOutGameRoom"));
 		// the room starts and brings me in again (the server's S2CMyClientIn as it came), out of it, back in the village
 		string line = s.Output.Split('\n').First(l => l.Contains("> S2CMyClientIn "));
+		s.Server("S2CAcceptGameRoom [" + c_Me + ",{\"Idx\":9,\"RoomMinorKind\":301}]");
+		s.Run("call GamePopupManager IdentifyPopUpOk");
+		// the village's name shown and faded, as a player who stayed a while: the minimap names areas again
+		Assert.True(s.Until(() => !PlayerScene.Get<GameMapManager>().m_IsMapNameView, 1200), "the village's name stays");
 		s.Server("S2CStartGameRoom [" + c_Me + "]");
 		s.Server("S2CMyClientIn " + line.Substring(line.IndexOf('[')).TrimEnd('\r'));
 		s.Server("S2CSkillList [" + c_Me + ",0,[],[],[],[],1]");
 		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Instance), "not in the room");
+		Assert.True(s.Until(() => PlayerScene.Get<GameMapManager>().m_NiniMapName.text == "코발란 광산"), "the minimap does not name the room");
 		s.Run("call GamePartyManager CurrentInstanceOut");
 		Assert.True(s.Received("C2SOutGameRoom"));
 		s.Server("S2CReconnection [1]");

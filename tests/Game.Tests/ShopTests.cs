@@ -129,6 +129,9 @@ public class ShopTests
 		Assert.True(s.Printed("OnPurchaseFailed: FAIL. Product: 'ruby_100'"));
 		Assert.False(s.Received("C2SPurchaseCash", 20));
 		Assert.False(s.Printed("< C2SPurchaseCashItem "));
+		// nor can a typed call send a receipt
+		s.Run("call NetworkManager C2SPurchaseCash 60001 ruby_100 ruby_100 forged {}");
+		Assert.False(s.Received("C2SPurchaseCash", 20));
 
 		// a Google receipt: its Payload holds the json the server checks
 		string payload = JsonSerializer.Serialize(new { json = "{\"orderId\":\"GPA.1\"}", signature = "sig" });

@@ -114,9 +114,15 @@ public class SocialTests
 		string shown = s.Show(Social + "m_ListUserInfoFunc");
 		Assert.Contains("m_UserName \"Friend1\"", shown);
 		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
+		// the list refreshed with Friend1 in it: the panel still acts on Friend1
+		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(8, "Friend2") + "," + Member(7, "Friend1") + "]]");
 		s.Run("click " + Buttons + "Right");
 		Assert.True(s.Received("C2SDeleteFriendMember"));
 		Assert.Contains("< C2SDeleteFriendMember [" + Me + "," + Id(7) + "]", s.Output);
+		// refreshed without Friend1: the panel closes
+		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(8, "Friend2") + "]]");
+		Assert.False(Popup.m_ListUserInfoFunc.gameObject.activeSelf);
+		Assert.DoesNotContain("error:", s.Output);
 
 		s.Run("click " + Social + "BlockTab");
 		s.Server("S2CBlockMemberInfo [" + Me + ",[" + Member(9, "Pest") + "]]");
@@ -166,6 +172,9 @@ public class SocialTests
 		Assert.True(s.Received("C2SCreateFamilyAccept"));
 		Assert.Contains("< C2SCreateFamilyAccept [" + Me + "," + Id(9) + ",false]", s.Output);
 		Assert.Equal(PopupEnumList.None, Identify);
+		// a proposer out of sight is declined too
+		s.Server("S2CCreateFamilyAccept [" + Me + "," + Id(14) + ",\"Another\",false]");
+		Assert.True(s.Until(() => s.Printed("< C2SCreateFamilyAccept [" + Me + "," + Id(14) + ",false]")));
 
 		// the friend request has no option: it always asks
 		s.Server("S2CInsertFriendMemberAccept [" + Me + "," + Id(9) + ",\"Lover\"]");
@@ -334,8 +343,13 @@ public class SocialTests
 		s.Run("click " + Buttons + "m_GuildRankDownButton");
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",5,\"Worker\",1]")));
+		// the member list refreshed (Worker promoted): the panel still acts on Worker
+		s.Server("S2CGuildMemberInfo [" + Me + ",[" + Member(1, "Tester", (int)GuildRankType.GuildRankType_Artisan, 1) + "," + Member(7, "Boss", 5) + "," + Member(8, "Worker", 3) + ","
+			+ Member(10, "Newbie", 1) + "," + Member(11, "Elder", 4) + "]]");
+		Assert.Contains("m_UserName \"Worker\"", s.Show(Social + "m_ListUserInfoFunc"));
 		s.Run("click " + Buttons + "m_GuildMeberBanishButton");
 		Assert.True(s.Until(() => s.Printed("< C2SDoGuildAuthority [" + Me + "," + Id(8) + ",3,\"Worker\",0]")));
+		Assert.DoesNotContain("error:", s.Output);
 		s.Run("click " + Social + "m_SocialListGrid/Boss");
 		s.Run("click " + Buttons + "Right");
 		Assert.Equal(Ment(ClientLogType.Type_CanNotUpgradeRank), SystemLine);
@@ -391,6 +405,12 @@ public class SocialTests
 		s.Run("call GamePopupManager IdentifyPopUpOk");
 		Assert.True(s.Received("C2SCreateFamilyAccept"));
 		Assert.Contains("< C2SCreateFamilyAccept [" + Me + "," + Id(9) + ",true]", s.Output);
+		// a proposer out of sight: asked by the message's name, answered with its UUID
+		s.Server("S2CCreateFamilyAccept [" + Me + "," + Id(12) + ",\"Suitor\",false]");
+		Assert.Equal(PopupEnumList.LoverInvite, Identify);
+		Assert.Contains("Suitor", s.Show("UI/Identify"));
+		s.Run("call GamePopupManager IdentifyPopUpNo");
+		Assert.True(s.Until(() => s.Printed("< C2SCreateFamilyAccept [" + Me + "," + Id(12) + ",false]")));
 
 		// the server's time, then the family started three days earlier (noon UTC)
 		s.Run("call GamePopupManager OpenPopup UI/Popup_Social");

@@ -186,9 +186,11 @@ public class GamePopupSocial : MonoBehaviour
 		}
 	}
 
-	// 현재 탭의 목록 줄을 다시 만든다
+	// 현재 탭의 목록 줄을 다시 만든다 : 누른 유저가 이 목록에 아직 있으면 그 줄이 누른 줄, 없으면 그 유저 창을 닫는다
 	private void SetListObjects()
 	{
+		bool hadClick = m_CurrentClickUser != null;
+		ASocial clicked = hadClick && m_CurrentClickUser.m_SocialListType == m_CurrentSocialPopupType ? m_CurrentClickUser.m_ListUserSocialData : null;
 		for (int i = 0; i < m_SocialListObjects.Count; i++)
 		{
 			if (m_SocialListObjects[i] != null)
@@ -221,9 +223,17 @@ public class GamePopupSocial : MonoBehaviour
 			listFunc.ListClickOnOff(false);
 			SetListClick(obj);
 			m_SocialListObjects.Add(listFunc);
+
+			if (clicked != null && clicked.UUID.GetJHash() == list[i].UUID.GetJHash())
+			{
+				m_CurrentClickUser = listFunc;
+				listFunc.ListClickOnOff(true);
+			}
 		}
 
 		m_SocialListGrid.Reposition();
+		if (hadClick && m_CurrentClickUser == null)
+			UserInfoFuncOnOff(false);
 	}
 
 	// 줄을 누르면 탭에 맞는 GamePopupManager 함수가 그 줄을 받는다
@@ -286,7 +296,7 @@ public class GamePopupSocial : MonoBehaviour
 			m_ListUserInfoFunc.SetSocialUserClickInit();
 	}
 
-	// 접속하지 않은 유저 : 유저 정보가 오지 않으니 목록에 있는 이름과 레벨만 보여 준다
+	// 접속하지 않은 유저 : 유저 정보가 오지 않으니 목록에 있는 이름과 레벨만 보여 준다 (앞 유저의 장비, 스탯, 점수는 비운다)
 	public void UnconnectUserInfo(ASocial _social)
 	{
 		if (m_ListUserInfoFunc == null || m_CurrentClickUser == null)
@@ -295,13 +305,16 @@ public class GamePopupSocial : MonoBehaviour
 		if (m_CurrentClickUser.m_ListUserSocialData != _social)
 			return;
 
-		m_ListUserInfoFunc.m_AUserConstr = AUserConstructor.NEW();
-		m_ListUserInfoFunc.m_AUserConstr.NAME = _social.NAME;
-		m_ListUserInfoFunc.m_AUserConstr.LEVEL = _social.Level;
+		AUserConstructor userCon = AUserConstructor.NEW();
+		userCon.UUID = _social.UUID;
+		userCon.NAME = _social.NAME;
+		userCon.LEVEL = _social.Level;
 		// 길드 탭의 유저는 내 길드원
 		if (m_CurrentSocialPopupType == SocialPopupType.Type_Guild && m_MyGuildData != null)
-			m_ListUserInfoFunc.m_AUserConstr.NORMALTITLE = m_MyGuildData.Name;
-		m_ListUserInfoFunc.SetASocialInfoData(m_CurrentClickUser);
+			userCon.NORMALTITLE = m_MyGuildData.Name;
+		m_ListUserInfoFunc.SetUserInfoData(m_CurrentSocialPopupType, userCon, m_CurrentClickUser, new List<ACostumeItem>());
+		if (m_ListUserInfoFunc.m_EquipScore != null)
+			m_ListUserInfoFunc.m_EquipScore.text = "0";
 	}
 
 	// 서버가 보낸 유저 정보 (S2CUserInfo)

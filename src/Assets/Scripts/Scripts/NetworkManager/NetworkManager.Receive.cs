@@ -822,6 +822,9 @@ public partial class NetworkManager
 				client.m_UserCon = userCon;
 				client.m_EquipsList = costumeList;
 			}
+			// 내 정보 (스탯 찍기 뒤 C2SUserInfo 의 답) : 상태창을 새 값으로 (R_S2CUserInfo 는 내 것이면 곧 돌아간다)
+			if (client != null && client == m_MyClient && m_PopupManager != null)
+				m_PopupManager.MyStatusPopupUpdate(userCon);
 			if (m_PopupManager != null)
 				m_PopupManager.R_S2CUserInfo(userCon, costumeList);
 			return true;
@@ -967,7 +970,9 @@ public partial class NetworkManager
 
 		m_S2CStub.S2CAcceptGameRoom = (HostID remote, RmiContext rmiContext, Uuid userID, AGameRoomBase roomInfo) =>
 		{
-			SetGameRoom(roomInfo);
+			// 묻는 방 : 답(C2SAcceptGameRoom)이 그 번호로 가고, 받아들일 때에만 들어갈 방이 된다
+			if (roomInfo != null)
+				m_GameRoomBase = roomInfo;
 			if (m_PopupManager != null)
 				m_PopupManager.S2CAcceptGameRoom(roomInfo);
 			return true;
@@ -1119,8 +1124,11 @@ public partial class NetworkManager
 		}
 		WorldClear();
 		m_OrderType = m_OrderType == ClientOrderType.Order_InstanceOutReConnect ? ClientOrderType.Order_GameServerReturnFromInstance : ClientOrderType.Order_GameServerConnect;
-		m_InstanceType = default(GameRoomMinorType);
+		// 돌아갈 곳은 월드 (남극) : 아직 도는 미니맵이 월드로 돌아온 내 캐릭터를 방의 종류로 (WORLD_POINT 가 없는 곳으로) 보지 않게
+		m_InstanceType = GameRoomMinorType.GameRoomMinorType_Antark;
 		m_GameRoomBase = null;
+		if (m_PartyManager != null)
+			m_PartyManager.m_GameRoomBase = null;
 		m_LoadIngMaps = null;
 		if (m_LoadingFunc != null)
 			m_LoadingFunc.SetLoadingAction(LoadType.Type_GrayBackGround);
@@ -1275,7 +1283,7 @@ public partial class NetworkManager
 		m_S2CStub.S2CCreateFamilyAccept = (HostID remote, RmiContext rmiContext, Uuid userID, Uuid inviteUserID, string inviteUserName, bool isAccept) =>
 		{
 			if (m_PopupManager != null)
-				m_PopupManager.S2CCreateFamilyAccept(GetClient(inviteUserID), isAccept);
+				m_PopupManager.S2CCreateFamilyAccept(GetClient(inviteUserID) ?? new AClient { m_UserCon = new AUserConstructor { UUID = inviteUserID, NAME = inviteUserName } }, isAccept);
 			return true;
 		};
 

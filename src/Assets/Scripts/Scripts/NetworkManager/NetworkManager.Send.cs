@@ -466,6 +466,11 @@ public partial class NetworkManager
 
 	public void C2SAcceptGameRoom(long _roomIdx, int _isAccept)
 	{
+		// 받아들인 방이 들어갈 방, 거절한 방은 남지 않는다 (전에 받아들인 방 그대로)
+		if (_isAccept == 1)
+			SetGameRoom(m_GameRoomBase);
+		else if (m_PartyManager != null)
+			m_GameRoomBase = m_PartyManager.m_GameRoomBase;
 		if (!IsGameSend())
 			return;
 		m_C2SProxy.C2SAcceptGameRoom(HostID.HostID_Server, RmiContext.ReliableSend, MyUUID, _roomIdx, _isAccept);
@@ -712,7 +717,8 @@ public partial class NetworkManager
 		m_C2SProxy.C2SLeaderBoardList(HostID.HostID_Server, RmiContext.ReliableSend, MyUUID, _leaderBoardType, _boardPage);
 	}
 
-	public void C2SPurchaseCash(int _itemIdx, string _storeID, string _skuID, string _orderToken, string _jsonID)
+	// 스토어가 결제를 확인한 영수증만 (IAPManager.ProcessPurchase) : 입력한 줄(call)이 부를 수 없게 internal
+	internal void C2SPurchaseCash(int _itemIdx, string _storeID, string _skuID, string _orderToken, string _jsonID)
 	{
 		if (!IsGameSend())
 			return;
