@@ -105,7 +105,8 @@ public class InstanceTests
 		Assert.EndsWith(",7]", s.Sent("C2SCancelSignUpGameRoom"));
 	}
 
-	// K6: a matched room asks to accept; yes and no answer 1 and 2; the room kept is the accepted one
+	// K6: a matched room asks to accept; yes and no answer 1 and 2; the room kept is the accepted one, the world's map kept
+	// until it starts
 	[Fact]
 	public void MatchedRoomAcceptOrDecline()
 	{
@@ -118,8 +119,11 @@ public class InstanceTests
 		Assert.Contains("깃발 점령전", s.Show("UI/Identify"));
 		s.Run("call GamePopupManager IdentifyPopUpNo");
 		Assert.True(s.Until(() => s.Sent("C2SAcceptGameRoom").EndsWith(",10,2]")));
-		Assert.Equal(GameRoomMinorType.GameRoomMinorType_Dungeon_TheMineofKobalan, s.NM.m_InstanceType);
 		Assert.Equal(9, s.NM.m_GameRoomBase.Idx);
+		// waiting for the room, still in the world: the forest is found and named on the minimap
+		s.Server("S2CForceMovePosition [" + c_Me + ",{\"X\":600,\"Y\":177,\"Z\":100}]");
+		Assert.True(s.Until(() => PlayerScene.Get<GameMapManager>().m_NiniMapName.text == "푸른 숲"), "the forest is not named");
+		Assert.Equal(GameRoomMinorType.GameRoomMinorType_Antark, s.NM.m_InstanceType);
 	}
 
 	// K10: the leaderboard asks for page 1 on opening; full pages go forward, never back past page 1

@@ -1104,7 +1104,6 @@ public partial class NetworkManager
 		if (_roomInfo == null)
 			return;
 		m_GameRoomBase = _roomInfo;
-		m_InstanceType = (GameRoomMinorType)_roomInfo.RoomMinorKind;
 		if (m_PartyManager != null)
 			m_PartyManager.m_GameRoomBase = _roomInfo;
 	}
@@ -1113,6 +1112,9 @@ public partial class NetworkManager
 	private void InstanceEnter()
 	{
 		m_OrderType = ClientOrderType.Order_Instance_Connect;
+		// 방의 종류는 들어갈 때부터 (기다리는 동안은 월드 : 미니맵과 월드맵이 월드의 것)
+		if (m_GameRoomBase != null)
+			m_InstanceType = (GameRoomMinorType)m_GameRoomBase.RoomMinorKind;
 		WorldClear();
 		m_LoadIngMaps = InstanceMapLoading();
 		if (m_LoadingFunc != null)
