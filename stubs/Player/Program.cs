@@ -41,8 +41,8 @@ public static class Player
 			lines.CompleteAdding();
 		}) { IsBackground = true }.Start();
 
-		// a frame every DeltaTime of real time, as the engine's fixed steps come (after a stall, on from then): the game's
-		// mover measures the real time between them (JTimer) and steps its fall by Time.fixedDeltaTime, which must agree
+		// a frame every DeltaTime of real time, after a stall the frames due in a row, as the engine's fixed steps catch up: the
+		// game's time, and its clock JTimer with it, keeps to the real time
 		System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 		double due = 0;
 		int wait = 0;
@@ -63,7 +63,7 @@ public static class Player
 			else
 				--wait;
 			Engine.Frame();
-			due = Math.Max(due + Engine.DeltaTime * 1000, clock.ElapsedMilliseconds);
+			due += Engine.DeltaTime * 1000;
 			Thread.Sleep(Math.Max(0, (int)(due - clock.ElapsedMilliseconds)));
 		}
 	}

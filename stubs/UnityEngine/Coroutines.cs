@@ -22,7 +22,7 @@ namespace UnityEngine
 		internal IEnumerator m_Routine;
 		internal System.Collections.Generic.Stack<IEnumerator> m_Stack = new System.Collections.Generic.Stack<IEnumerator>();
 		internal object m_Wait;
-		internal float m_WaitUntil;
+		internal double m_WaitUntil;
 		internal int m_ResumeFrame;
 		internal bool m_Done;
 	}

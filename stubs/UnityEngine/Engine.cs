@@ -44,13 +44,13 @@ namespace StandIn
 		{
 			public MonoBehaviour m_Owner;
 			public string m_Name;
-			public float m_Time;
+			public double m_Time;
 		}
 
 		class DestroyEntry
 		{
 			public Object m_Object;
-			public float m_Time;
+			public double m_Time;
 		}
 
 		static List<GameObject> s_Roots = new List<GameObject>();

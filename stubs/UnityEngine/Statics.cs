@@ -11,11 +11,13 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		internal static float s_Time;
+		internal static double s_Time;
 		internal static float s_DeltaTime = 1f / 30f;
 		internal static int s_FrameCount;
 
-		public static float time { get { return s_Time; } }
+		public static float time { get { return (float)s_Time; } }
+		// the same, unrounded (JTimer, the game's clock, steps with it)
+		public static double timeAsDouble { get { return s_Time; } }
 		public static float deltaTime { get { return s_DeltaTime; } }
 		// one FixedUpdate per frame
 		public static float fixedDeltaTime { get { return s_DeltaTime; } }

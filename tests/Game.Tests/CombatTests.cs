@@ -30,7 +30,6 @@ public class CombatTests
 	public void RunsJumpsAutoRunsFallsAndSwims()
 	{
 		GameSession s = InWorld();
-		s.RealTime = true;
 		CharacterManager cm = PlayerScene.Get<CharacterManager>();
 		AClient me = s.NM.m_MyClient;
 		Assert.True(s.Until(() => !cm.m_PostMoveState && cm.m_TransState == TransState.Land && me.m_Position.y < 176.01f), "not landed");
@@ -124,7 +123,6 @@ public class CombatTests
 	public void MountsFliesLiftsAndLands()
 	{
 		GameSession s = InWorld();
-		s.RealTime = true;
 		CharacterManager cm = PlayerScene.Get<CharacterManager>();
 		AClient me = s.NM.m_MyClient;
 		s.Server("S2CChangeSummonFriends [" + Me + ",{\"Mount\":1,\"Pet\":0}]");

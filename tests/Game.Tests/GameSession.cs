@@ -66,16 +66,11 @@ public class GameSession
 	// frames for that much game time (a frame lasts Engine.DeltaTime, as the frame-rate option sets it)
 	public void Seconds(float _seconds) { Frames((int)Math.Round(_seconds / Engine.DeltaTime)); }
 
-	// frames every Engine.DeltaTime of real time, as the player runs them, where a test moves the character (the game's mover
-	// measures the real time between frames and steps its fall by Time.fixedDeltaTime); else as fast as the sockets allow
-	public bool RealTime;
-
 	void Frame()
 	{
-		long start = System.Diagnostics.Stopwatch.GetTimestamp();
 		StandInServer.Pump();
 		Engine.Frame();
-		Thread.Sleep(Math.Max(2, RealTime ? (int)(Engine.DeltaTime * 1000 - System.Diagnostics.Stopwatch.GetElapsedTime(start).TotalMilliseconds) : 0));
+		Thread.Sleep(2);
 		StandInServer.Pump();
 	}
 

@@ -2,8 +2,9 @@ namespace SyncClient
 {
 	public static class JTimer
 	{
-		// the server's clock less this machine's (S2CNowServerTime): times compare with the server's (subjugation, cooldowns)
-		static double s_ServerOffset;
+		// the game's time 0 on the server's clock (this machine's until S2CNowServerTime): times compare with the server's
+		// (subjugation, cooldowns)
+		static double s_ServerOffset = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0 - UnityEngine.Time.timeAsDouble;
 
 		// the clock's step (seconds, back when negative)
 		public static double SetServerTime(double _serverTime)
@@ -19,10 +20,12 @@ namespace SyncClient
 			return (long)GetNowMeleeTime();
 		}
 
-		// Seconds since 1970 (UTC), with milliseconds, on the server's clock.
+		// Seconds since 1970 (UTC), with milliseconds, on the server's clock. It steps with the game's time, a frame at a time
+		// however late the frame comes: the characters' mover (CharacterManager) moves by it between frames and steps its fall
+		// by Time.fixedDeltaTime, which must agree (a late frame let a falling character reach the sea too slowly and bob)
 		public static double GetNowMeleeTime()
 		{
-			return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() / 1000.0 + s_ServerOffset;
+			return s_ServerOffset + UnityEngine.Time.timeAsDouble;
 		}
 	}
 }
