@@ -313,8 +313,7 @@ public class GamePopupSocial : MonoBehaviour
 		if (m_CurrentSocialPopupType == SocialPopupType.Type_Guild && m_MyGuildData != null)
 			userCon.NORMALTITLE = m_MyGuildData.Name;
 		m_ListUserInfoFunc.SetUserInfoData(m_CurrentSocialPopupType, userCon, m_CurrentClickUser, new List<ACostumeItem>());
-		if (m_ListUserInfoFunc.m_EquipScore != null)
-			m_ListUserInfoFunc.m_EquipScore.text = "0";
+		m_ListUserInfoFunc.m_EquipScore.text = "0";
 	}
 
 	// 서버가 보낸 유저 정보 (S2CUserInfo)
