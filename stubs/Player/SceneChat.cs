@@ -173,6 +173,7 @@ public static class ChatScene
 		Bind(user.m_GuildRankDownButton, gpm, "SocialPopupUserInfoRankDownButton");
 		Bind(user.m_GuildMeberBanishButton, gpm, "UnConnectUserButton");
 		Filled(user);
+		user.m_Object.SetActive(false);
 
 		PopupGuildInviteFunc guild = Filled(social.m_GuildUserInvitePopupFunc = Child<PopupGuildInviteFunc>(guildPage, "GuildInfo"));
 		EventDelegate.Add(guild.m_IDInput.onChange, new EventDelegate(guild, "GuildInviteNameCheck"));

@@ -191,6 +191,7 @@ public class CharacterInfoTests
 		Assert.Contains("m_UserLevelLabel \"레벨 : 5\"", shown);
 		Assert.Contains("m_UserPosLabel \"위치 : 위치를 확인할수 없습니다.\"", shown);
 		Assert.Contains("m_StateTopLabel[0] \"5 전사\"", shown);
+		Assert.Contains("m_LeftStanceLabel \"방어\"", shown);
 		AItem sword = InventoryTests.Equip(1, 2);
 		sword.AgingStep = 3;
 		sword.StoragePos = (int)EquipSlotType.EquipSlotType_RightHand;
@@ -210,6 +211,7 @@ public class CharacterInfoTests
 		Assert.Contains("m_UserLevelLabel \"레벨 : 9\"", shown);
 		Assert.DoesNotContain("+3", shown);
 		Assert.DoesNotContain("5 전사", shown);
+		Assert.DoesNotContain("StanceLabel", shown);
 		Assert.Contains("m_EquipScore \"0\"", shown);
 	}
 

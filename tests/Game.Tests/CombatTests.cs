@@ -223,19 +223,19 @@ public class CombatTests
 			s.Run("call UIBackground SetFieldOfView -0.4");
 		Assert.Equal(1f, camera.Zoom, 3);
 
-		// the free 3D view turns with a drag, the fixed quarter view goes back to the start angles and does not turn
+		// the world entered with a new data folder's saved view, the fixed quarter view: a drag does not turn it
+		Assert.Equal(CameraFixFree.Fix, PlayerScene.Get<OptionManager>().m_CameraSight);
+		float horizontal = camera.m_HorizontalAngle;
+		s.Run("drag UI/Background -50 0");
+		Assert.Equal(horizontal, camera.m_HorizontalAngle);
+		// the free 3D view turns with a drag, the fixed one goes back to the start angles
 		s.Run("call OptionManager CameraSightButton");
 		Assert.Equal(CameraFixFree.Free, PlayerScene.Get<OptionManager>().m_CameraSight);
-		float horizontal = camera.m_HorizontalAngle;
 		s.Run("drag UI/Background -50 0");
 		Assert.Equal(horizontal + 20f, camera.m_HorizontalAngle, 3);
 		s.Run("call OptionManager CameraSightButton");
-		Assert.Equal(CameraFixFree.Fix, PlayerScene.Get<OptionManager>().m_CameraSight);
 		Assert.False(camera.m_Full3D);
 		Assert.Equal(camera.m_OriginVerticalAngle, camera.m_VerticalAngle);
-		horizontal = camera.m_HorizontalAngle;
-		s.Run("drag UI/Background -50 0");
-		Assert.Equal(horizontal, camera.m_HorizontalAngle);
 
 		s.Run("call UIBackground MainOff");
 		Assert.False(uim.m_MainUIOnOff);

@@ -107,6 +107,10 @@ public class SocialTests
 	public void RemovingAFriendAndUnblocking()
 	{
 		GameSession s = Opened();
+		// no user panel before a row is clicked: its buttons can't be reached
+		s.Run("click " + Buttons + "m_GuildMeberBanishButton");
+		Assert.Equal("", s.Show(Social + "m_ListUserInfoFunc"));
+		Assert.DoesNotContain("error:", s.Output);
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1") + "]]");
 		s.Run("click " + Social + "m_SocialListGrid/Friend1");
 		Assert.Equal(Ment(ClientLogType.Type_UnconnectedUser), SystemLine);
@@ -140,6 +144,7 @@ public class SocialTests
 		s.Server("S2CFriendMemberInfo [" + Me + ",[" + Member(7, "Friend1", 0, 1) + "]]");
 		s.Run("click " + Social + "m_SocialListGrid/Friend1");
 		Assert.True(s.Received("C2SUserInfo"));
+		s.Server("S2CUserInfo [{\"UUID\":" + Id(7) + ",\"NAME\":\"Friend1\",\"PILOT\":1,\"ACLASS\":1,\"LEVEL\":5},[]]");
 		s.Run("click " + Buttons + "Party");
 		Assert.True(s.Received("C2SCreateParty"));
 		Assert.Contains("< C2SCreateParty [" + Me + "," + Id(7) + "]", s.Output);

@@ -314,6 +314,8 @@ public class GamePopupSocial : MonoBehaviour
 			userCon.NORMALTITLE = m_MyGuildData.Name;
 		m_ListUserInfoFunc.SetUserInfoData(m_CurrentSocialPopupType, userCon, m_CurrentClickUser, new List<ACostumeItem>());
 		m_ListUserInfoFunc.m_EquipScore.text = "0";
+		// 클래스를 모르는 유저 : 자세 이름도 없다
+		m_ListUserInfoFunc.m_LeftStanceLabel.text = m_ListUserInfoFunc.m_RightStanceLabel.text = string.Empty;
 	}
 
 	// 서버가 보낸 유저 정보 (S2CUserInfo)

@@ -119,6 +119,9 @@ public partial class NetworkManager
 
 		if (m_CharManager != null)
 		{
+			// 저장된 시점 (나갈 때 ClearCurrentPlayData 처럼)
+			if (m_OptionManager != null)
+				m_CharManager.Switch3DNQuater(m_OptionManager.m_CameraSight);
 			StartCoroutine(m_CharManager.MyCharacterSelect());
 		}
 	}
