@@ -33,6 +33,7 @@ public static class CombatScene
 		CmeraController cameraController = cameraObject.AddComponent<CmeraController>();
 		cameraController.m_Distance = 10f;
 		cameraController.m_VerticalAngle = 30f;
+		cameraController.m_HorizontalAngle = 270f;
 		Engine.FillPlaceholders(cameraController);
 		cm.m_Camera = cameraController;
 		Get<OptionManager>().m_Camera = camera;

@@ -226,6 +226,7 @@ public class CombatTests
 		// the world entered with a new data folder's saved view, the fixed quarter view: a drag does not turn it
 		Assert.Equal(CameraFixFree.Fix, PlayerScene.Get<OptionManager>().m_CameraSight);
 		float horizontal = camera.m_HorizontalAngle;
+		Assert.Equal(270f, horizontal);
 		s.Run("drag UI/Background -50 0");
 		Assert.Equal(horizontal, camera.m_HorizontalAngle);
 		// the free 3D view turns with a drag, the fixed one goes back to the start angles
@@ -236,6 +237,9 @@ public class CombatTests
 		s.Run("call OptionManager CameraSightButton");
 		Assert.False(camera.m_Full3D);
 		Assert.Equal(camera.m_OriginVerticalAngle, camera.m_VerticalAngle);
+		// the fixed view is the one the world was entered with, the new data folder's saved 270
+		s.Run("call OptionManager CameraSightSave");
+		Assert.Equal(270f, ((SystemData)new GameData().readStringFromFile(new SystemData(), "Data1.bin")).CameraAngleHorizontal);
 
 		s.Run("call UIBackground MainOff");
 		Assert.False(uim.m_MainUIOnOff);
