@@ -112,7 +112,8 @@ public class GameItemAgingPopup : MonoBehaviour
 			PopupDataInit();
 			m_AgingResultMent.text = "&1강화 성공&&2Enchant success&".MyLanguageString();
 
-			m_AgingItemImage.spriteName = "icon_" + _dbData.Index;
+			if (_dbData != null)
+				m_AgingItemImage.spriteName = "icon_" + _dbData.Index;
 			if (_changeItem.ItemKind != (int)ItemBaseType.ItemBaseType_Equip)
 			{
 				m_AgingItemImage.alpha = 0.39f;
