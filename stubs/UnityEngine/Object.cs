@@ -89,6 +89,7 @@ namespace UnityEngine
 	{
 		public Coroutine StartCoroutine(IEnumerator _routine) { return Engine.StartCoroutine(this, _routine); }
 		public void StopCoroutine(IEnumerator _routine) { Engine.StopCoroutine(this, _routine); }
+		public void StopCoroutine(Coroutine _routine) { Engine.StopCoroutine(this, _routine.m_Routine); }
 
 		public void Invoke(string _methodName, float _time) { Engine.AddInvoke(this, _methodName, _time); }
 		public bool IsInvoking(string _methodName) { return Engine.IsInvoking(this, _methodName); }

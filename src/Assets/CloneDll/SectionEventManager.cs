@@ -25,6 +25,8 @@ public class SectionEventManager : MonoBehaviour
 
     public float m_EventCheckTime;
 
+    Coroutine m_CheckEventCoroutine;
+
 
     public UIScrollView m_ScrollView;
     public UIGrid m_Guid;
@@ -62,9 +64,12 @@ public class SectionEventManager : MonoBehaviour
         m_EventIconObjectList.Clear();
 
         if (_isOnOff)
-            StartCoroutine(CheckEvent());
-        else
-            StopCoroutine(CheckEvent());
+            m_CheckEventCoroutine = StartCoroutine(CheckEvent());
+        else if (m_CheckEventCoroutine != null)
+        {
+            StopCoroutine(m_CheckEventCoroutine);
+            m_CheckEventCoroutine = null;
+        }
     }
 
     IEnumerator CheckEvent()
@@ -363,7 +368,7 @@ public class SectionEventManager : MonoBehaviour
 
     public void EventAllDelete()
     {
-        if (m_LevelUpSectionList.Count != 0)
+        if (m_EventObjectList.Count != 0)
         {
             for (int i = 0; i < m_EventObjectList.Count; i++)
             {
