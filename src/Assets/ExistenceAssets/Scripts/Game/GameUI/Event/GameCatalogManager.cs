@@ -287,6 +287,7 @@ public class GameCatalogManager : MonoBehaviour
 					break;
 				case TextEventKind.EventKind_SizeUp:
 					_alpha.enabled = false;
+					_uiLabel.alpha = 1f;
 					_scale.ResetToBeginning();
 					_scale.duration = _time;
 					_scale.Play(true);
