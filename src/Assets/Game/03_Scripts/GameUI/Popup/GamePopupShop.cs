@@ -282,7 +282,7 @@ public class GamePopupShop : MonoBehaviour
             }
         }
 
-        return item;
+        return null;
     }
     //------------------
     // 아이템 정보
