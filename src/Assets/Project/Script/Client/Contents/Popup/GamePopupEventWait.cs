@@ -188,7 +188,7 @@ public class GamePopupEventWait : MonoBehaviour {
 
 		foreach(KeyValuePair<GameObject, GamePopupWaittingInfo> data in m_WaittingList)
 		{
-			if(data.Value == _obj)
+			if(data.Key == _obj)
 			{
 				Destroy(data.Key);
 				m_WaittingList.Remove(data.Key);
