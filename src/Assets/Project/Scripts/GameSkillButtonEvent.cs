@@ -255,7 +255,7 @@ public class GameSkillButtonEvent : MonoBehaviour
 
                     m_SkillList.Remove(_stance);
 
-                    m_SkillList.Add(StanceType.StanceType_None, SetCreate(_startTime, _coolTime, 0));
+                    m_SkillList[StanceType.StanceType_None] = SetCreate(_startTime, _coolTime, 0);
                 }
             }
             else
