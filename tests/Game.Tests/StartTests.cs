@@ -252,6 +252,9 @@ public class StartTests : IDisposable
 		Assert.True(s.Until(() => !list.m_CharacterList[0].activeSelf), "the row stayed");
 		Assert.True(list.m_CreateCharacter.activeSelf);
 		Assert.DoesNotContain("Tester", s.Show("UI/CharacterList"));
+		// no character left: the start does nothing
+		s.Run("call GameCharacterListManager GameStart");
+		Assert.DoesNotContain("error:", s.Output);
 	}
 
 	// A15: Escape asks to quit (again closes the question, its Ok quits); from the world back to the character list, a

@@ -294,6 +294,9 @@ public class GameCharacterListManager : MonoBehaviour
         if(m_LastClickList == null)
             return;
             
+        if(m_LastClickList.m_MyData == null)
+            return;
+
         m_NetWorkmanager.m_LoadingFunc.SetLoadingAction(LoadType.Type_GrayBackGround);
 
         //신규 케릭터 태초의 성으로 오는 1회
