@@ -131,6 +131,8 @@ namespace UnityEngine
 		public override int height { get { return m_Height; } }
 		public Color GetPixel(int _x, int _y) { return m_Pixels.TryGetValue((_x, _y), out Color c) ? c : new Color(0f, 0f, 0f, 0f); }
 		public void SetPixel(int _x, int _y, Color _color) { m_Pixels[(_x, _y)] = _color; }
+		// the pixels are kept as they are set; there is no GPU copy to upload
+		public void Apply() { }
 	}
 
 	public class Mesh : Object { }

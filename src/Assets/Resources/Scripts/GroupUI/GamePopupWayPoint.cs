@@ -1044,10 +1044,16 @@ public class GamePopupWayPoint : MonoBehaviour {
 		if (m_WayPointQusetPerformList.Count != 0)
 			SetQuestPointDataAllDelete();
 		if (m_QuestManager.m_LockedObjectList == null)
+		{
+			SetPossibleQuestPosition();
 			return;
+		}
 
 		if (m_QuestManager.m_LockedObjectList.Count == 0)
+		{
+			SetPossibleQuestPosition();
 			return;
+		}
 
 		for (int i = 0; i < m_QuestManager.m_LockedObjectList.Count; i++)
 		{
@@ -1375,6 +1381,7 @@ public class GamePopupWayPoint : MonoBehaviour {
 			
 			_origine.SetPixel((int)_openVector[i].x * 2, (int)_openVector[i].y * 2, Color.white);
 		}
+		_origine.Apply();
 	}
 	#endregion 지도 내부의 반투명 텍스쳐 오픈
 
