@@ -224,6 +224,13 @@ public class EffectManager : MonoBehaviour
 			return;
 		}
 
+		if (_effect.m_Object == null)
+		{
+			// 이펙트 오브젝트 없이 사운드만 있으면 재생 끝날 때 파괴
+			JustPlay(_key, _effect);
+			return;
+		}
+
 		float dis = Vector3.Distance(_effect.m_Object.transform.position, _effect.m_TargetTrans.position);
 		float tunedSpeed = _effect.m_Speed * Time.deltaTime;
 
@@ -242,6 +249,7 @@ public class EffectManager : MonoBehaviour
 		else
 		{
 			_effect.m_Object.transform.position = _effect.m_TargetTrans.position;
+			m_DestroyTarget.Add(_key);
 		}
 	}
 	/// <summary>  미사일 이펙트에 패턴을 적용하는 함수  </summary>
@@ -751,6 +759,7 @@ public class EffectManager : MonoBehaviour
 
 				break;
 			case EffectSoundKind.Loop_Attached:
+				if (_effectTarget == null) return null;
 				_newEffect = GetEffect(effectName, EffectType.Looping, _effectTarget, soundName);
 				break;
 			case EffectSoundKind.Loop_WorldPos:
