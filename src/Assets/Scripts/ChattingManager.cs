@@ -1079,6 +1079,7 @@ public class ChattingManager : MonoBehaviour
 					UnityEngine.Object.Destroy(m_ChatObjectList[i].gameObject);
 					textList.Remove(textList[j]);
 					m_ChatObjectList.RemoveAt(i);
+					i--;
 					break;
 				}
 			}
