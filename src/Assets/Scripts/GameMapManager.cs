@@ -615,7 +615,10 @@ public class GameMapManager : MonoBehaviour
 			component.SetData(current.Value);
 			this.m_ConcealmentMapList.Add(component);
 		}
-		this.ConcealmentMapUpdate();
+		if (this.m_ConcealmentMapList.Count != 0)
+		{
+			this.ConcealmentMapUpdate();
+		}
 	}
 
 	public void ConcealmentMapUpdate()
