@@ -77,7 +77,7 @@ public partial class GamePopupManager : MonoBehaviour
         case C2SItemPackerCheckType.Type_NotClearCheck:
         case C2SItemPackerCheckType.Type_NotUseCheck:
                 
-            ItemMinorType _minorType = (ItemMinorType)_item.MajorKind;
+            ItemMinorType _minorType = (ItemMinorType)_item.MinorKind;
             switch(_minorType)
             {
             case ItemMinorType.ItemMinorType_Mount:
