@@ -990,6 +990,7 @@ public partial class GamePopupManager : MonoBehaviour
 		
 		//위 아이템이 어느 장비 부위인지 판단하기
 		List<EquipSlotType> ttmSlotType = m_InventoryFunc.NewGetSlotType(_item);
+		if(ttmSlotType == null)						return false;
 		foreach(KeyValuePair<int, GameUseItemInfo> tmpPair in m_GamePopupStateFunc.m_EquipItemSlot)
 		{
 			//비어있지 않다면 다음 값을 탐색한다.
