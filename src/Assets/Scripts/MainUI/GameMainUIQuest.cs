@@ -69,7 +69,7 @@ public class GameMainUIQuest : MonoBehaviour
         {
             for (int i = 0; i < _doingQuest.MissionList.Length; i++)
             {
-                string[] _mission = null;
+                string[] _mission = new string[0];
                 
                 if (m_UseUIData.m_QuestInfo.m_MisstionMent[i].Length != 0)
                 {
