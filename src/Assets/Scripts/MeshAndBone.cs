@@ -19,7 +19,7 @@ public class MeshAndBone : MonoBehaviour {
         Transform[] allBones = m_RootBone.GetComponentsInChildren<Transform>();
         for (int i = 0, max = allBones.Length; i < max; ++i) {
             int key = allBones[i].name.GetHashCode();
-            m_AllBones.Add(key, allBones[i]);
+            m_AllBones[key] = allBones[i];
         }
     }
 
@@ -98,7 +98,7 @@ public class MeshAndBone : MonoBehaviour {
     Transform CreateBone(Transform _trans) {
         var bone = new GameObject().transform;
         var parentBone = _trans.parent;
-        bone.parent = GetBone(parentBone);
+        bone.parent = parentBone == null ? null : GetBone(parentBone);
         bone.localPosition = _trans.localPosition;
         bone.localRotation = _trans.localRotation;
         bone.localScale = _trans.localScale;
