@@ -229,7 +229,8 @@ public class SoundManager : MonoBehaviour
 
 		foreach(KeyValuePair<long, ASound> pair in m_SoundList)
 		{
-			pair.Value.m_Audio.volume = i;
+			if(pair.Value.m_Audio != null)
+				pair.Value.m_Audio.volume = i;
 		}
 	}
 	
