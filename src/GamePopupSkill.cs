@@ -244,6 +244,7 @@ public class GamePopupSkill : MonoBehaviour
 		if (m_DBSpellList.Count != 0)
 		{
 			SpellListInit();
+			m_DBSpellList.Clear();
 		}
 		foreach (KeyValuePair<int, DB_SpellData> spellDatum in m_GameData.m_SpellData)
 		{
@@ -301,13 +302,13 @@ public class GamePopupSkill : MonoBehaviour
 	{
 		SetSpellInfoInit();
 		SetTabLabelText((Class)_client.m_UserCon.ACLASS);
-		if (m_MyClient != null && m_MyClient.m_UserCon.ACLASS != _client.m_UserCon.ACLASS)
+		if (m_MyClient == null || m_MyClient.m_UserCon.ACLASS != _client.m_UserCon.ACLASS)
 		{
 			GetClassToSkillList((Class)_client.m_UserCon.ACLASS);
 		}
+		m_MyClient = _client;
 		SpellTreeTab((StanceType)_client.m_UserCon.STANCE, _isUpdate: false);
 		StanceChangeTab((StanceType)_client.m_UserCon.STANCE);
-		m_MyClient = _client;
 	}
 
 	public void StanceMenuFirst()

@@ -184,6 +184,11 @@ public class InstanceTests
 		s.Server("S2CSkillList [" + c_Me + ",0,[],[],[],[],1]");
 		Assert.True(s.Until(() => s.NM.m_OrderType == ClientOrderType.Order_Instance), "not in the room");
 		Assert.True(s.Until(() => PlayerScene.Get<GameMapManager>().m_NiniMapName.text == "코발란 광산"), "the minimap does not name the room");
+		// in the room the skill window lists each spell of the class once, as in the world
+		s.Run("call GamePopupManager OpenPopup UI/Popup_Skill");
+		Assert.Contains("SkillListRow(Clone)#5", s.Show("UI/Popup_Skill/m_Grid"));
+		Assert.DoesNotContain("SkillListRow(Clone)#6", s.Show("UI/Popup_Skill/m_Grid"));
+		s.Run("call GamePopupManager ClosePopup");
 		s.Run("call GamePartyManager CurrentInstanceOut");
 		Assert.True(s.Received("C2SOutGameRoom"));
 		s.Server("S2CReconnection [1]");
