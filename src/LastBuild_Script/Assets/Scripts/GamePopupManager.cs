@@ -380,6 +380,8 @@ public partial class GamePopupManager : MonoBehaviour
             return false;
         }
 
+        m_KeyboardListButton.SetActive(false);
+
         if(m_AutoButtons.activeSelf == false)
         {
             m_AutoButtons.SetActive(true);
