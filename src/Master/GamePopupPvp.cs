@@ -193,6 +193,8 @@ public class GamePopupPvp : MonoBehaviour
 
             InstanceRoomListFunc _roomList = _obj.GetComponent<InstanceRoomListFunc>();
 
+            _bUse = true;
+
             if (_item.RoomUseLevel > m_NetworkManager.m_MyClient.m_UserCon.LEVEL.GetLeftValue())
             {
                 _bUse = false;
