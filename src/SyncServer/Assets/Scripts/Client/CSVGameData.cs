@@ -370,7 +370,7 @@ public class CSVGameData
         for (int a = 0; a < changedList.Count; a++)
         {
             string serverfileName;
-            if (!CSVFileNames.TryGetValue(changedList[a], out serverfileName))
+            if (!CSVFileNames.TryGetValue(changedList[a], out serverfileName) || Path.GetFileName(serverfileName) != serverfileName)
             {
                 continue;
             }
@@ -1724,7 +1724,7 @@ public class CSVGameData
             _enchant.EnchantValue = int.Parse(_rowText[2]);
             _enchant.Info = _rowText[12];
            
-            if(!m_ItemUpgradeEnchant.ContainsKey(_enchant.EnchantOption))
+            if(!m_ItemUpgradeEnchant.ContainsKey(_enchant.Idx))
                 m_ItemUpgradeEnchant.Add(_enchant.Idx, _enchant);
         }
 
