@@ -20,7 +20,6 @@ public enum DataGather
 	Sight = 16,
 	EffectQuality = 17,
 	QuestGuideLine = 18,
-	CameraSight = CameraFixFree, // SetCameraSwitch3D 가 카메라 모드를 이 이름으로 저장한다
 	MiniMap = 20,
 	CameraFixFree = 21,
 	SubjugationPush = 22,

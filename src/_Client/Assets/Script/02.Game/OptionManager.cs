@@ -673,7 +673,7 @@ public class OptionManager : MonoBehaviour
   private void SetCameraSwitch3D(CameraFixFree _camera)
   {
     m_CameraSight = _camera;
-    DataFileUpdate(DataGather.CameraSight, (byte)_camera);
+    DataFileUpdate(DataGather.CameraFixFree, (byte)_camera);
     CameraFixFreeTextUpdate();
   }
 
@@ -1230,11 +1230,12 @@ public class OptionManager : MonoBehaviour
 
     if (_data1 == null)
     {
-      _data1 = InsertCharacterData(m_NetWorkManager.m_MyClient.m_UserCon.UUID.GetJHash());
+      m_CharacterListDataFile.CharacterDataList.Add(_data);
+      m_GameData.WriteCharacterListData(m_CharacterListDataFile, m_CharacterListDataFileName);
       return;
     }
 
-    _data1 = _data;
+    m_CharacterListDataFile.CharacterDataList[m_CharacterListDataFile.CharacterDataList.IndexOf(_data1)] = _data;
 
     m_GameData.WriteCharacterListData(m_CharacterListDataFile, m_CharacterListDataFileName);
   }
