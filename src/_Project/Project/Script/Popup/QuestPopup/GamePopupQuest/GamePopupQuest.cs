@@ -126,9 +126,13 @@ public class GamePopupQuest : MonoBehaviour
                     {
                         SetTabButtonSetting(0);
                     }break;
+                case (int)QuestType.QuestType_Sub: //서브
+                    {
+                        SetTabButtonSetting(2);
+                    }
+                    break;
                 case (int)QuestType.QuestType_Day: //일일
                 case (int)QuestType.QuestType_Repeat: //즉석(+,-)
-                case (int)QuestType.QuestType_Sub: //서브
                 case (int)QuestType.QuestType_Area: //지역
                     {
                         SetTabButtonSetting(1);
