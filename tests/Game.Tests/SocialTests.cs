@@ -222,6 +222,10 @@ public class SocialTests
 		Assert.Contains("50", InventoryTests.Labels(s.Show("GameController/m_PartyListPanel"), "m_PartyHPLabel"));
 		s.Run("click UI/PartyTabs/Party");
 		Assert.True(party.m_PartyOutButton.activeSelf);
+		// another party's end leaves mine as it is
+		s.Server("S2CCreateParty [{\"Idx\":9,\"CaptainUuid\":" + Id(8) + ",\"Members\":[{\"MemberUuid\":" + Id(8) + ",\"MemberName\":\"Other\"}]}]");
+		s.Server("S2CDeleteParty [9]");
+		Assert.Equal(3, party.m_MyInParty.Idx);
 
 		// party chat now goes to the chat server
 		s.Run("key Return");

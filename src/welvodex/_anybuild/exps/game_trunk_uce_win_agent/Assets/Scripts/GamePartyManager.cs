@@ -386,7 +386,8 @@ public class GamePartyManager : MonoBehaviour {
 	//--- 파티 삭제...
 	public void R_DeleteParty(long _partyIdx)
 	{
-		if(m_MyInParty.Idx == _partyIdx) //--- 내 파티 삭제
+		bool isMyParty = m_MyInParty != null && m_MyInParty.Idx == _partyIdx;
+		if(isMyParty) //--- 내 파티 삭제
 		{
 			for(int i = 0 ; i < m_MyInParty.Members.Count ; i++)
 				PartyUserListDelete(UIPartyTeamType.Party_MyTeam , m_MyInParty.Members[i].MemberUuid);
@@ -410,8 +411,9 @@ public class GamePartyManager : MonoBehaviour {
 		}	
 		DeleteAparty(_partyIdx);
 		
-		//--- 파티삭제시 Init...
-		PartyDataInit(false);
+		//--- 내 파티삭제시 Init...
+		if(isMyParty)
+			PartyDataInit(false);
 	}
 	
 	//새로운 파티원 등록...(입장)
@@ -477,7 +479,7 @@ public class GamePartyManager : MonoBehaviour {
 	{
 		UIPartyTeamType _type = UIPartyTeamType.Party_MyTeam;
 
-		if(m_MyInParty.Idx == _index)
+		if(m_MyInParty != null && m_MyInParty.Idx == _index)
 			_type = UIPartyTeamType.Party_MyTeam;
 		else
 			_type = UIPartyTeamType.Party_EnemyTeam;
