@@ -474,9 +474,9 @@ public class ChattingManager : MonoBehaviour
 			}
 			else
 			{
-				int num = m_NetWorkManager.m_MyClient.m_UserCon.NAME.Length;
-				num += m_ChatTextUIInput.value.Length;
-				if (num > m_MaxInPutLength)
+				int inputLength = m_NetWorkManager.m_MyClient.m_UserCon.NAME.Length;
+				inputLength += m_ChatTextUIInput.value.Length;
+				if (inputLength > m_MaxInPutLength)
 				{
 					m_UIManager.SystemMentClient(ClientLogType.Type_ManyLetters);
 				}
@@ -739,28 +739,28 @@ public class ChattingManager : MonoBehaviour
 			{
 				return;
 			}
-			int num = -1;
+			int settingIndex = -1;
 			switch ((ChatType)_chatKind)
 			{
 			case ChatType.ChatType_Normal:
-				num = 0;
+				settingIndex = 0;
 				break;
 			case ChatType.ChatType_Wisper:
-				num = 1;
+				settingIndex = 1;
 				break;
 			case ChatType.ChatType_Party:
-				num = 2;
+				settingIndex = 2;
 				break;
 			case ChatType.ChatType_Guild:
-				num = 3;
+				settingIndex = 3;
 				break;
 			case ChatType.ChatType_All:
-				num = 4;
+				settingIndex = 4;
 				break;
 			default:
 				return;
 			}
-			if (num < 0)
+			if (settingIndex < 0)
 			{
 				return;
 			}
@@ -771,7 +771,7 @@ public class ChattingManager : MonoBehaviour
 			}
 			for (int k = 0; k < chatSetupData.Count; k++)
 			{
-				if (k == num && chatSetupData[k] != 1)
+				if (k == settingIndex && chatSetupData[k] != 1)
 				{
 					return;
 				}
@@ -822,29 +822,29 @@ public class ChattingManager : MonoBehaviour
 		{
 			return;
 		}
-		bool flag = false;
-		int num = 0;
+		bool isAdded = false;
+		int addedCount = 0;
 		for (int i = 0; i < _addItem.Count; i++)
 		{
-			DB_GamePropertyItemData value;
-			if (!m_NetWorkManager.m_GameData.m_PropertyItamData.TryGetValue(_addItem[i].Index, out value))
+			DB_GamePropertyItemData propertyItem;
+			if (!m_NetWorkManager.m_GameData.m_PropertyItamData.TryGetValue(_addItem[i].Index, out propertyItem))
 			{
 				continue;
 			}
-			DB_GameItemData value2;
-			if (m_NetWorkManager.m_GameData.m_ItamData.TryGetValue(value.InfoIdx, out value2))
+			DB_GameItemData itemData;
+			if (m_NetWorkManager.m_GameData.m_ItamData.TryGetValue(propertyItem.InfoIdx, out itemData))
 			{
-				flag = true;
+				isAdded = true;
 				ChatTextList chatTextList = new ChatTextList();
 				chatTextList.m_ChatTextType = ChattingTextType.Type_ItemDrap;
 				chatTextList.m_ChatType = ChatType.ChatType_Normal;
 				chatTextList.m_SendClient = m_NetWorkManager.m_MyClient;
-				chatTextList.m_SendName = value2.name;
+				chatTextList.m_SendName = itemData.name;
 				chatTextList.m_SendMessage = string.Empty;
 				chatTextList.m_Receivename = string.Empty;
 				chatTextList.m_IsMyClient = true;
 				chatTextList.m_Item = _addItem[i];
-				chatTextList.m_ItemData = value2;
+				chatTextList.m_ItemData = itemData;
 				Dictionary<Class, EquipSlotType> itemSlotType = m_PopupManager.m_InventoryFunc.GetItemSlotType(_addItem[i]);
 				if (itemSlotType.Count != 0)
 				{
@@ -861,13 +861,13 @@ public class ChattingManager : MonoBehaviour
 				{
 					chatTextList.m_ItemChangeType = m_PopupManager.GetItemQualityCheck(_addItem[i]);
 				}
-				num++;
+				addedCount++;
 				m_ChatNormalList.Add(chatTextList);
 			}
 		}
-		if (flag && m_CurrentTabType == ChatType.ChatType_Normal)
+		if (isAdded && m_CurrentTabType == ChatType.ChatType_Normal)
 		{
-			if (num > 1)
+			if (addedCount > 1)
 			{
 				GetCurrentTypeToList(true, m_CurrentTabType);
 			}
@@ -1581,12 +1581,12 @@ public class ChattingManager : MonoBehaviour
 		{
 			if (ChatModeType == ChattingModeType.Type_BaseMode)
 			{
-				int num = 0;
+				int firstIndex = 0;
 				if (textList.Count > m_BaseModeListCount)
 				{
-					num = textList.Count - m_BaseModeListCount;
+					firstIndex = textList.Count - m_BaseModeListCount;
 				}
-				for (int i = num; i < textList.Count; i++)
+				for (int i = firstIndex; i < textList.Count; i++)
 				{
 					if (textList[i] == null)
 					{
@@ -1675,32 +1675,32 @@ public class ChattingManager : MonoBehaviour
 
 	private void BaseModeBackGroundSize()
 	{
-		int num = 0;
+		int textHeight = 0;
 		for (int i = 0; i < m_BaseModeListObject.Count; i++)
 		{
-			num += m_BaseModeListObject[i].m_TextLabel.height;
+			textHeight += m_BaseModeListObject[i].m_TextLabel.height;
 		}
-		int num2 = 0;
-		if (num < 45)
+		int backgroundHeight = 0;
+		if (textHeight < 45)
 		{
-			num2 = 45;
+			backgroundHeight = 45;
 		}
-		else if (num < 77)
+		else if (textHeight < 77)
 		{
-			num2 = 77;
+			backgroundHeight = 77;
 		}
 		else
 		{
-			num2 = 105;
+			backgroundHeight = 105;
 		}
-		m_BaseModeBackGround.height = num2;
+		m_BaseModeBackGround.height = backgroundHeight;
 		if (m_EventButtons != null)
 		{
-			m_EventButtons.transform.localPosition = new Vector2(m_EventButtons.transform.localPosition.x, num2);
+			m_EventButtons.transform.localPosition = new Vector2(m_EventButtons.transform.localPosition.x, backgroundHeight);
 		}
 		if (m_DrapListObject != null)
 		{
-			m_DrapListObject.transform.localPosition = new Vector2(m_DrapListObject.transform.localPosition.x, num2 - 6);
+			m_DrapListObject.transform.localPosition = new Vector2(m_DrapListObject.transform.localPosition.x, backgroundHeight - 6);
 		}
 	}
 
