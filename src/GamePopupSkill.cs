@@ -217,20 +217,20 @@ public class GamePopupSkill : MonoBehaviour
 		{
 			return false;
 		}
-		string[] array = new string[2];
+		string[] stanceNames = new string[2];
 		for (int i = 0; i < m_TextData.m_CharacterStance.Length; i++)
 		{
 			if ((int)(_class - 1) == i)
 			{
-				array[0] = m_TextData.m_CharacterStance[i * 2].MyLanguageString();
-				array[1] = m_TextData.m_CharacterStance[i * 2 + 1].MyLanguageString();
+				stanceNames[0] = m_TextData.m_CharacterStance[i * 2].MyLanguageString();
+				stanceNames[1] = m_TextData.m_CharacterStance[i * 2 + 1].MyLanguageString();
 				break;
 			}
 		}
-		for (int j = 0; j < array.Length; j++)
+		for (int j = 0; j < stanceNames.Length; j++)
 		{
-			m_LeftStanceChangeLabels[j].text = array[j];
-			m_RightStanceChangeLabels[j].text = array[j];
+			m_LeftStanceChangeLabels[j].text = stanceNames[j];
+			m_RightStanceChangeLabels[j].text = stanceNames[j];
 		}
 		return true;
 	}
@@ -258,8 +258,8 @@ public class GamePopupSkill : MonoBehaviour
 
 	private bool IntToString(int _value)
 	{
-		string text = string.Empty + _value;
-		if (text[text.Length - 1] == '0')
+		string valueText = string.Empty + _value;
+		if (valueText[valueText.Length - 1] == '0')
 		{
 			return true;
 		}
@@ -595,11 +595,11 @@ public class GamePopupSkill : MonoBehaviour
 			{
 				continue;
 			}
-			int num = 0;
+			int spellNumber = 0;
 			if (_type == StanceType.StanceType_First || _type == StanceType.StanceType_Second)
 			{
-				num = m_DBSpellList[i].Idx - (m_DBSpellList[i].RequiredClass * 100 + m_DBSpellList[i].RequiredStance * 10);
-				if (num != 0)
+				spellNumber = m_DBSpellList[i].Idx - (m_DBSpellList[i].RequiredClass * 100 + m_DBSpellList[i].RequiredStance * 10);
+				if (spellNumber != 0)
 				{
 					continue;
 				}
@@ -612,7 +612,7 @@ public class GamePopupSkill : MonoBehaviour
 			{
 				continue;
 			}
-			int num2 = 1;
+			int listNumber = 1;
 			SetSpellMainName(m_DBSpellList[i].Name);
 			DB_SpellOption spellBaseOptionKind = GetSpellBaseOptionKind(m_DBSpellList[i].Idx);
 			m_SpellStanceSprite.atlas = atlas;
@@ -647,8 +647,8 @@ public class GamePopupSkill : MonoBehaviour
 				{
 					if (_type == StanceType.StanceType_First || _type == StanceType.StanceType_Second)
 					{
-						num = m_DBSpellList[k].Idx - (m_DBSpellList[k].RequiredClass * 100 + m_DBSpellList[k].RequiredStance * 10);
-						if (num == 0)
+						spellNumber = m_DBSpellList[k].Idx - (m_DBSpellList[k].RequiredClass * 100 + m_DBSpellList[k].RequiredStance * 10);
+						if (spellNumber == 0)
 						{
 							continue;
 						}
@@ -657,33 +657,33 @@ public class GamePopupSkill : MonoBehaviour
 					{
 						continue;
 					}
-					bool flag = true;
+					bool isUsed = true;
 					if (m_MyClient != null)
 					{
 						if (m_DBSpellList[k].RequiredStance == 1)
 						{
-							flag = GetUseSkill(m_MyClient.m_SkillList1, m_DBSpellList[k].Idx);
+							isUsed = GetUseSkill(m_MyClient.m_SkillList1, m_DBSpellList[k].Idx);
 						}
 						else if (m_DBSpellList[k].RequiredStance == 2)
 						{
-							flag = GetUseSkill(m_MyClient.m_SkillList2, m_DBSpellList[k].Idx);
+							isUsed = GetUseSkill(m_MyClient.m_SkillList2, m_DBSpellList[k].Idx);
 						}
 						else if (m_DBSpellList[k].RequiredStance == 3)
 						{
-							flag = true;
+							isUsed = true;
 						}
 					}
-					if (flag)
+					if (isUsed)
 					{
 						UILabel spellStanceSpellListLabel = m_SpellStanceSpellListLabel;
-						spellStanceSpellListLabel.text = spellStanceSpellListLabel.text + num2 + ". " + m_DBSpellList[k].Name + "&1 (활성화)&&2 (Activation)&".MyLanguageString() + "\n";
+						spellStanceSpellListLabel.text = spellStanceSpellListLabel.text + listNumber + ". " + m_DBSpellList[k].Name + "&1 (활성화)&&2 (Activation)&".MyLanguageString() + "\n";
 					}
 					else
 					{
 						UILabel spellStanceSpellListLabel2 = m_SpellStanceSpellListLabel;
-						spellStanceSpellListLabel2.text = spellStanceSpellListLabel2.text + num2 + ". " + m_DBSpellList[k].Name + "&1 (비활성화)&&2 (Disabled)&".MyLanguageString() + "\n";
+						spellStanceSpellListLabel2.text = spellStanceSpellListLabel2.text + listNumber + ". " + m_DBSpellList[k].Name + "&1 (비활성화)&&2 (Disabled)&".MyLanguageString() + "\n";
 					}
-					num2++;
+					listNumber++;
 				}
 			}
 			if (!m_SpellStanceObject.activeSelf)
@@ -942,14 +942,14 @@ public class GamePopupSkill : MonoBehaviour
 		m_CurrentClickList = _data;
 		int spellUpGradeValue = GetSpellUpGradeValue(_data.m_SubSpellOptionData.UpgradeNumber - 1);
 		int equipSpellLevelValue = GetEquipSpellLevelValue(_data.m_SubSpellOptionData.UpgradeNumber - 1);
-		int num = spellUpGradeValue + equipSpellLevelValue;
+		int level = spellUpGradeValue + equipSpellLevelValue;
 		GameSkillIconInfo spellList = GetSpellList(_data.m_SubSpellOptionData.SpellKind);
 		if (spellList != null)
 		{
 			spellList.SpellLevelUpdate(spellUpGradeValue, equipSpellLevelValue);
 		}
-		m_SpellCurrentLevelLabel.text = "&1현재 레벨  &&2Current Level &".MyLanguageString() + num;
-		m_SpellCurrentInfoLabel.text = GetSpellText(_data.m_SubSpellOptionData.OptionContext, _data.m_SubSpellOptionData.BaseValues, _data.m_SubSpellOptionData.OptionValues, num);
+		m_SpellCurrentLevelLabel.text = "&1현재 레벨  &&2Current Level &".MyLanguageString() + level;
+		m_SpellCurrentInfoLabel.text = GetSpellText(_data.m_SubSpellOptionData.OptionContext, _data.m_SubSpellOptionData.BaseValues, _data.m_SubSpellOptionData.OptionValues, level);
 		if (!m_SpellCurrentLevelObject.activeSelf)
 		{
 			m_SpellCurrentLevelObject.SetActive(true);
@@ -965,20 +965,20 @@ public class GamePopupSkill : MonoBehaviour
 		}
 		else
 		{
-			m_SpellNextLevelLabel.text = "&1다음 레벨  &&2Next Level &".MyLanguageString() + (num + 1);
+			m_SpellNextLevelLabel.text = "&1다음 레벨  &&2Next Level &".MyLanguageString() + (level + 1);
 			m_SpellNeedLevelLabel.text = "&11 레벨&&21 Level&".MyLanguageString();
-			m_SpellNextInfoLabel.text = GetSpellText(_data.m_SubSpellOptionData.OptionContext, _data.m_SubSpellOptionData.BaseValues, _data.m_SubSpellOptionData.OptionValues, num + 1);
+			m_SpellNextInfoLabel.text = GetSpellText(_data.m_SubSpellOptionData.OptionContext, _data.m_SubSpellOptionData.BaseValues, _data.m_SubSpellOptionData.OptionValues, level + 1);
 			long square = GetSquare(2, spellUpGradeValue + 1);
 			square *= 100;
 			m_PossessItem = m_InventoryFunc.GetTypeToItem(45001);
-			string text = "&1강화 비용 : &&2Gold : &".MyLanguageString();
-			text = ((square <= m_Mygold) ? (text + "[00FF00]" + string.Format("{0:n0}", square) + " / " + string.Format("{0:n0}", m_Mygold) + "[-]") : (text + "[FF0000]" + string.Format("{0:n0}", square) + " / " + string.Format("{0:n0}", m_Mygold) + "[-]"));
-			m_SpellUpgradeGoldNeed.text = text;
+			string goldText = "&1강화 비용 : &&2Gold : &".MyLanguageString();
+			goldText = ((square <= m_Mygold) ? (goldText + "[00FF00]" + string.Format("{0:n0}", square) + " / " + string.Format("{0:n0}", m_Mygold) + "[-]") : (goldText + "[FF0000]" + string.Format("{0:n0}", square) + " / " + string.Format("{0:n0}", m_Mygold) + "[-]"));
+			m_SpellUpgradeGoldNeed.text = goldText;
 			m_UpgradeGoldSprite.transform.localPosition = new Vector3((float)m_SpellUpgradeGoldNeed.width * 0.5f + m_SpriteGap, m_UpgradeGoldSprite.transform.localPosition.y, 0f);
-			string text2 = "&1스킬 포인트 : &&2Skill Point : &".MyLanguageString();
-			int num3 = (int)m_NetworkManager.m_MyClient.m_UserCon.RemainSpell.GetLeftValue();
-			text2 = ((num3 != 0) ? (text2 + "[00FF00]1 / " + string.Format("{0:n0}", num3) + "[-]") : (text2 + "[FF0000]1 / " + string.Format("{0:n0}", num3) + "[-]"));
-			m_SpellUpgradeMaterialNeed.text = text2;
+			string skillPointText = "&1스킬 포인트 : &&2Skill Point : &".MyLanguageString();
+			int remainSpell = (int)m_NetworkManager.m_MyClient.m_UserCon.RemainSpell.GetLeftValue();
+			skillPointText = ((remainSpell != 0) ? (skillPointText + "[00FF00]1 / " + string.Format("{0:n0}", remainSpell) + "[-]") : (skillPointText + "[FF0000]1 / " + string.Format("{0:n0}", remainSpell) + "[-]"));
+			m_SpellUpgradeMaterialNeed.text = skillPointText;
 			if (!m_NextInfoObjects.activeSelf)
 			{
 				m_NextInfoObjects.SetActive(true);
@@ -1028,12 +1028,12 @@ public class GamePopupSkill : MonoBehaviour
 
 	private int GetSquare(int _value, int _count)
 	{
-		int num = _value;
+		int power = _value;
 		for (int i = 1; i < _count; i++)
 		{
-			num *= _value;
+			power *= _value;
 		}
-		return num;
+		return power;
 	}
 
 	public int GetSpriteName(int _spellIndex, int _class, int _stance, StanceType _type)
@@ -1041,17 +1041,17 @@ public class GamePopupSkill : MonoBehaviour
 		int result = 0;
 		if (_type == StanceType.StanceType_First || _type == StanceType.StanceType_Second)
 		{
-			int num = _spellIndex - (_class * 100 + _stance * 10);
-			result = num;
+			int spellNumber = _spellIndex - (_class * 100 + _stance * 10);
+			result = spellNumber;
 			if (result > 0)
 			{
 				result--;
 			}
-			if (num == 0 && _type == StanceType.StanceType_First)
+			if (spellNumber == 0 && _type == StanceType.StanceType_First)
 			{
 				result = 10;
 			}
-			else if (num == 0 && _type == StanceType.StanceType_Second)
+			else if (spellNumber == 0 && _type == StanceType.StanceType_Second)
 			{
 				result = 11;
 			}
