@@ -497,26 +497,26 @@ public class GameMapManager : MonoBehaviour
 		{
 			return false;
 		}
-		int num = (int)(_position.x / 128f) + 1;
-		int num2 = (int)(_position.z / 128f) + 1;
-		if (this.m_MyPosX != num || this.m_MyPosZ != num2)
+		int tileX = (int)(_position.x / 128f) + 1;
+		int tileZ = (int)(_position.z / 128f) + 1;
+		if (this.m_MyPosX != tileX || this.m_MyPosZ != tileZ)
 		{
-			int num3 = 0;
-			for (int i = num - 2; i < num + 3; i++)
+			int imageIndex = 0;
+			for (int i = tileX - 2; i < tileX + 3; i++)
 			{
-				for (int j = num2 - 2; j < num2 + 3; j++)
+				for (int j = tileZ - 2; j < tileZ + 3; j++)
 				{
-					this.m_MapImage[num3].spriteName = i.ToString() + "_" + j.ToString();
-					num3++;
+					this.m_MapImage[imageIndex].spriteName = i.ToString() + "_" + j.ToString();
+					imageIndex++;
 				}
 			}
-			this.m_MyPosX = num;
-			this.m_MyPosZ = num2;
+			this.m_MyPosX = tileX;
+			this.m_MyPosZ = tileZ;
 		}
-		float num4 = 64f;
-		float num5 = _position.x - (float)(this.m_MyPosX * 128 - (int)num4);
-		float num6 = _position.z - (float)(this.m_MyPosZ * 128 - (int)num4);
-		this.m_MapTransform.localPosition = new Vector3(Mathf.Round(num5 * this.m_MapRatioFloat * -1f), Mathf.Round(num6 * this.m_MapRatioFloat * -1f), 0f);
+		float halfTile = 64f;
+		float offsetX = _position.x - (float)(this.m_MyPosX * 128 - (int)halfTile);
+		float offsetZ = _position.z - (float)(this.m_MyPosZ * 128 - (int)halfTile);
+		this.m_MapTransform.localPosition = new Vector3(Mathf.Round(offsetX * this.m_MapRatioFloat * -1f), Mathf.Round(offsetZ * this.m_MapRatioFloat * -1f), 0f);
 		this.m_UIMyPosition = new Vector3(this.m_MapTransform.localPosition.x * -1f + 160f, this.m_MapTransform.localPosition.y * -1f + 160f, 0f);
 		this.m_MyPosition = _position;
 		return true;
@@ -688,8 +688,8 @@ public class GameMapManager : MonoBehaviour
 			{
 				continue;
 			}
-			float num = Vector3.Distance(new Vector3(current.Value.m_QuestStartPos.x, 0f, current.Value.m_QuestStartPos.z), new Vector3(this.m_NetWorkManager.m_MyClient.m_Position.x, 0f, this.m_NetWorkManager.m_MyClient.m_Position.z));
-			if (num > 250f)
+			float distance = Vector3.Distance(new Vector3(current.Value.m_QuestStartPos.x, 0f, current.Value.m_QuestStartPos.z), new Vector3(this.m_NetWorkManager.m_MyClient.m_Position.x, 0f, this.m_NetWorkManager.m_MyClient.m_Position.z));
+			if (distance > 250f)
 			{
 				continue;
 			}
@@ -697,8 +697,8 @@ public class GameMapManager : MonoBehaviour
 			{
 				continue;
 			}
-			int num2 = (int)this.m_NetWorkManager.m_MyClient.m_UserCon.LEVEL.GetLeftValue() - current.Value.m_RequireLevel;
-			if (num2 > 3 || num2 < -3)
+			int levelGap = (int)this.m_NetWorkManager.m_MyClient.m_UserCon.LEVEL.GetLeftValue() - current.Value.m_RequireLevel;
+			if (levelGap > 3 || levelGap < -3)
 			{
 				continue;
 			}
@@ -792,8 +792,8 @@ public class GameMapManager : MonoBehaviour
 		gameMapQusetMark.gameObject.transform.localPosition = vector;
 		gameMapQusetMark.SetQusetData(_listIndex, _status, dB_QuestLocation);
 		gameMapQusetMark.m_DistanceLineObject.transform.localPosition = new Vector2(vector.x * -1f, vector.y * -1f);
-		float num = Vector3.Distance(Vector3.zero, vector);
-		if (num > this.m_UserQuestPointMarkDistance)
+		float distance = Vector3.Distance(Vector3.zero, vector);
+		if (distance > this.m_UserQuestPointMarkDistance)
 		{
 			gameMapQusetMark.QuestPositionOnOff(false);
 		}
@@ -916,8 +916,8 @@ public class GameMapManager : MonoBehaviour
 			}
 			return;
 		}
-		float num = Vector3.Distance(_toPosition, _mark.gameObject.transform.localPosition);
-		if (num < this.m_QuestGuideLineMinDistance)
+		float distance = Vector3.Distance(_toPosition, _mark.gameObject.transform.localPosition);
+		if (distance < this.m_QuestGuideLineMinDistance)
 		{
 			if (_mark.m_DistanceLine.gameObject.activeSelf)
 			{
@@ -926,26 +926,26 @@ public class GameMapManager : MonoBehaviour
 			return;
 		}
 		Vector2 vector = _mark.gameObject.transform.localPosition - _toPosition;
-		float num2 = Vector2.Angle(new Vector2(-1f, 0f), vector);
+		float angle = Vector2.Angle(new Vector2(-1f, 0f), vector);
 		if (vector.y > 0f)
 		{
-			num2 *= -1f;
+			angle *= -1f;
 		}
-		_mark.m_DistanceLine.transform.localEulerAngles = new Vector3(0f, 0f, num2);
+		_mark.m_DistanceLine.transform.localEulerAngles = new Vector3(0f, 0f, angle);
 		if (_type == GuideLineType.Type_MiniMap)
 		{
-			if (num > this.m_UserQuestPointMarkDistance)
+			if (distance > this.m_UserQuestPointMarkDistance)
 			{
 				_mark.m_DistanceLine.width = (int)this.m_UserQuestPointMarkDistance + 8;
 			}
 			else
 			{
-				_mark.m_DistanceLine.width = (int)num;
+				_mark.m_DistanceLine.width = (int)distance;
 			}
 		}
 		else
 		{
-			_mark.m_DistanceLine.width = (int)num;
+			_mark.m_DistanceLine.width = (int)distance;
 		}
 		if (!_mark.m_DistanceLine.gameObject.activeSelf)
 		{
@@ -1015,8 +1015,8 @@ public class GameMapManager : MonoBehaviour
 			}
 			Transform transform = gameMiniMapPointMark.gameObject.transform;
 			Vector3 movePos = this.GetMovePos(current.Value.m_Avatar.transform.position);
-			float num = Vector3.Distance(Vector3.zero, movePos);
-			if (num > this.m_UserQuestPointMarkDistance)
+			float distance = Vector3.Distance(Vector3.zero, movePos);
+			if (distance > this.m_UserQuestPointMarkDistance)
 			{
 				gameMiniMapPointMark.MarkViewOnOff(false);
 			}
@@ -1067,8 +1067,8 @@ public class GameMapManager : MonoBehaviour
 			else
 			{
 				vector = this.GetQuestPotion(current.Key, current.Value.m_QuestStatus);
-				float num = Vector3.Distance(new Vector3(vector.x, 0f, vector.z), new Vector3(this.m_NetWorkManager.m_MyClient.m_Position.x, 0f, this.m_NetWorkManager.m_MyClient.m_Position.z));
-				if (current.Value.m_QuestStatus == NpcTalkStatus.QuestAccept && num > 400f)
+				float distanceToMe = Vector3.Distance(new Vector3(vector.x, 0f, vector.z), new Vector3(this.m_NetWorkManager.m_MyClient.m_Position.x, 0f, this.m_NetWorkManager.m_MyClient.m_Position.z));
+				if (current.Value.m_QuestStatus == NpcTalkStatus.QuestAccept && distanceToMe > 400f)
 				{
 					this.SetQusetPerformDelete(current.Key.m_Idx);
 					return;
@@ -1089,8 +1089,8 @@ public class GameMapManager : MonoBehaviour
 					current.Value.MarkViewOnOff(true);
 				}
 				Transform transform = current.Value.gameObject.transform;
-				float num2 = Vector3.Distance(Vector3.zero, vector);
-				if (num2 > this.m_UserQuestPointMarkDistance)
+				float distance = Vector3.Distance(Vector3.zero, vector);
+				if (distance > this.m_UserQuestPointMarkDistance)
 				{
 					current.Value.QuestPositionOnOff(false);
 				}
@@ -1352,31 +1352,31 @@ public class GameMapManager : MonoBehaviour
         {
             if (this.m_MyPosLabel != null)
             {
-                string value = string.Empty;
-                string value2 = string.Empty;
-                string value3 = string.Empty;
+                string xText = string.Empty;
+                string yText = string.Empty;
+                string zText = string.Empty;
                 StringBuilder stringBuilder = new StringBuilder();
                 if (this.m_PositionValue)
                 {
-                    value = string.Format("( {0:n0} / ", (int)_myClient.m_Position.x);
-                    value3 = string.Format("{0:n0} )", (int)_myClient.m_Position.z);
+                    xText = string.Format("( {0:n0} / ", (int)_myClient.m_Position.x);
+                    zText = string.Format("{0:n0} )", (int)_myClient.m_Position.z);
 
-                    stringBuilder.Append(string.Format(value));
-                    stringBuilder.Append(string.Format(value3));
+                    stringBuilder.Append(string.Format(xText));
+                    stringBuilder.Append(string.Format(zText));
 
                     m_MyPosLabel.text = stringBuilder.ToString();
                 }
                 else
                 {
-                    value = string.Format("{0:n4}", _myClient.m_Position.x);
-                    value2 = string.Format("{0:n4}", _myClient.m_Position.y);
-                    value3 = string.Format("{0:n4}", _myClient.m_Position.z);
+                    xText = string.Format("{0:n4}", _myClient.m_Position.x);
+                    yText = string.Format("{0:n4}", _myClient.m_Position.y);
+                    zText = string.Format("{0:n4}", _myClient.m_Position.z);
 
                     Vector3 direciton = _myClient.m_Direction.normalized;
 
-                    stringBuilder.Append(string.Format("(  {0:n4} / ", value));
-                    stringBuilder.Append(string.Format("{0:n4} / ", value2));
-                    stringBuilder.Append(string.Format("{0:n4} )\n", value3));
+                    stringBuilder.Append(string.Format("(  {0:n4} / ", xText));
+                    stringBuilder.Append(string.Format("{0:n4} / ", yText));
+                    stringBuilder.Append(string.Format("{0:n4} )\n", zText));
 
                     stringBuilder.Append(string.Format("( {0:n4} / ", direciton.x));
                     stringBuilder.Append(string.Format("{0:n4} / ", direciton.y));
