@@ -2164,26 +2164,26 @@ public class GamePopupState : MonoBehaviour
         if (_step == 0)
             return 0;
 
-        int num1 = 1;
-        int num2 = 3;
-        int num3 = 0;
+        int stepSize = 1;
+        int stepLimit = 3;
+        int value = 0;
         int index = 1;
         while (index < _step + 1)
         {
-            num2 *= num1;
-            if (index <= num2)
+            stepLimit *= stepSize;
+            if (index <= stepLimit)
             {
-                num3 += num1;
+                value += stepSize;
                 ++index;
             }
             else
             {
-                ++num1;
-                if (num1 == 100)
+                ++stepSize;
+                if (stepSize == 100)
                     return _step;
             }
         }
-        return num3;
+        return value;
     }
 
     private void SetEquipReBornCount(int _count)
