@@ -1329,9 +1329,9 @@ namespace SyncClient
 			if(m_StatusUI == null)
 				return;
 			
-			SetCharacterDieEvent();
-
 			m_UserCon = _userCon;
+
+			SetCharacterDieEvent();
 
 			m_StatusUI.SetUserStatus(_userCon);
 		}
@@ -1350,10 +1350,10 @@ namespace SyncClient
 				StatusUIOnOff(true);
 			}
 			
-			SetCharacterDieEvent();
-
 			m_HpBarOnDelay = 0f;
 			m_UserCon = _client;
+
+			SetCharacterDieEvent();
 			m_StatusUI.SetUserStatus(m_UserCon);
 		}
 

@@ -205,12 +205,16 @@ public class ChatTests
 	public void ChatCommands()
 	{
 		GameSession s = InChat();
+		// the speed only changes in the game manager mode
+		s.Run("type " + Input + " /ms 150");
+		Assert.Equal(1f, PlayerScene.Get<CharacterManager>().m_IndependentSpeedRate, 3);
+		Assert.Equal("속도 바꾸기 실패", SystemLine);
+		s.Run("type " + Input + " /tms");
+		Assert.True(Chat.m_GameManagerMode);
 		s.Run("type " + Input + " /ms 150");
 		Assert.Equal(1.5f, PlayerScene.Get<CharacterManager>().m_IndependentSpeedRate, 3);
 		s.Run("type " + Input + " /ms fast");
 		Assert.Equal("속도 바꾸기 실패", SystemLine);
-		s.Run("type " + Input + " /tms");
-		Assert.True(Chat.m_GameManagerMode);
 		s.Run("type " + Input + " /tme");
 		Assert.False(Chat.m_GameManagerMode);
 		s.Frames(10);

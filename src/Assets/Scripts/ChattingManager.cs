@@ -461,7 +461,7 @@ public class ChattingManager : MonoBehaviour
 			{
 				string value = (m_ChatTextUIInput.value.Length > 4) ? m_ChatTextUIInput.value.Substring(4) : string.Empty;
 				float result = 0f;
-				if (float.TryParse(value, out result))
+				if (m_GameManagerMode && float.TryParse(value, out result))
 				{
 					m_UIManager.SystemMentClient(string.Format("{0}% 로 속도 조절", result));
 					result *= 0.01f;

@@ -63,8 +63,8 @@ public class GameUIMonsterSpell : MonoBehaviour {
 
     public void SpellDataInit()
     {
-        m_MySpellData = null;
         SpellDataEventEnd();
+        m_MySpellData = null;
 
         this.OnFinished();
     }
